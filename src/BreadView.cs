@@ -1,0 +1,8 @@
+using BelvaTro;
+
+/// <summary>
+/// Bread uses the base view behaviour unchanged.
+/// </summary>
+public class BreadView : ProductViewAbstract
+{
+}

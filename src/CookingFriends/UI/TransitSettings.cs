@@ -1,0 +1,17 @@
+using UnityEngine;
+using System;
+using CookingFriends.Props;
+
+namespace CookingFriends.UI
+{
+    /// <summary>
+    /// Describes one camera transition between two states and how long the interpolation takes.
+    /// </summary>
+    [Serializable]
+    public class TransitSettings
+    {
+        public CameraState from;
+        public CameraState to;
+        public float lerpTime;
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds nothing beyond DeviceViewAbstract.
+/// </summary>
+public class CustomerSeatView : DeviceViewAbstract
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Ketchup keeps the base stage behaviour.
+/// </summary>
+public class KetchupProduct : BaseProduct
+{
+}

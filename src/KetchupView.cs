@@ -1,0 +1,20 @@
+using CookingFriends.UI.Arena;
+using BelvaTro;
+
+public class KetchupView : ProductViewAbstract
+{
+    public override void OnGetFromPool()
+    {
+        // Bars are registered before the base call, and the reset below relies on them existing.
+        Game.Windows.GetWindow<ArenaWindow>().AddProductProgress(this, this.ProgressTypes);
+        base.OnGetFromPool();
+        this.progresses[ProgressType.Timer].Value = 0;
+        this.progresses[ProgressType.Timer].IsVisible = false;
+    }
+
+    public override void OnReturnToPull()
+    {
+        base.OnReturnToPull();
+        Game.Windows.GetWindow<ArenaWindow>().RemoveProductProgress(this, this.ProgressTypes);
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Mustard keeps the base stage behaviour.
+/// </summary>
+public class MustardProduct : BaseProduct
+{
+}
