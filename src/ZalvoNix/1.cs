@@ -7,59 +7,6 @@ using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace ZalvoNix {
 
-  /// <summary>
-  /// Holds the schema descriptor for the game settings message, used by reflection and JSON
-  /// formatting.
-  /// </summary>
-  public static class ConfigGameSettingsReflection {
-
-    #region Descriptor
-    public static pbr::FileDescriptor Descriptor {
-      get { return descriptor_; }
-    }
-    private static pbr::FileDescriptor descriptor_;
-
-    /// <summary>
-    /// Builds the file descriptor once, when the type is first used, from the embedded serialized
-    /// schema; the field names listed below must follow the schema's field order.
-    /// </summary>
-    static ConfigGameSettingsReflection() {
-      byte[] descriptorData = global::System.Convert.FromBase64String(
-          string.Concat(
-            "ChRnYW1lX3NldHRpbmdzLnByb3RvEhByYXlvbmRhMy52MyKrBAoSQ29uZmln",
-            "R2FtZVNldHRpbmdzEg4KBmhlaWdodBgBIAEoDRINCgV3aWR0aBgCIAEoDRIR",
-            "CgllbmVyZ3lNYXgYAyABKAUSHAoUZW5lcmd5UmVjb3ZlcnlUaW1lGAQgASgD",
-            "EiMKG3NlY29uZFRvSGFyZEV4Y2hhbmdlUmF0aW8YBSABKAISFwoPbWF4Qm9v",
-            "a3NTbG90Q291bnQYBiABKA0SGQoRbWF4Qm9va3NSZWFkaW5nQ291bnQYByAB",
-            "KA0SHQoVY2hhcmFjdGVyTGluZWFyU3BlZWQYCCABKAISHgoWY2hhcmFjdGVy",
-            "QW5ndWxhclNwZWVkGAkgASgCEh4KFm1pbkVuZXJneU1hdGNoRnJhY3Rpb24Y",
-            "CiABKAUSGgoSa2l0Y2hlblJlY2lwZUxpbWl0GAsgASgNEiMKG2FyZW5hVGlj",
-            "a0V2ZXJ5TkV4YkNvbnRhaW5lchgMIAEoDRIuCiZhcmVuYVNsZWVwTkV4YkNv",
-            "bnRhaW5lckJlZm9yZUNsb3NlU2Vzc2lvbhgNIAEoDRIUCgxxdWV1ZVRpbWVH",
-            "YXAYDiABKA0SIgoaY3VzdG9tZXJUaW1lU3Bhd25BYnNvbHV0ZUdhcBgPIAEo",
-            "DRImCh5jdXN0b21lclRpbWVTcGF3blBvcnRpb25NYXhHYXAYECABKAESJAoc",
-            "bWluaW1hbExldmVsRm9yVXNlclF1ZXN0c1RhbGtzGBEgASgNEhkKEW1heFR1",
-            "dG9yaWFsTGV2ZWxzGBIgASgNEisKI21hdGNobWFrZVdpdGhGcmllbmRzV2Fp",
-            "dGluZ1NlYWxlZEJ1dHRvbhgTIAEoBRIZChFtYXhQYXVzZUNvdW50QXR0bxgU",
-            "IAEoBRIeChZtYXhQYXVzZVRpbWVCZXR3ZWVuU291bRgVIAEoBRIiChptYXhQ",
-            "YXVzZURlc3RydWN0aW9uVGltZU9mZmVyGBYgASgFEicKH21heENvbnN1bWFi",
-            "bGVQdXJjaGFzZUF0dGVtcHRpb24YFyABKAUSIwobY29uc3VtYWJsZVF1ZXVl",
-            "VGltZUluY3JlYXNlSHVpGBggASgDEiMKG2NvbnN1bWFibGVOYXBraW5UaW1l",
-            "SW5jcmVhc2VIdWkYGSABKAMSKwojbWluUmVtYWluaW5nUGF1c2VGb3JDb25z",
-            "dW1hYmxlT2ZmZXIYGiABKAMSHAoUdXNlckFncmVlbWVudExpbmtIdWlyGBsg",
-            "ASgJEh8KF2ZhY2Vib29rTGlua0ZvckNocmlzdG1hcxgcIAEoCRIpCiFjdXN0",
-            "b21lclNlcnZpY2VTdXJ2ZXlMZXZlbHNOdW1iZXIYHSADKA0SGgoSc3VydmV5",
-            "VXJsRm9yUGF5aW5nGB4gASgJYgZwcm90bzM="));
-      // The message has no dependencies on other proto files, hence the empty dependency array.
-      descriptor_ = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { },
-          new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.ConfigGameSettings), global::ZalvoNix.ConfigGameSettings.Parser, new[]{ "Height", "Width", "EnergyMax", "EnergyRecoveryTime", "SecondToHardExchange", "MaxBooksSlots", "MaxBooksReading", "CharacterLinearSpeed", "CharacterAngularSpeed", "MinEnergyMatchValue", "KitchenRecipeLimit", "ArenaTickEveryNMilliseconds", "ArenaSleepNMillisecondsBeforeCloseSession", "QueueTimeGap", "CustomerTimeSpawnAbsoluteGap", "CustomerTimeSpawnPortionMaxGap", "MinimalLevelForQuests", "MaxTutorialLevel", "MatchmakeWithFriendsWaiting", "MaxPauseAttempts", "MaxPauseTimeSeconds", "MaxConsumableOfferSeconds", "MaxConsumablePurchaseAttempts", "ConsumableQueueTimeIncrease", "ConsumableNapkinTimeIncrease", "MinRemainingPauseForConsumableOffer", "UserAgreementLink", "FacebookLink", "SurveyRequestLevels", "SurveyUrl" }, null, null, null)
-          }));
-    }
-    #endregion
-
-  }
   #region Messages
   /// <summary>
   /// Server-tunable game settings as a proto3 message: every scalar defaults to zero and every

@@ -49,7 +49,7 @@ namespace ZalvoNix {
   public sealed class RecipeConfig : pb::IMessage<RecipeConfig> {
     /// <summary>Field number for the "RecipeTypeID" field.</summary>
     public const int RecipeTypeIDFieldNumber = 1;
-    private global::BelvaTro.RecipeTypeID recipeTypeID_ = global::BelvaTro.RecipeTypeID.Undefined;
+    private global::BelvaTro.RecipeTypeID recipeTypeID_ = 0;
     
     /// <summary>Field number for the "Components" field.</summary>
     public const int ComponentsFieldNumber = 2;
@@ -134,7 +134,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      if (RecipeTypeID != global::BelvaTro.RecipeTypeID.Undefined) hash ^= RecipeTypeID.GetHashCode();
+      if (RecipeTypeID != 0) hash ^= RecipeTypeID.GetHashCode();
       hash ^= components_.GetHashCode();
       if (StopMixingWhenMatched != false) hash ^= StopMixingWhenMatched.GetHashCode();
       return hash;
@@ -147,7 +147,7 @@ namespace ZalvoNix {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (RecipeTypeID != global::BelvaTro.RecipeTypeID.Undefined) {
+      if (RecipeTypeID != 0) {
         output.WriteRawTag(8);
         output.WriteEnum((int) RecipeTypeID);
       }
@@ -161,7 +161,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (RecipeTypeID != global::BelvaTro.RecipeTypeID.Undefined) {
+      if (RecipeTypeID != 0) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) RecipeTypeID);
       }
       size += components_.CalculateSize(_repeated_components_codec);
@@ -176,7 +176,7 @@ namespace ZalvoNix {
       if (other == null) {
         return;
       }
-      if (other.RecipeTypeID != global::BelvaTro.RecipeTypeID.Undefined) {
+      if (other.RecipeTypeID != 0) {
         RecipeTypeID = other.RecipeTypeID;
       }
       components_.Add(other.components_);
