@@ -1,0 +1,7 @@
+// Stands in for the Unity engine (UnityEngine.CoreModule): GameObject.
+namespace UnityEngine
+{
+    public class GameObject : Object
+    {
+    }
+}

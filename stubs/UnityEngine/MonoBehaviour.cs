@@ -1,0 +1,7 @@
+// Stands in for the Unity engine (UnityEngine.CoreModule): MonoBehaviour.
+namespace UnityEngine
+{
+    public class MonoBehaviour : Behaviour
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the Unity engine (UnityEngine.CoreModule): ScriptableObject.
+namespace UnityEngine
+{
+    public class ScriptableObject : Object
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the Unity engine (UnityEngine.CoreModule): Transform.
+namespace UnityEngine
+{
+    public class Transform : Component
+    {
+    }
+}
