@@ -1,0 +1,34 @@
+// Stands in for the Unity engine (UnityEngine.CoreModule): Rect, a rectangle by its corner and size.
+using System;
+
+namespace UnityEngine
+{
+    [Serializable]
+    public struct Rect
+    {
+        public Rect(float x, float y, float width, float height)
+        {
+            this.x = x;
+            this.y = y;
+            this.width = width;
+            this.height = height;
+        }
+
+        public float x { get; set; }
+        public float y { get; set; }
+        public float width { get; set; }
+        public float height { get; set; }
+
+        public Vector2 position
+        {
+            get => new Vector2(x, y);
+            set { x = value.x; y = value.y; }
+        }
+
+        public Vector2 size
+        {
+            get => new Vector2(width, height);
+            set { width = value.x; height = value.y; }
+        }
+    }
+}
