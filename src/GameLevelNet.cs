@@ -55,7 +55,7 @@ public class GameLevelNet : GameLevel
                 // cell is in row 0 it gets a stand below.
                 if (deviceConfig == null)
                 {
-                    Debug.LogError("NOT_FOUND_" + (DeviceType) deviceEnv[i].Content.ItemId + "_" + deviceEnv[i].Content.Type);
+                    Debug.LogError("NOT_FOUND_" + (DeviceTypeID) deviceEnv[i].Content.ItemId + "_" + deviceEnv[i].Content.Type);
                     continue;
                 }
 

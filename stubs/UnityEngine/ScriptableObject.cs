@@ -1,7 +1,18 @@
-// Stands in for the Unity engine (UnityEngine.CoreModule): ScriptableObject.
+// Stands in for the Unity engine (UnityEngine.CoreModule): ScriptableObject, a data asset.
+using System;
+
 namespace UnityEngine
 {
     public class ScriptableObject : Object
     {
+        public static T CreateInstance<T>() where T : ScriptableObject
+        {
+            return (T)CreateInstance(typeof(T));
+        }
+
+        public static ScriptableObject CreateInstance(Type type)
+        {
+            return (ScriptableObject)Activator.CreateInstance(type, true);
+        }
     }
 }

@@ -1,0 +1,51 @@
+// Stands in for the Unity engine (UnityEngine.CoreModule): Time. EngineLoop.RunFrame sets it for
+// each frame from the delta it is given; deltaTime and time are scaled by timeScale, the unscaled
+// values and realtimeSinceStartup are not.
+namespace UnityEngine
+{
+    public static class Time
+    {
+        internal static double now;
+        internal static double unscaledNow;
+
+        public static float deltaTime { get; private set; }
+
+        public static float unscaledDeltaTime { get; private set; }
+
+        public static float time
+        {
+            get { return (float)now; }
+        }
+
+        public static float unscaledTime
+        {
+            get { return (float)unscaledNow; }
+        }
+
+        public static float realtimeSinceStartup
+        {
+            get { return (float)unscaledNow; }
+        }
+
+        public static int frameCount { get; private set; }
+
+        public static float timeScale { get; set; } = 1f;
+
+        internal static void Advance(float delta)
+        {
+            frameCount++;
+            unscaledDeltaTime = delta;
+            deltaTime = delta * timeScale;
+            unscaledNow += delta;
+            now += deltaTime;
+        }
+
+        internal static void Reset()
+        {
+            now = unscaledNow = 0;
+            deltaTime = unscaledDeltaTime = 0f;
+            frameCount = 0;
+            timeScale = 1f;
+        }
+    }
+}
