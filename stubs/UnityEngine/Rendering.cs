@@ -1,0 +1,168 @@
+// Stands in for the Unity engine (UnityEngine.CoreModule): renderers and the art they draw. There is
+// no renderer here: these hold what is set on them and draw nothing. Each art type can be made
+// blank with its parameterless constructor.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Renderer : Component
+    {
+        private Material[] assigned = new Material[0];
+
+        public bool enabled { get; set; } = true;
+
+        /// <summary>The first material; a blank one is made for a renderer that has none.</summary>
+        public Material material
+        {
+            get
+            {
+                if (assigned.Length == 0)
+                {
+                    assigned = new[] { new Material() };
+                }
+                return assigned[0];
+            }
+            set
+            {
+                if (assigned.Length == 0)
+                {
+                    assigned = new Material[1];
+                }
+                assigned[0] = value;
+            }
+        }
+
+        public Material[] materials
+        {
+            get => (Material[])assigned.Clone();
+            set => assigned = (Material[])value.Clone();
+        }
+    }
+
+    public class MeshRenderer : Renderer
+    {
+    }
+
+    public class SpriteRenderer : Renderer
+    {
+        public Vector2 size { get; set; }
+        public Color color { get; set; } = Color.white;
+    }
+
+    public class MeshFilter : Component
+    {
+        public Mesh mesh { get; set; }
+    }
+
+    public class Mesh : Object
+    {
+        public Vector3[] vertices { get; set; } = new Vector3[0];
+        public int[] triangles { get; set; } = new int[0];
+        public Vector2[] uv { get; set; } = new Vector2[0];
+    }
+
+    public class Shader : Object
+    {
+        /// <summary>No shader is compiled here; any name gives a blank shader.</summary>
+        public static Shader Find(string name)
+        {
+            return new Shader();
+        }
+    }
+
+    /// <summary>
+    /// Holds the shader properties set by name. A colour never set reads as white, the default of
+    /// a shader's colour properties.
+    /// </summary>
+    public class Material : Object
+    {
+        private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
+        private readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+        private readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
+        private readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
+
+        public Material()
+        {
+        }
+
+        /// <summary>A copy of source with its own property values.</summary>
+        public Material(Material source)
+        {
+            shader = source.shader;
+            colors = new Dictionary<string, Color>(source.colors);
+            floats = new Dictionary<string, float>(source.floats);
+            textures = new Dictionary<string, Texture>(source.textures);
+            offsets = new Dictionary<string, Vector2>(source.offsets);
+        }
+
+        public Shader shader { get; set; }
+
+        /// <summary>The main colour, "_Color".</summary>
+        public Color color
+        {
+            get => GetColor("_Color");
+            set => SetColor("_Color", value);
+        }
+
+        public Color GetColor(string name) => colors.TryGetValue(name, out Color value) ? value : Color.white;
+        public void SetColor(string name, Color value) => colors[name] = value;
+        public void SetFloat(string name, float value) => floats[name] = value;
+        public void SetTexture(string name, Texture value) => textures[name] = value;
+        public void SetTextureOffset(string name, Vector2 value) => offsets[name] = value;
+    }
+
+    public class Sprite : Object
+    {
+    }
+
+    public class Texture : Object
+    {
+        public virtual int width { get; set; }
+        public virtual int height { get; set; }
+    }
+
+    public enum TextureFormat
+    {
+        ARGB32 = 5
+    }
+
+    public enum RenderTextureFormat
+    {
+        ARGB32 = 0
+    }
+
+    public class Texture2D : Texture
+    {
+        public Texture2D()
+        {
+        }
+
+        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain)
+        {
+            this.width = width;
+            this.height = height;
+        }
+
+        /// <summary>No pixels are kept: nothing here reads them back.</summary>
+        public void SetPixel(int x, int y, Color color)
+        {
+        }
+
+        public void Apply()
+        {
+        }
+    }
+
+    public class RenderTexture : Texture
+    {
+        public RenderTexture()
+        {
+        }
+
+        public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
+        {
+            this.width = width;
+            this.height = height;
+        }
+    }
+}
