@@ -63,10 +63,10 @@ namespace UnityEngine
 
     public class Shader : Object
     {
-        /// <summary>No shader is compiled here; any name gives a blank shader.</summary>
+        /// <summary>No shader is compiled here; any name gives a blank shader of that name.</summary>
         public static Shader Find(string name)
         {
-            return new Shader();
+            return new Shader { name = name };
         }
     }
 

@@ -57,7 +57,21 @@ namespace UnityEngine.EventSystems
 
     public class EventSystem : UIBehaviour
     {
-        public static EventSystem current { get; set; }
+        private static EventSystem active;
+
+        /// <summary>A scene's UI has one; one is made when there is none.</summary>
+        public static EventSystem current
+        {
+            get
+            {
+                if (active == null)
+                {
+                    active = new GameObject("EventSystem").AddComponent<EventSystem>();
+                }
+                return active;
+            }
+            set => active = value;
+        }
 
         /// <summary>Fills raycastResults with the UI objects under the pointer: none here.</summary>
         public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults)

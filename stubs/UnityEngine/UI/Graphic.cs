@@ -11,6 +11,9 @@ namespace UnityEngine.UI
 
         public Color color { get; set; } = Color.white;
 
+        /// <summary>A UI element always has a RectTransform; a plain Transform is replaced by one.</summary>
+        public RectTransform rectTransform => transform as RectTransform ?? gameObject.AddComponent<RectTransform>();
+
         /// <summary>The material set on this element, else the one material shared by all elements.</summary>
         public virtual Material material
         {

@@ -6,7 +6,15 @@ namespace UnityEngine.UI
 {
     public class ScrollRect : UIBehaviour
     {
-        public RectTransform content { get; set; }
+        // A scene's scroll view has its content object; one is made for a scroll view made at run time.
+        [SerializeField]
+        private RectTransform m_Content;
+
+        public RectTransform content
+        {
+            get => m_Content;
+            set => m_Content = value;
+        }
 
         /// <summary>0 is the bottom of the content, 1 the top.</summary>
         public float verticalNormalizedPosition { get; set; } = 1f;
