@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 
 public abstract class BaseWare : IProductKeeper, Net.IUNetEntity{

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using CookingFriends;
 
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Random = UnityEngine.Random;
 
 using Cyrenix.ConfigNodes;

@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using Object = UnityEngine.Object;
 using System.Collections;
 using System.Collections.Generic;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Row of goal stars with optional staggered on/off animation.

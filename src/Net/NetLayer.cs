@@ -8,7 +8,6 @@ using UnityEngine;
 using BelvaTro;
 using AlleZo;
 using ZalvoNix;
-using UnityEngine.Rendering.PostProcessing;
 using Event = AlleZo.Event;
 using EventType = AlleZo.EventType;
 

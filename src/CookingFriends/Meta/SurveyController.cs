@@ -10,8 +10,6 @@ using BelvaTro;
 using ZalvoNix;
 using UnityEngine;
 using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using UnityEngine.SocialPlatforms;
 
 using Object = UnityEngine.Object;
 using CustomerFeedbackSender;

@@ -1,7 +1,6 @@
 using BelvaTro;
 using ZalvoNix;
 using UnityEngine;
-using UnityEngine.Serialization;
 using UnityEngine.UI;
 
 namespace CookingFriends.UI

@@ -2,7 +2,6 @@ using BelvaTro;
 using ZalvoNix;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.Serialization;
 using UnityEngine.UI;
 
 namespace CookingFriends.UI
