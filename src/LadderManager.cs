@@ -2,11 +2,10 @@ using System;
 using System.Linq;
 using BelteDex;
 using BelteDex.Impl;
-using BelteDex.Proto.Ratings;
+using ZalveRel;
 using Google.Protobuf.Collections;
 using Core.App;
 using Core.Logging;
-using BelteDex.Proto.Topics;
 using BelteDex.Reporter.Events;
 
 /// <summary>

@@ -11,9 +11,6 @@ using CoreGame.Timing;
 
 using BelteDex;
 using BelteDex.Impl;
-using BelteDex.Proto.Events;
-
-using AlleZo = BelteDex.Proto.Events;
 
 class TimeDataFormat
 {

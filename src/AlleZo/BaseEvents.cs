@@ -74,7 +74,7 @@ namespace AlleZo {
     }
     #region Messages
     /// <summary>
-    /// The general event envelope. Fields left at their default (0, empty, ETTest) are never
+    /// The general event envelope. Fields left at their default (0, empty, Ettest) are never
     /// written, so a receiver cannot tell "set to default" from "absent".
     /// </summary>
     public sealed class Event : pb::IMessage<Event> {
@@ -132,10 +132,10 @@ namespace AlleZo {
         /// <summary>Field number for the "Type" field.</summary>
         public const int TypeFieldNumber = 2;
         /// <summary>
-        /// ETTest is the default, so an event of that type is never written and reads back as
-        /// ETTest when missing.
+        /// Ettest is the default, so an event of that type is never written and reads back as
+        /// Ettest when missing.
         /// </summary>
-        private global::AlleZo.EventType type_ = global::AlleZo.EventType.ETTest;
+        private global::AlleZo.EventType type_ = global::AlleZo.EventType.Ettest;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public global::AlleZo.EventType Type {
             get { return type_; }
@@ -218,7 +218,7 @@ namespace AlleZo {
             // Default-valued fields add nothing, so equal messages always hash equally.
             int hash = 1;
             if (Version != 0) hash ^= Version.GetHashCode();
-            if (Type != global::AlleZo.EventType.ETTest) hash ^= Type.GetHashCode();
+            if (Type != global::AlleZo.EventType.Ettest) hash ^= Type.GetHashCode();
             if (Payload.Length != 0) hash ^= Payload.GetHashCode();
             if (Path.Length != 0) hash ^= Path.GetHashCode();
             if (RequestID.Length != 0) hash ^= RequestID.GetHashCode();
@@ -239,7 +239,7 @@ namespace AlleZo {
                 output.WriteRawTag(8);
                 output.WriteUInt32(Version);
             }
-            if (Type != global::AlleZo.EventType.ETTest) {
+            if (Type != global::AlleZo.EventType.Ettest) {
                 // Field 2 varint: 2<<3|0 = 16.
                 output.WriteRawTag(16);
                 output.WriteEnum((int) Type);
@@ -278,7 +278,7 @@ namespace AlleZo {
                 // example, Version = 300 costs 1 + 2 = 3 bytes.
                 size += 1 + pb::CodedOutputStream.ComputeUInt32Size(Version);
             }
-            if (Type != global::AlleZo.EventType.ETTest) {
+            if (Type != global::AlleZo.EventType.Ettest) {
                 size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
             }
             if (Payload.Length != 0) {
@@ -310,7 +310,7 @@ namespace AlleZo {
             if (other.Version != 0) {
                 Version = other.Version;
             }
-            if (other.Type != global::AlleZo.EventType.ETTest) {
+            if (other.Type != global::AlleZo.EventType.Ettest) {
                 Type = other.Type;
             }
             if (other.Payload.Length != 0) {

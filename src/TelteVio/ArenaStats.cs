@@ -217,12 +217,12 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
         /// Each enum field defaults to its "None" or "Normal" member. A field holding that default
         /// is never written and never copied by MergeFrom.
         /// </summary>
-        private global::BelvaTro.RestaurantTypeID restaurantTypeID_ = global::BelvaTro.RestaurantTypeID.RestaurantTypeNone;
+        private global::BelvaTro.RestaurantTypeID restaurantTypeID_ = global::BelvaTro.RestaurantTypeID.EmptyRestaurant;
 
         /// <summary>Field number for the "KitchenTypeID" field.</summary>
         public const int KitchenTypeIDFieldNumber = 2;
 
-        private global::BelvaTro.KitchenTypeID kitchenTypeID_ = global::BelvaTro.KitchenTypeID.KitchenTypeIDNone;
+        private global::BelvaTro.KitchenTypeID kitchenTypeID_ = global::BelvaTro.KitchenTypeID.KitchenNone;
 
         /// <summary>Field number for the "IsOwner" field.</summary>
         public const int IsOwnerFieldNumber = 3;
@@ -243,10 +243,10 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
         public const int ArenaLevelTypeFieldNumber = 6;
 
         /// <summary>
-        /// The default here is ArenaLevelNormal, not a "None" member. A normal level is therefore
-        /// indistinguishable on the wire from an unset one.
+        /// The default here is Reserved, the zero member, so it is never written and an unset level
+        /// type reads as Reserved.
         /// </summary>
-        private global::BelvaTro.ArenaLevelType arenaLevelType_ = global::BelvaTro.ArenaLevelType.ArenaLevelNormal;
+        private global::BelvaTro.ArenaLevelType arenaLevelType_ = global::BelvaTro.ArenaLevelType.Reserved;
 
         /// <summary>Field number for the "LevelID" field.</summary>
         public const int LevelIDFieldNumber = 7;
@@ -256,7 +256,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
         /// <summary>Field number for the "MatchTypeID" field.</summary>
         public const int MatchTypeIDFieldNumber = 8;
 
-        private global::BelvaTro.MatchTypeID matchTypeID_ = global::BelvaTro.MatchTypeID.MatchTypeNone;
+        private global::BelvaTro.MatchTypeID matchTypeID_ = global::BelvaTro.MatchTypeID.MatchTypeReserved;
 
         /// <summary>Field number for the "CustomersServed" field.</summary>
         public const int CustomersServedFieldNumber = 9;
@@ -285,7 +285,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
         /// <summary>Field number for the "EventTypeID" field.</summary>
         public const int EventTypeIDFieldNumber = 12;
 
-        private global::BelvaTro.SpecialCoopEventType eventTypeID_ = global::BelvaTro.SpecialCoopEventType.None;
+        private global::BelvaTro.SpecialCoopEventType eventTypeID_ = global::BelvaTro.SpecialCoopEventType.Reserved;
 
         /// <summary>Field number for the "EventID" field.</summary>
         public const int EventIDFieldNumber = 13;
@@ -513,18 +513,18 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
           // Default values are skipped so that the hash agrees with the wire form, in which
           // defaults are absent. XOR also means that fields which happen to hold equal hashes
           // cancel each other out.
-          if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.RestaurantTypeNone) hash ^= RestaurantTypeID.GetHashCode();
-          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenTypeIDNone) hash ^= KitchenTypeID.GetHashCode();
+          if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.EmptyRestaurant) hash ^= RestaurantTypeID.GetHashCode();
+          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) hash ^= KitchenTypeID.GetHashCode();
           if (IsOwner != false) hash ^= IsOwner.GetHashCode();
           if (IsVictory != false) hash ^= IsVictory.GetHashCode();
           if (SmilesCount != 0) hash ^= SmilesCount.GetHashCode();
-          if (ArenaLevelType != global::BelvaTro.ArenaLevelType.ArenaLevelNormal) hash ^= ArenaLevelType.GetHashCode();
+          if (ArenaLevelType != global::BelvaTro.ArenaLevelType.Reserved) hash ^= ArenaLevelType.GetHashCode();
           if (LevelID != 0) hash ^= LevelID.GetHashCode();
-          if (MatchTypeID != global::BelvaTro.MatchTypeID.MatchTypeNone) hash ^= MatchTypeID.GetHashCode();
+          if (MatchTypeID != global::BelvaTro.MatchTypeID.MatchTypeReserved) hash ^= MatchTypeID.GetHashCode();
           if (CustomersServed != 0) hash ^= CustomersServed.GetHashCode();
           hash ^= SoldRecipes.GetHashCode();
           if (EarnedGold != 0) hash ^= EarnedGold.GetHashCode();
-          if (EventTypeID != global::BelvaTro.SpecialCoopEventType.None) hash ^= EventTypeID.GetHashCode();
+          if (EventTypeID != global::BelvaTro.SpecialCoopEventType.Reserved) hash ^= EventTypeID.GetHashCode();
           if (EventID != 0) hash ^= EventID.GetHashCode();
           // Only a non-empty byte string contributes. An empty one matches the initial
           // ByteString.Empty state.
@@ -540,13 +540,13 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public void WriteTo(pb::CodedOutputStream output) {
-          if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.RestaurantTypeNone) {
+          if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.EmptyRestaurant) {
             // Every field number here is at most 15, so each tag fits in one byte: (field << 3) |
             // wire type. For example, 8 is field 1 as a varint.
             output.WriteRawTag(8);
             output.WriteEnum((int) RestaurantTypeID);
           }
-          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenTypeIDNone) {
+          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
             output.WriteRawTag(16);
             output.WriteEnum((int) KitchenTypeID);
           }
@@ -562,7 +562,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
             output.WriteRawTag(40);
             output.WriteUInt32(SmilesCount);
           }
-          if (ArenaLevelType != global::BelvaTro.ArenaLevelType.ArenaLevelNormal) {
+          if (ArenaLevelType != global::BelvaTro.ArenaLevelType.Reserved) {
             output.WriteRawTag(48);
             output.WriteEnum((int) ArenaLevelType);
           }
@@ -570,7 +570,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
             output.WriteRawTag(56);
             output.WriteUInt32(LevelID);
           }
-          if (MatchTypeID != global::BelvaTro.MatchTypeID.MatchTypeNone) {
+          if (MatchTypeID != global::BelvaTro.MatchTypeID.MatchTypeReserved) {
             output.WriteRawTag(64);
             output.WriteEnum((int) MatchTypeID);
           }
@@ -585,7 +585,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
             output.WriteRawTag(88);
             output.WriteUInt32(EarnedGold);
           }
-          if (EventTypeID != global::BelvaTro.SpecialCoopEventType.None) {
+          if (EventTypeID != global::BelvaTro.SpecialCoopEventType.Reserved) {
             output.WriteRawTag(96);
             output.WriteEnum((int) EventTypeID);
           }
@@ -610,11 +610,11 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public int CalculateSize() {
           int size = 0;
-          if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.RestaurantTypeNone) {
+          if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.EmptyRestaurant) {
             // Enums are sized as int32 varints, so a negative enum value takes 10 bytes.
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) RestaurantTypeID);
           }
-          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenTypeIDNone) {
+          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) KitchenTypeID);
           }
           if (IsOwner != false) {
@@ -627,13 +627,13 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
           if (SmilesCount != 0) {
             size += 1 + pb::CodedOutputStream.ComputeUInt32Size(SmilesCount);
           }
-          if (ArenaLevelType != global::BelvaTro.ArenaLevelType.ArenaLevelNormal) {
+          if (ArenaLevelType != global::BelvaTro.ArenaLevelType.Reserved) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ArenaLevelType);
           }
           if (LevelID != 0) {
             size += 1 + pb::CodedOutputStream.ComputeUInt32Size(LevelID);
           }
-          if (MatchTypeID != global::BelvaTro.MatchTypeID.MatchTypeNone) {
+          if (MatchTypeID != global::BelvaTro.MatchTypeID.MatchTypeReserved) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) MatchTypeID);
           }
           if (CustomersServed != 0) {
@@ -643,7 +643,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
           if (EarnedGold != 0) {
             size += 1 + pb::CodedOutputStream.ComputeUInt32Size(EarnedGold);
           }
-          if (EventTypeID != global::BelvaTro.SpecialCoopEventType.None) {
+          if (EventTypeID != global::BelvaTro.SpecialCoopEventType.Reserved) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) EventTypeID);
           }
           if (EventID != 0) {
@@ -667,10 +667,10 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
           if (other == null) {
             return;
           }
-          if (other.RestaurantTypeID != global::BelvaTro.RestaurantTypeID.RestaurantTypeNone) {
+          if (other.RestaurantTypeID != global::BelvaTro.RestaurantTypeID.EmptyRestaurant) {
             RestaurantTypeID = other.RestaurantTypeID;
           }
-          if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenTypeIDNone) {
+          if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
             KitchenTypeID = other.KitchenTypeID;
           }
           if (other.IsOwner != false) {
@@ -682,13 +682,13 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
           if (other.SmilesCount != 0) {
             SmilesCount = other.SmilesCount;
           }
-          if (other.ArenaLevelType != global::BelvaTro.ArenaLevelType.ArenaLevelNormal) {
+          if (other.ArenaLevelType != global::BelvaTro.ArenaLevelType.Reserved) {
             ArenaLevelType = other.ArenaLevelType;
           }
           if (other.LevelID != 0) {
             LevelID = other.LevelID;
           }
-          if (other.MatchTypeID != global::BelvaTro.MatchTypeID.MatchTypeNone) {
+          if (other.MatchTypeID != global::BelvaTro.MatchTypeID.MatchTypeReserved) {
             MatchTypeID = other.MatchTypeID;
           }
           if (other.CustomersServed != 0) {
@@ -700,7 +700,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
           if (other.EarnedGold != 0) {
             EarnedGold = other.EarnedGold;
           }
-          if (other.EventTypeID != global::BelvaTro.SpecialCoopEventType.None) {
+          if (other.EventTypeID != global::BelvaTro.SpecialCoopEventType.Reserved) {
             EventTypeID = other.EventTypeID;
           }
           if (other.EventID != 0) {
@@ -810,7 +810,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
         /// A helper is keyed only by its kitchen type value. Nothing here enforces uniqueness
         /// across the helper list.
         /// </summary>
-        private global::BelvaTro.KitchenTypeID kitchenTypeID_ = global::BelvaTro.KitchenTypeID.KitchenTypeIDNone;
+        private global::BelvaTro.KitchenTypeID kitchenTypeID_ = global::BelvaTro.KitchenTypeID.KitchenNone;
 
         /// <summary>Field number for the "SmilesCount" field.</summary>
         public const int SmilesCountFieldNumber = 2;
@@ -899,7 +899,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
         public override int GetHashCode() {
           // Zero counts and the None kitchen are skipped, matching their absence on the wire.
           int hash = 1;
-          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenTypeIDNone) hash ^= KitchenTypeID.GetHashCode();
+          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) hash ^= KitchenTypeID.GetHashCode();
           if (SmilesCount != 0) hash ^= SmilesCount.GetHashCode();
           if (VictoryCount != 0) hash ^= VictoryCount.GetHashCode();
           return hash;
@@ -912,7 +912,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public void WriteTo(pb::CodedOutputStream output) {
-          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenTypeIDNone) {
+          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
             // Tags 8, 16 and 24 are fields 1, 2 and 3 as varints. Field numbers here are local to
             // HelperStats and unrelated to those of LastArenaStats.
             output.WriteRawTag(8);
@@ -931,7 +931,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public int CalculateSize() {
           int size = 0;
-          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenTypeIDNone) {
+          if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) KitchenTypeID);
           }
           if (SmilesCount != 0) {
@@ -950,7 +950,7 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
           if (other == null) {
             return;
           }
-          if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenTypeIDNone) {
+          if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
             KitchenTypeID = other.KitchenTypeID;
           }
           if (other.SmilesCount != 0) {

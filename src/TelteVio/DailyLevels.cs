@@ -241,10 +241,10 @@ namespace TelteVio {
     /// <summary>Field number for the "KitchenTypeID" field.</summary>
     public const int KitchenTypeIDFieldNumber = 1;
     /// <summary>
-    /// Cake is this field's default and is treated as unset. It is never written and is left out of
-    /// the hash. A merge from a Cake source also leaves the current kitchen as it is.
+    /// KitchenNone is this field's default and is treated as unset. It is never written and is left
+    /// out of the hash. A merge from a KitchenNone source also leaves the current kitchen as it is.
     /// </summary>
-    private global::BelvaTro.KitchenTypeID kitchenTypeID_ = global::BelvaTro.KitchenTypeID.Cake;
+    private global::BelvaTro.KitchenTypeID kitchenTypeID_ = global::BelvaTro.KitchenTypeID.KitchenNone;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::BelvaTro.KitchenTypeID KitchenTypeID {
       get { return kitchenTypeID_; }
@@ -282,7 +282,7 @@ namespace TelteVio {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.Cake) hash ^= KitchenTypeID.GetHashCode();
+      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) hash ^= KitchenTypeID.GetHashCode();
       hash ^= kitchenSlots_.GetHashCode();
       return hash;
     }
@@ -294,9 +294,9 @@ namespace TelteVio {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      // A Cake kitchen writes nothing for field 1, so a Cake entry with no slots encodes to zero
-      // bytes.
-      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.Cake) {
+      // A KitchenNone kitchen writes nothing for field 1, so a KitchenNone entry with no slots
+      // encodes to zero bytes.
+      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
         output.WriteRawTag(8);
         output.WriteEnum((int) KitchenTypeID);
       }
@@ -306,7 +306,7 @@ namespace TelteVio {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.Cake) {
+      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) KitchenTypeID);
       }
       size += kitchenSlots_.CalculateSize(_repeated_kitchenSlots_codec);
@@ -318,9 +318,9 @@ namespace TelteVio {
       if (other == null) {
         return;
       }
-      // A Cake source cannot overwrite another kitchen; to set Cake, assign the property. Slots
-      // are appended, not matched by LevelID.
-      if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.Cake) {
+      // A KitchenNone source cannot overwrite another kitchen; to set KitchenNone, assign the
+      // property. Slots are appended, not matched by LevelID.
+      if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
         KitchenTypeID = other.KitchenTypeID;
       }
       kitchenSlots_.Add(other.kitchenSlots_);

@@ -54,7 +54,7 @@ namespace ZalvoNix {
             "EgcKA05ldxABEgoKBlJlcGVhdBACQjRaI2dpem1vL2dhbWUvcHJvdG8vY29u",
             "ZmlnO2NvbmZpZ19nYW1lqgIMTVNDb25maWdHYW1lYgZwcm90bzM="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::Validator.ValidatorReflection.Descriptor, global::ConfigRewardReflection.Descriptor, global::BelvaTro.ConfigEnumsReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::Validator.ValidatorReflection.Descriptor, global::ZalvoNix.ConfigRewardReflection.Descriptor, global::BelvaTro.ConfigEnumsReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(new[] {typeof(global::ZalvoNix.RecipeGenerationRule), }, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.RandomRecipe), global::ZalvoNix.RandomRecipe.Parser, new[]{ "RarityTypeId", "RecipeGenerationRule" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.LevelCustomer), global::ZalvoNix.LevelCustomer.Parser, new[]{ "Id", "CustomerId", "TimeSpawn", "Recipes", "RandomRecipes" }, null, null, null),

@@ -192,7 +192,7 @@ namespace ZalvoNix {
         /// Normal is the default, so it is never written to the wire and cannot be told apart from
         /// an absent id.
         /// </summary>
-        private global::BelvaTro.CustomerTypeID id_ = global::BelvaTro.CustomerTypeID.Normal;
+        private global::BelvaTro.CustomerTypeID id_ = global::BelvaTro.CustomerTypeID.CustomerNone;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public global::BelvaTro.CustomerTypeID Id {
           get { return id_; }
@@ -381,7 +381,7 @@ namespace ZalvoNix {
           int hash = 1;
           // Only non-default fields contribute, matching the rule that default values are treated
           // as absent.
-          if (Id != global::BelvaTro.CustomerTypeID.Normal) hash ^= Id.GetHashCode();
+          if (Id != global::BelvaTro.CustomerTypeID.CustomerNone) hash ^= Id.GetHashCode();
           // A value of -0F passes this check as equal to 0F and is skipped, even though its hash
           // differs from +0F.
           if (ThinkTime != 0F) hash ^= ThinkTime.GetHashCode();
@@ -409,7 +409,7 @@ namespace ZalvoNix {
         public void WriteTo(pb::CodedOutputStream output) {
           // Fields are written in field-number order and only when they differ from the default,
           // so an all-default customer serializes to zero bytes.
-          if (Id != global::BelvaTro.CustomerTypeID.Normal) {
+          if (Id != global::BelvaTro.CustomerTypeID.CustomerNone) {
             // Tag 8 is field 1 with wire type 0 (1 << 3 | 0), the varint form used for enums.
             output.WriteRawTag(8);
             output.WriteEnum((int) Id);
@@ -476,7 +476,7 @@ namespace ZalvoNix {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public int CalculateSize() {
           int size = 0;
-          if (Id != global::BelvaTro.CustomerTypeID.Normal) {
+          if (Id != global::BelvaTro.CustomerTypeID.CustomerNone) {
             // The leading 1 counts the single-byte tag; every field number here is at most 15, so
             // its tag fits in one byte.
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Id);
@@ -535,7 +535,7 @@ namespace ZalvoNix {
           }
           // Merging copies only non-default fields, so a zero or Normal in other never clears a
           // value already set here.
-          if (other.Id != global::BelvaTro.CustomerTypeID.Normal) {
+          if (other.Id != global::BelvaTro.CustomerTypeID.CustomerNone) {
             Id = other.Id;
           }
           if (other.ThinkTime != 0F) {

@@ -9,7 +9,7 @@ namespace ZalvoNix {
 
   #region Messages
   /// <summary>
-  /// One weekday's level list. With WEEKDAY_NONE and no levels, the message encodes to zero bytes.
+  /// One weekday's level list. With Sunday and no levels, the message encodes to zero bytes.
   /// </summary>
   public sealed class DailyLevels : pb::IMessage<DailyLevels> {
     private static readonly pb::MessageParser<DailyLevels> _parser = new pb::MessageParser<DailyLevels>(() => new DailyLevels());
@@ -87,7 +87,7 @@ namespace ZalvoNix {
     public override int GetHashCode() {
       int hash = 1;
       // The default is skipped here as it is in WriteTo, which keeps equal messages hashing alike.
-      if (WeekDay != global::ZalvoNix.WeekDay.WEEKDAY_NONE) hash ^= WeekDay.GetHashCode();
+      if (WeekDay != global::ZalvoNix.WeekDay.Sunday) hash ^= WeekDay.GetHashCode();
       hash ^= levels_.GetHashCode();
       return hash;
     }
@@ -99,9 +99,9 @@ namespace ZalvoNix {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      // WEEKDAY_NONE is the zero default and is not written. A reader sees the field as absent and
+      // Sunday is the zero default and is not written. A reader sees the field as absent and
       // keeps its own default.
-      if (WeekDay != global::ZalvoNix.WeekDay.WEEKDAY_NONE) {
+      if (WeekDay != global::ZalvoNix.WeekDay.Sunday) {
         // Tag 8 is field 1 with the varint wire type.
         output.WriteRawTag(8);
         output.WriteEnum((int) WeekDay);
@@ -113,7 +113,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (WeekDay != global::ZalvoNix.WeekDay.WEEKDAY_NONE) {
+      if (WeekDay != global::ZalvoNix.WeekDay.Sunday) {
         // This is one tag byte plus the varint of the value, so a value of 3 costs 2 bytes. It
         // must stay in step with WriteTo, or the length written for an enclosing message will be
         // wrong.
@@ -129,7 +129,7 @@ namespace ZalvoNix {
         return;
       }
       // Only a non-default day overwrites, so merging an empty message never clears WeekDay.
-      if (other.WeekDay != global::ZalvoNix.WeekDay.WEEKDAY_NONE) {
+      if (other.WeekDay != global::ZalvoNix.WeekDay.Sunday) {
         WeekDay = other.WeekDay;
       }
       // Levels are appended, not replaced. Merging the same message twice duplicates every level.
@@ -243,8 +243,8 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      // KITCHEN_TYPE_NONE is skipped to match WriteTo, where the default is not written.
-      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KITCHEN_TYPE_NONE) hash ^= KitchenTypeID.GetHashCode();
+      // KitchenNone is skipped to match WriteTo, where the default is not written.
+      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) hash ^= KitchenTypeID.GetHashCode();
       hash ^= dailyLevels_.GetHashCode();
       return hash;
     }
@@ -256,9 +256,9 @@ namespace ZalvoNix {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      // KITCHEN_TYPE_NONE is the zero default and is omitted. Readers then see the field as
+      // KitchenNone is the zero default and is omitted. Readers then see the field as
       // absent.
-      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KITCHEN_TYPE_NONE) {
+      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
         output.WriteRawTag(8);
         output.WriteEnum((int) KitchenTypeID);
       }
@@ -268,7 +268,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KITCHEN_TYPE_NONE) {
+      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) KitchenTypeID);
       }
       size += dailyLevels_.CalculateSize(_repeated_dailyLevels_codec);
@@ -280,7 +280,7 @@ namespace ZalvoNix {
       if (other == null) {
         return;
       }
-      if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KITCHEN_TYPE_NONE) {
+      if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
         KitchenTypeID = other.KitchenTypeID;
       }
       // Day entries are appended. Two entries for the same WeekDay are kept side by side, not

@@ -35,7 +35,7 @@ namespace ZalvoNix {
             "Z2FtZS5NaXhQcm9kdWN0Q29uZmlnQjRaI2dpem1vL2dhbWUvcHJvdG8vY29u",
             "ZmlnO2NvbmZpZ19nYW1lqgIMTVNDb25maWdHYW1lYgZwcm90bzM="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::BelvaTro.ConfigEnumsReflection.Descriptor, global::ConfigCommonDataStructsReflection.Descriptor, global::Validator.ValidatorReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::BelvaTro.ConfigEnumsReflection.Descriptor, global::ZalvoNix.ConfigCommonDataStructsReflection.Descriptor, global::Validator.ValidatorReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.MixProductConfig), global::ZalvoNix.MixProductConfig.Parser, new[]{ "MixProductTypeID", "Components" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.ConfigGameMixProduct), global::ZalvoNix.ConfigGameMixProduct.Parser, new[]{ "MixProducts" }, null, null, null)

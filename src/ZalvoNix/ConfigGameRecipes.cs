@@ -36,7 +36,7 @@ namespace ZalvoNix {
             "b25maWdfZ2FtZS5SZWNpcGVDb25maWdCNFojZ2l6bW8vZ2FtZS9wcm90by9j",
             "b25maWc7Y29uZmlnX2dhbWWqAgxNU0NvbmZpZ0dhbWViBnByb3RvMw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::BelvaTro.ConfigEnumsReflection.Descriptor, global::ConfigCommonDataStructsReflection.Descriptor, global::Validator.ValidatorReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::BelvaTro.ConfigEnumsReflection.Descriptor, global::ZalvoNix.ConfigCommonDataStructsReflection.Descriptor, global::Validator.ValidatorReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.RecipeConfig), global::ZalvoNix.RecipeConfig.Parser, new[]{ "RecipeTypeID", "Components", "StopMixingWhenMatched" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.ConfigGameRecipe), global::ZalvoNix.ConfigGameRecipe.Parser, new[]{ "Recipes" }, null, null, null)

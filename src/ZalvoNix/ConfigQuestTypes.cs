@@ -101,10 +101,10 @@ namespace ZalvoNix {
     /// <summary>Field number for the "GenerateQuestSlotType" field.</summary>
     public const int GenerateQuestSlotTypeFieldNumber = 1;
     /// <summary>
-    /// FromInit is the default. It is never written, so after a round trip an explicit FromInit
-    /// cannot be told apart from unset.
+    /// EmptyQuestSlot is the default. It is never written, so after a round trip an explicit
+    /// EmptyQuestSlot cannot be told apart from unset.
     /// </summary>
-    private global::BelvaTro.QuestSlotTypeID generateQuestSlotType_ = global::BelvaTro.QuestSlotTypeID.FromInit;
+    private global::BelvaTro.QuestSlotTypeID generateQuestSlotType_ = global::BelvaTro.QuestSlotTypeID.EmptyQuestSlot;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::BelvaTro.QuestSlotTypeID GenerateQuestSlotType {
       get { return generateQuestSlotType_; }
@@ -149,7 +149,7 @@ namespace ZalvoNix {
     public override int GetHashCode() {
       int hash = 1;
       // Only non-default values feed the hash, matching the values WriteTo emits.
-      if (GenerateQuestSlotType != global::BelvaTro.QuestSlotTypeID.FromInit) hash ^= GenerateQuestSlotType.GetHashCode();
+      if (GenerateQuestSlotType != global::BelvaTro.QuestSlotTypeID.EmptyQuestSlot) hash ^= GenerateQuestSlotType.GetHashCode();
       if (Capacity != 0) hash ^= Capacity.GetHashCode();
       return hash;
     }
@@ -161,7 +161,7 @@ namespace ZalvoNix {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (GenerateQuestSlotType != global::BelvaTro.QuestSlotTypeID.FromInit) {
+      if (GenerateQuestSlotType != global::BelvaTro.QuestSlotTypeID.EmptyQuestSlot) {
         // Tag 8 is field 1 as a varint (1 << 3 | 0).
         output.WriteRawTag(8);
         output.WriteEnum((int) GenerateQuestSlotType);
@@ -176,7 +176,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (GenerateQuestSlotType != global::BelvaTro.QuestSlotTypeID.FromInit) {
+      if (GenerateQuestSlotType != global::BelvaTro.QuestSlotTypeID.EmptyQuestSlot) {
         // Field numbers below 16 fit a one-byte tag, hence the 1. A Capacity of 300 needs two
         // varint bytes, so that field costs 3 bytes.
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) GenerateQuestSlotType);
@@ -194,7 +194,7 @@ namespace ZalvoNix {
       }
       // Only non-default source values are copied, so a source holding defaults leaves this
       // instance unchanged.
-      if (other.GenerateQuestSlotType != global::BelvaTro.QuestSlotTypeID.FromInit) {
+      if (other.GenerateQuestSlotType != global::BelvaTro.QuestSlotTypeID.EmptyQuestSlot) {
         GenerateQuestSlotType = other.GenerateQuestSlotType;
       }
       if (other.Capacity != 0) {
@@ -440,9 +440,9 @@ namespace ZalvoNix {
     /// <summary>Field number for the "QuestTypeID" field.</summary>
     public const int QuestTypeIDFieldNumber = 2;
     /// <summary>
-    /// FromInit is the default and is left off the wire, like any other default value.
+    /// EmptyQuestType is the default and is left off the wire, like any other default value.
     /// </summary>
-    private global::BelvaTro.QuestTypeID questTypeID_ = global::BelvaTro.QuestTypeID.FromInit;
+    private global::BelvaTro.QuestTypeID questTypeID_ = global::BelvaTro.QuestTypeID.EmptyQuestType;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::BelvaTro.QuestTypeID QuestTypeID {
       get { return questTypeID_; }
@@ -504,7 +504,7 @@ namespace ZalvoNix {
     public override int GetHashCode() {
       int hash = 1;
       if (SlotNumber != 0) hash ^= SlotNumber.GetHashCode();
-      if (QuestTypeID != global::BelvaTro.QuestTypeID.FromInit) hash ^= QuestTypeID.GetHashCode();
+      if (QuestTypeID != global::BelvaTro.QuestTypeID.EmptyQuestType) hash ^= QuestTypeID.GetHashCode();
       // The null check reads the field directly, so a missing sub-message adds nothing to the
       // hash.
       if (fparams_ != null) hash ^= Fparams.GetHashCode();
@@ -523,7 +523,7 @@ namespace ZalvoNix {
         output.WriteRawTag(8);
         output.WriteUInt32(SlotNumber);
       }
-      if (QuestTypeID != global::BelvaTro.QuestTypeID.FromInit) {
+      if (QuestTypeID != global::BelvaTro.QuestTypeID.EmptyQuestType) {
         // Tag 16 is field 2 as a varint. Enums are written as their int value.
         output.WriteRawTag(16);
         output.WriteEnum((int) QuestTypeID);
@@ -547,7 +547,7 @@ namespace ZalvoNix {
       if (SlotNumber != 0) {
         size += 1 + pb::CodedOutputStream.ComputeUInt32Size(SlotNumber);
       }
-      if (QuestTypeID != global::BelvaTro.QuestTypeID.FromInit) {
+      if (QuestTypeID != global::BelvaTro.QuestTypeID.EmptyQuestType) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) QuestTypeID);
       }
       if (fparams_ != null) {
@@ -568,7 +568,7 @@ namespace ZalvoNix {
       if (other.SlotNumber != 0) {
         SlotNumber = other.SlotNumber;
       }
-      if (other.QuestTypeID != global::BelvaTro.QuestTypeID.FromInit) {
+      if (other.QuestTypeID != global::BelvaTro.QuestTypeID.EmptyQuestType) {
         QuestTypeID = other.QuestTypeID;
       }
       // The sub-message is merged field by field, not replaced, and created first if absent. A

@@ -128,7 +128,7 @@ namespace ZalvoNix {
 
     /// <summary>Field number for the "LotGroupID" field.</summary>
     public const int LotGroupIDFieldNumber = 7;
-    private LotGroupID lotGroupID_ = global::ZalvoNix.LotGroupID.None;
+    private LotGroupID lotGroupID_ = global::ZalvoNix.LotGroupID.Global;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public LotGroupID LotGroupID {
       get { return lotGroupID_; }
@@ -192,7 +192,7 @@ namespace ZalvoNix {
       if (price_ != null) hash ^= Price.GetHashCode();
       if (reward_ != null) hash ^= Reward.GetHashCode();
       if (UIDataID.Length != 0) hash ^= UIDataID.GetHashCode();
-      if (LotGroupID != global::ZalvoNix.LotGroupID.None) hash ^= LotGroupID.GetHashCode();
+      if (LotGroupID != global::ZalvoNix.LotGroupID.Global) hash ^= LotGroupID.GetHashCode();
       hash ^= requiredSimpleTokens_.GetHashCode();
       return hash;
     }
@@ -234,7 +234,7 @@ namespace ZalvoNix {
       }
       // None is the default and is never written, so a lot explicitly in group None cannot be told
       // apart from one with no group set.
-      if (LotGroupID != global::ZalvoNix.LotGroupID.None) {
+      if (LotGroupID != global::ZalvoNix.LotGroupID.Global) {
         output.WriteRawTag(56);
         output.WriteEnum((int) LotGroupID);
       }
@@ -264,7 +264,7 @@ namespace ZalvoNix {
       if (UIDataID.Length != 0) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(UIDataID);
       }
-      if (LotGroupID != global::ZalvoNix.LotGroupID.None) {
+      if (LotGroupID != global::ZalvoNix.LotGroupID.Global) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) LotGroupID);
       }
       size += requiredSimpleTokens_.CalculateSize(_repeated_requiredSimpleTokens_codec);
@@ -306,7 +306,7 @@ namespace ZalvoNix {
       if (other.UIDataID.Length != 0) {
         UIDataID = other.UIDataID;
       }
-      if (other.LotGroupID != global::ZalvoNix.LotGroupID.None) {
+      if (other.LotGroupID != global::ZalvoNix.LotGroupID.Global) {
         LotGroupID = other.LotGroupID;
       }
       requiredSimpleTokens_.Add(other.requiredSimpleTokens_);

@@ -46,7 +46,7 @@ namespace ZalvoNix {
 
     /// <summary>Field number for the "deviceTypeID" field.</summary>
     public const int DeviceTypeIDFieldNumber = 1;
-    private global::BelvaTro.DeviceTypeID deviceTypeID_ = global::BelvaTro.DeviceTypeID.DeviceStartValue;
+    private global::BelvaTro.DeviceTypeID deviceTypeID_ = global::BelvaTro.DeviceTypeID.DeviceNone;
     /// <summary>
     /// Device unique type id
     /// </summary>
@@ -138,9 +138,9 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      // A type id equal to DeviceStartValue adds nothing to the hash, matching WriteTo, which
+      // A type id equal to DeviceNone adds nothing to the hash, matching WriteTo, which
       // omits that value as the proto3 default.
-      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceStartValue) hash ^= DeviceTypeID.GetHashCode();
+      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) hash ^= DeviceTypeID.GetHashCode();
       if (additionalParams_ != null) hash ^= AdditionalParams.GetHashCode();
       if (requiredParams_ != null) hash ^= RequiredParams.GetHashCode();
       if (price_ != null) hash ^= Price.GetHashCode();
@@ -155,9 +155,9 @@ namespace ZalvoNix {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      // DeviceStartValue is the default and is not written, so after a round trip it cannot be
+      // DeviceNone is the default and is not written, so after a round trip it cannot be
       // told apart from an unset field.
-      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceStartValue) {
+      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) {
         // Tag 8 is field 1 shifted left by three bits with wire type 0 (varint): (1 << 3) | 0 = 8.
         output.WriteRawTag(8);
         output.WriteEnum((int) DeviceTypeID);
@@ -185,7 +185,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceStartValue) {
+      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) {
         // Each tag fits in one byte because field numbers up to 15 encode as a single varint byte,
         // hence the constant 1. If a field number above 15 is added, this 1 must change along with
         // WriteTo.
@@ -218,9 +218,9 @@ namespace ZalvoNix {
       if (other == null) {
         return;
       }
-      // A source id of DeviceStartValue never overwrites the current id, so a merge cannot reset
+      // A source id of DeviceNone never overwrites the current id, so a merge cannot reset
       // the id back to the default.
-      if (other.DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceStartValue) {
+      if (other.DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) {
         DeviceTypeID = other.DeviceTypeID;
       }
       if (other.additionalParams_ != null) {
@@ -346,7 +346,7 @@ namespace ZalvoNix {
 
     /// <summary>Field number for the "complexDeviceID" field.</summary>
     public const int ComplexDeviceIDFieldNumber = 1;
-    private global::BelvaTro.ComplexDeviceTypeID complexDeviceID_ = global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceStartValue;
+    private global::BelvaTro.ComplexDeviceTypeID complexDeviceID_ = global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceNone;
     /// <summary>
     /// Device unique type id
     /// </summary>
@@ -438,9 +438,9 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      // ComplexDeviceStartValue is treated as unset and does not affect the hash, consistent with
+      // ComplexDeviceNone is treated as unset and does not affect the hash, consistent with
       // WriteTo skipping it.
-      if (ComplexDeviceID != global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceStartValue) hash ^= ComplexDeviceID.GetHashCode();
+      if (ComplexDeviceID != global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceNone) hash ^= ComplexDeviceID.GetHashCode();
       if (additionalParams_ != null) hash ^= AdditionalParams.GetHashCode();
       if (requiredParams_ != null) hash ^= RequiredParams.GetHashCode();
       if (price_ != null) hash ^= Price.GetHashCode();
@@ -457,7 +457,7 @@ namespace ZalvoNix {
     public void WriteTo(pb::CodedOutputStream output) {
       // The wire layout is identical to ShopDevice, with tags 8, 18, 26, 34 and 42. Only the
       // field-1 enum type differs, so bytes from one type can be parsed as the other.
-      if (ComplexDeviceID != global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceStartValue) {
+      if (ComplexDeviceID != global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceNone) {
         output.WriteRawTag(8);
         output.WriteEnum((int) ComplexDeviceID);
       }
@@ -482,7 +482,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (ComplexDeviceID != global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceStartValue) {
+      if (ComplexDeviceID != global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceNone) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ComplexDeviceID);
       }
       if (additionalParams_ != null) {
@@ -505,8 +505,8 @@ namespace ZalvoNix {
       if (other == null) {
         return;
       }
-      // A source id of ComplexDeviceStartValue leaves the current id unchanged.
-      if (other.ComplexDeviceID != global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceStartValue) {
+      // A source id of ComplexDeviceNone leaves the current id unchanged.
+      if (other.ComplexDeviceID != global::BelvaTro.ComplexDeviceTypeID.ComplexDeviceNone) {
         ComplexDeviceID = other.ComplexDeviceID;
       }
       if (other.additionalParams_ != null) {

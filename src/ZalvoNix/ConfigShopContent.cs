@@ -74,7 +74,7 @@ public static class ConfigShopContentReflection {
           "YW1lL3Byb3RvL2NvbmZpZztjb25maWdfZ2FtZaoCDE1TQ29uZmlnR2FtZWIG",
           "cHJvdG8z"));
     descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-        new pbr::FileDescriptor[] { global::BelvaTro.ConfigEnumsReflection.Descriptor, global::Validator.ValidatorReflection.Descriptor, ConfigRewardReflection.Descriptor, },
+        new pbr::FileDescriptor[] { global::BelvaTro.ConfigEnumsReflection.Descriptor, global::Validator.ValidatorReflection.Descriptor, global::ZalvoNix.ConfigRewardReflection.Descriptor, },
         new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
           new pbr::GeneratedClrTypeInfo(typeof(AdditionalParams), AdditionalParams.Parser, new[]{ "RestaurantTypeID", "KitchenTypeID", "RecommendedOrder" }, null, null, null),
           new pbr::GeneratedClrTypeInfo(typeof(RequiredParams), RequiredParams.Parser, new[]{ "KitchenTypeID", "KitchenLevel", "KitchenFormID", "RecipesCollectionTypeID" }, null, null, null),
@@ -187,8 +187,8 @@ public sealed class AdditionalParams : pb::IMessage<AdditionalParams>, global::S
     // The hash starts at 1 and skips default fields, so every all-default instance hashes to 1.
     // This is consistent with Equals, which compares the same fields.
     int hash = 1;
-    if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.R001) hash ^= RestaurantTypeID.GetHashCode();
-    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.K001) hash ^= KitchenTypeID.GetHashCode();
+    if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.EmptyRestaurant) hash ^= RestaurantTypeID.GetHashCode();
+    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) hash ^= KitchenTypeID.GetHashCode();
     if (RecommendedOrder != 0) hash ^= RecommendedOrder.GetHashCode();
     return hash;
   }
@@ -201,15 +201,15 @@ public sealed class AdditionalParams : pb::IMessage<AdditionalParams>, global::S
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public void WriteTo(pb::CodedOutputStream output) {
-    // Fields holding their default (R001, K001 or 0) are not written. A reader therefore sees an
-    // absent field and a default field as the same thing.
-    if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.R001) {
+    // Fields holding their default (EmptyRestaurant, KitchenNone or 0) are not written. A reader
+    // therefore sees an absent field and a default field as the same thing.
+    if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.EmptyRestaurant) {
       // The tag is (field number << 3) | wire type 0 (varint). Field 1 gives 8, field 2 gives 16
       // and field 3 gives 24. These must match the case labels in MergeFrom(CodedInputStream).
       output.WriteRawTag(8);
       output.WriteEnum((int) RestaurantTypeID);
     }
-    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.K001) {
+    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       output.WriteRawTag(16);
       output.WriteEnum((int) KitchenTypeID);
     }
@@ -225,10 +225,10 @@ public sealed class AdditionalParams : pb::IMessage<AdditionalParams>, global::S
     // bytes written. The tag costs 1 byte because field numbers up to 15 fit in one byte. For
     // example, RecommendedOrder = 300 costs 1 + 2 = 3 bytes.
     int size = 0;
-    if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.R001) {
+    if (RestaurantTypeID != global::BelvaTro.RestaurantTypeID.EmptyRestaurant) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) RestaurantTypeID);
     }
-    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.K001) {
+    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) KitchenTypeID);
     }
     if (RecommendedOrder != 0) {
@@ -242,12 +242,12 @@ public sealed class AdditionalParams : pb::IMessage<AdditionalParams>, global::S
     if (other == null) {
       return;
     }
-    // Only non-default values are copied. A merge can therefore never reset a field back to R001,
-    // K001 or 0; such values in other leave this instance unchanged.
-    if (other.RestaurantTypeID != global::BelvaTro.RestaurantTypeID.R001) {
+    // Only non-default values are copied. A merge can therefore never reset a field back to
+    // EmptyRestaurant, KitchenNone or 0; such values in other leave this instance unchanged.
+    if (other.RestaurantTypeID != global::BelvaTro.RestaurantTypeID.EmptyRestaurant) {
       RestaurantTypeID = other.RestaurantTypeID;
     }
-    if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.K001) {
+    if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       KitchenTypeID = other.KitchenTypeID;
     }
     if (other.RecommendedOrder != 0) {
@@ -363,7 +363,7 @@ public sealed class RequiredParams : pb::IMessage<RequiredParams>, global::Syste
   }
 
   /// <summary>
-  /// Its values come from KitchenTypeID, and K001 counts as unset.
+  /// Its values come from KitchenTypeID, and KitchenNone counts as unset.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::BelvaTro.KitchenTypeID RecipesCollectionTypeID {
@@ -397,10 +397,10 @@ public sealed class RequiredParams : pb::IMessage<RequiredParams>, global::Syste
   public override int GetHashCode() {
     // Default fields are skipped here just as in WriteTo. Equal instances always hash alike.
     int hash = 1;
-    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.K001) hash ^= KitchenTypeID.GetHashCode();
+    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) hash ^= KitchenTypeID.GetHashCode();
     if (KitchenLevel != 0) hash ^= KitchenLevel.GetHashCode();
-    if (KitchenFormID != global::BelvaTro.KitchenFormID.F0) hash ^= KitchenFormID.GetHashCode();
-    if (RecipesCollectionTypeID != global::BelvaTro.KitchenTypeID.K001) hash ^= RecipesCollectionTypeID.GetHashCode();
+    if (KitchenFormID != global::BelvaTro.KitchenFormID.None) hash ^= KitchenFormID.GetHashCode();
+    if (RecipesCollectionTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) hash ^= RecipesCollectionTypeID.GetHashCode();
     return hash;
   }
 
@@ -413,7 +413,7 @@ public sealed class RequiredParams : pb::IMessage<RequiredParams>, global::Syste
   public void WriteTo(pb::CodedOutputStream output) {
     // The tags here are 8, 16, 24 and 32 for fields 1 to 4. They are written in ascending field
     // order.
-    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.K001) {
+    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       output.WriteRawTag(8);
       output.WriteEnum((int) KitchenTypeID);
     }
@@ -421,11 +421,11 @@ public sealed class RequiredParams : pb::IMessage<RequiredParams>, global::Syste
       output.WriteRawTag(16);
       output.WriteUInt32(KitchenLevel);
     }
-    if (KitchenFormID != global::BelvaTro.KitchenFormID.F0) {
+    if (KitchenFormID != global::BelvaTro.KitchenFormID.None) {
       output.WriteRawTag(24);
       output.WriteEnum((int) KitchenFormID);
     }
-    if (RecipesCollectionTypeID != global::BelvaTro.KitchenTypeID.K001) {
+    if (RecipesCollectionTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       output.WriteRawTag(32);
       output.WriteEnum((int) RecipesCollectionTypeID);
     }
@@ -435,16 +435,16 @@ public sealed class RequiredParams : pb::IMessage<RequiredParams>, global::Syste
   public int CalculateSize() {
     // The conditions must mirror WriteTo. A negative enum value would take 10 bytes as a varint.
     int size = 0;
-    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.K001) {
+    if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) KitchenTypeID);
     }
     if (KitchenLevel != 0) {
       size += 1 + pb::CodedOutputStream.ComputeUInt32Size(KitchenLevel);
     }
-    if (KitchenFormID != global::BelvaTro.KitchenFormID.F0) {
+    if (KitchenFormID != global::BelvaTro.KitchenFormID.None) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) KitchenFormID);
     }
-    if (RecipesCollectionTypeID != global::BelvaTro.KitchenTypeID.K001) {
+    if (RecipesCollectionTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) RecipesCollectionTypeID);
     }
     return size;
@@ -455,18 +455,18 @@ public sealed class RequiredParams : pb::IMessage<RequiredParams>, global::Syste
     if (other == null) {
       return;
     }
-    // A default in other (K001, 0 or F0) leaves the current value in place, so merging cannot
+    // A default in other (KitchenNone, 0 or None) leaves the current value in place, so merging cannot
     // clear a field.
-    if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.K001) {
+    if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       KitchenTypeID = other.KitchenTypeID;
     }
     if (other.KitchenLevel != 0) {
       KitchenLevel = other.KitchenLevel;
     }
-    if (other.KitchenFormID != global::BelvaTro.KitchenFormID.F0) {
+    if (other.KitchenFormID != global::BelvaTro.KitchenFormID.None) {
       KitchenFormID = other.KitchenFormID;
     }
-    if (other.RecipesCollectionTypeID != global::BelvaTro.KitchenTypeID.K001) {
+    if (other.RecipesCollectionTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       RecipesCollectionTypeID = other.RecipesCollectionTypeID;
     }
   }

@@ -45,7 +45,7 @@ namespace ZalvoNix {
             "by9nYW1lL3Byb3RvL2NvbmZpZztjb25maWdfZ2FtZaoCDE1TQ29uZmlnR2Ft",
             "ZWIGcHJvdG8z"));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::BelvaTro.ConfigEnumsReflection.Descriptor, global::Validator.ValidatorReflection.Descriptor, global::ConfigDevicesReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::BelvaTro.ConfigEnumsReflection.Descriptor, global::Validator.ValidatorReflection.Descriptor, global::ZalvoNix.ConfigDevicesReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.UnitLocation), global::ZalvoNix.UnitLocation.Parser, new[]{ "DeviceTypeID", "OrderNumber", "PlacementPosition", "SubItems" }, null, null, new pbr::GeneratedClrTypeInfo[] { new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.UnitLocation.Types.SubItem), global::ZalvoNix.UnitLocation.Types.SubItem.Parser, new[]{ "DeviceTypeID", "OffsetPosition" }, null, null, null)}),
             new pbr::GeneratedClrTypeInfo(typeof(global::ZalvoNix.UnitLocationConfig), global::ZalvoNix.UnitLocationConfig.Parser, new[]{ "KitchenTypeID", "UnitLocations", "DefaultUnitLocation" }, null, null, null),
@@ -103,7 +103,7 @@ namespace ZalvoNix {
 
     /// <summary>Field number for the "DeviceTypeID" field.</summary>
     public const int DeviceTypeIDFieldNumber = 1;
-    private global::BelvaTro.DeviceTypeID deviceTypeID_ = global::BelvaTro.DeviceTypeID.DtInvalid;
+    private global::BelvaTro.DeviceTypeID deviceTypeID_ = global::BelvaTro.DeviceTypeID.DeviceNone;
     /// <summary>
     ///IDevicesConfig配置内的设备
     /// </summary>
@@ -196,7 +196,7 @@ namespace ZalvoNix {
       // Fields that hold their default value add nothing to the hash. An unset message and one
       // explicitly set to defaults hash the same, which agrees with Equals. XOR also lets equal
       // field hashes cancel each other out.
-      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DtInvalid) hash ^= DeviceTypeID.GetHashCode();
+      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) hash ^= DeviceTypeID.GetHashCode();
       if (OrderNumber != 0) hash ^= OrderNumber.GetHashCode();
       if (placementPosition_ != null) hash ^= PlacementPosition.GetHashCode();
       hash ^= subItems_.GetHashCode();
@@ -210,9 +210,9 @@ namespace ZalvoNix {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DtInvalid) {
+      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) {
         // Tag 8 is field 1 with wire type 0 (varint): (1 << 3) | 0 = 8. A DeviceTypeID equal to
-        // DtInvalid is never written, so after a round trip it cannot be told apart from a field
+        // DeviceNone is never written, so after a round trip it cannot be told apart from a field
         // that was never set.
         output.WriteRawTag(8);
         output.WriteEnum((int) DeviceTypeID);
@@ -236,7 +236,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DtInvalid) {
+      if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) {
         // Every tag here fits in one byte because all field numbers are 15 or lower, which is why
         // each present field adds 1. The conditions must stay the same as in WriteTo, or the size
         // prefix written for an enclosing message will not match the bytes that follow.
@@ -259,8 +259,8 @@ namespace ZalvoNix {
         return;
       }
       // A scalar is copied only when the source holds a non-default value, so merging can never
-      // reset DeviceTypeID to DtInvalid or OrderNumber to 0. To clear a field, set it directly.
-      if (other.DeviceTypeID != global::BelvaTro.DeviceTypeID.DtInvalid) {
+      // reset DeviceTypeID to DeviceNone or OrderNumber to 0. To clear a field, set it directly.
+      if (other.DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) {
         DeviceTypeID = other.DeviceTypeID;
       }
       if (other.OrderNumber != 0) {
@@ -362,7 +362,7 @@ namespace ZalvoNix {
 
         /// <summary>Field number for the "DeviceTypeID" field.</summary>
         public const int DeviceTypeIDFieldNumber = 1;
-        private global::BelvaTro.DeviceTypeID deviceTypeID_ = global::BelvaTro.DeviceTypeID.DtInvalid;
+        private global::BelvaTro.DeviceTypeID deviceTypeID_ = global::BelvaTro.DeviceTypeID.DeviceNone;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public global::BelvaTro.DeviceTypeID DeviceTypeID {
           get { return deviceTypeID_; }
@@ -406,7 +406,7 @@ namespace ZalvoNix {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public override int GetHashCode() {
           int hash = 1;
-          if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DtInvalid) hash ^= DeviceTypeID.GetHashCode();
+          if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) hash ^= DeviceTypeID.GetHashCode();
           if (offsetPosition_ != null) hash ^= OffsetPosition.GetHashCode();
           return hash;
         }
@@ -418,7 +418,7 @@ namespace ZalvoNix {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public void WriteTo(pb::CodedOutputStream output) {
-          if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DtInvalid) {
+          if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) {
             output.WriteRawTag(8);
             output.WriteEnum((int) DeviceTypeID);
           }
@@ -432,7 +432,7 @@ namespace ZalvoNix {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public int CalculateSize() {
           int size = 0;
-          if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DtInvalid) {
+          if (DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) DeviceTypeID);
           }
           if (offsetPosition_ != null) {
@@ -446,7 +446,7 @@ namespace ZalvoNix {
           if (other == null) {
             return;
           }
-          if (other.DeviceTypeID != global::BelvaTro.DeviceTypeID.DtInvalid) {
+          if (other.DeviceTypeID != global::BelvaTro.DeviceTypeID.DeviceNone) {
             DeviceTypeID = other.DeviceTypeID;
           }
           if (other.offsetPosition_ != null) {
@@ -528,7 +528,7 @@ namespace ZalvoNix {
 
     /// <summary>Field number for the "KitchenTypeID" field.</summary>
     public const int KitchenTypeIDFieldNumber = 1;
-    private global::BelvaTro.KitchenTypeID kitchenTypeID_ = global::BelvaTro.KitchenTypeID.KtInvalid;
+    private global::BelvaTro.KitchenTypeID kitchenTypeID_ = global::BelvaTro.KitchenTypeID.KitchenNone;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::BelvaTro.KitchenTypeID KitchenTypeID {
       get { return kitchenTypeID_; }
@@ -590,7 +590,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KtInvalid) hash ^= KitchenTypeID.GetHashCode();
+      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) hash ^= KitchenTypeID.GetHashCode();
       hash ^= unitLocations_.GetHashCode();
       if (defaultUnitLocation_ != null) hash ^= DefaultUnitLocation.GetHashCode();
       return hash;
@@ -603,7 +603,7 @@ namespace ZalvoNix {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KtInvalid) {
+      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
         output.WriteRawTag(8);
         output.WriteEnum((int) KitchenTypeID);
       }
@@ -620,7 +620,7 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KtInvalid) {
+      if (KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) KitchenTypeID);
       }
       size += unitLocations_.CalculateSize(_repeated_unitLocations_codec);
@@ -635,7 +635,7 @@ namespace ZalvoNix {
       if (other == null) {
         return;
       }
-      if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KtInvalid) {
+      if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
         KitchenTypeID = other.KitchenTypeID;
       }
       // Entries are appended, so merging two configs can leave several UnitLocations with the same

@@ -50,7 +50,7 @@ namespace ZalvoNix {
     /// None is the proto default here. A value of None is never written and never overrides
     /// anything during a merge.
     /// </summary>
-    private global::BelvaTro.RecipeTypeID recipeTypeID_ = global::BelvaTro.RecipeTypeID.None;
+    private global::BelvaTro.RecipeTypeID recipeTypeID_ = global::BelvaTro.RecipeTypeID.RecipeNone;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::BelvaTro.RecipeTypeID RecipeTypeID {
       get { return recipeTypeID_; }
@@ -65,7 +65,7 @@ namespace ZalvoNix {
     /// The default here is R, not zero-named None. An explicit R therefore writes nothing and reads
     /// back the same as unset.
     /// </summary>
-    private global::BelvaTro.RarityTypeID rarityTypeID_ = global::BelvaTro.RarityTypeID.R;
+    private global::BelvaTro.RarityTypeID rarityTypeID_ = global::BelvaTro.RarityTypeID.NoRarity;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::BelvaTro.RarityTypeID RarityTypeID {
       get { return rarityTypeID_; }
@@ -114,8 +114,8 @@ namespace ZalvoNix {
       int hash = 1;
       // Defaults are skipped so that an unset field and an explicit default give the same hash,
       // which keeps this consistent with Equals.
-      if (RecipeTypeID != global::BelvaTro.RecipeTypeID.None) hash ^= RecipeTypeID.GetHashCode();
-      if (RarityTypeID != global::BelvaTro.RarityTypeID.R) hash ^= RarityTypeID.GetHashCode();
+      if (RecipeTypeID != global::BelvaTro.RecipeTypeID.RecipeNone) hash ^= RecipeTypeID.GetHashCode();
+      if (RarityTypeID != global::BelvaTro.RarityTypeID.NoRarity) hash ^= RarityTypeID.GetHashCode();
       hash ^= levels_.GetHashCode();
       return hash;
     }
@@ -127,12 +127,12 @@ namespace ZalvoNix {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (RecipeTypeID != global::BelvaTro.RecipeTypeID.None) {
+      if (RecipeTypeID != global::BelvaTro.RecipeTypeID.RecipeNone) {
         // Tag 8 is field 1 with wire type 0 (varint): (1 << 3) | 0 = 8.
         output.WriteRawTag(8);
         output.WriteEnum((int) RecipeTypeID);
       }
-      if (RarityTypeID != global::BelvaTro.RarityTypeID.R) {
+      if (RarityTypeID != global::BelvaTro.RarityTypeID.NoRarity) {
         // Tag 16 is field 2 with wire type 0: (2 << 3) | 0 = 16.
         output.WriteRawTag(16);
         output.WriteEnum((int) RarityTypeID);
@@ -143,10 +143,10 @@ namespace ZalvoNix {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (RecipeTypeID != global::BelvaTro.RecipeTypeID.None) {
+      if (RecipeTypeID != global::BelvaTro.RecipeTypeID.RecipeNone) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) RecipeTypeID);
       }
-      if (RarityTypeID != global::BelvaTro.RarityTypeID.R) {
+      if (RarityTypeID != global::BelvaTro.RarityTypeID.NoRarity) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) RarityTypeID);
       }
       size += levels_.CalculateSize(_repeated_levels_codec);
@@ -163,10 +163,10 @@ namespace ZalvoNix {
       if (other == null) {
         return;
       }
-      if (other.RecipeTypeID != global::BelvaTro.RecipeTypeID.None) {
+      if (other.RecipeTypeID != global::BelvaTro.RecipeTypeID.RecipeNone) {
         RecipeTypeID = other.RecipeTypeID;
       }
-      if (other.RarityTypeID != global::BelvaTro.RarityTypeID.R) {
+      if (other.RarityTypeID != global::BelvaTro.RarityTypeID.NoRarity) {
         RarityTypeID = other.RarityTypeID;
       }
       levels_.Add(other.levels_);

@@ -56,28 +56,28 @@ namespace ZalvoNix {
     private string titleID_ = "";
 
     public const int DevicesFieldNumber = 8;
-    private static readonly pb::FieldCodec<global::BelvaTro.DeviceInfo> _repeated_devices_codec
-        = pb::FieldCodec.ForMessage(66, global::BelvaTro.DeviceInfo.Parser);
+    private static readonly pb::FieldCodec<global::ZalvoNix.DeviceInfo> _repeated_devices_codec
+        = pb::FieldCodec.ForMessage(66, global::ZalvoNix.DeviceInfo.Parser);
     /// <summary>
     /// Devices are written under tag 66, which is field 8 with wire type 2 (8 &lt;&lt; 3 | 2); each
     /// entry is a length-delimited DeviceInfo message.
     /// </summary>
-    private readonly pbc::RepeatedField<global::BelvaTro.DeviceInfo> devices_ = new pbc::RepeatedField<global::BelvaTro.DeviceInfo>();
+    private readonly pbc::RepeatedField<global::ZalvoNix.DeviceInfo> devices_ = new pbc::RepeatedField<global::ZalvoNix.DeviceInfo>();
 
     public const int CharactersFieldNumber = 9;
-    private static readonly pb::FieldCodec<global::BelvaTro.Position> _repeated_characters_codec
-        = pb::FieldCodec.ForMessage(74, global::BelvaTro.Position.Parser);
+    private static readonly pb::FieldCodec<global::ZalvoNix.Position> _repeated_characters_codec
+        = pb::FieldCodec.ForMessage(74, global::ZalvoNix.Position.Parser);
     /// <summary>
     /// Characters use tag 74, which is field 9 with wire type 2; each position is a separate
     /// length-delimited entry.
     /// </summary>
-    private readonly pbc::RepeatedField<global::BelvaTro.Position> characters_ = new pbc::RepeatedField<global::BelvaTro.Position>();
+    private readonly pbc::RepeatedField<global::ZalvoNix.Position> characters_ = new pbc::RepeatedField<global::ZalvoNix.Position>();
 
     /// <summary>
     ///Вознаграждение за прохождение уровня
     /// </summary>
     public const int RewardFieldNumber = 10;
-    private global::BelvaTro.Reward reward_;
+    private global::ZalvoNix.Reward reward_;
 
     /// <summary>
     /// Описывает появление посетителей за всё время уровня
@@ -88,9 +88,9 @@ namespace ZalvoNix {
     /// Customers use tag 90, which is field 11 with wire type 2; entries keep their order, so the
     /// arrival scenario is read back in the order it was written.
     /// </summary>
-    private static readonly pb::FieldCodec<global::MimeVoLevelConfig.LevelCustomer> _repeated_customers_codec
-        = pb::FieldCodec.ForMessage(90, global::MimeVoLevelConfig.LevelCustomer.Parser);
-    private readonly pbc::RepeatedField<global::MimeVoLevelConfig.LevelCustomer> customers_ = new pbc::RepeatedField<global::MimeVoLevelConfig.LevelCustomer>();
+    private static readonly pb::FieldCodec<global::ZalvoNix.LevelCustomer> _repeated_customers_codec
+        = pb::FieldCodec.ForMessage(90, global::ZalvoNix.LevelCustomer.Parser);
+    private readonly pbc::RepeatedField<global::ZalvoNix.LevelCustomer> customers_ = new pbc::RepeatedField<global::ZalvoNix.LevelCustomer>();
 
     /// <summary>
     /// Скорингованные промежуточные цели уровня
@@ -247,12 +247,12 @@ namespace ZalvoNix {
     ///Позиции оборудования РМ
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public pbc::RepeatedField<global::BelvaTro.DeviceInfo> Devices {
+    public pbc::RepeatedField<global::ZalvoNix.DeviceInfo> Devices {
       get { return devices_; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public pbc::RepeatedField<global::BelvaTro.Position> Characters {
+    public pbc::RepeatedField<global::ZalvoNix.Position> Characters {
       get { return characters_; }
     }
 
@@ -260,7 +260,7 @@ namespace ZalvoNix {
     ///Вознаграждение за прохождение уровня
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::BelvaTro.Reward Reward {
+    public global::ZalvoNix.Reward Reward {
       get { return reward_; }
       set {
         reward_ = value;
@@ -272,7 +272,7 @@ namespace ZalvoNix {
     /// согласно назначенному сценарию
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public pbc::RepeatedField<global::MimeVoLevelConfig.LevelCustomer> Customers {
+    public pbc::RepeatedField<global::ZalvoNix.LevelCustomer> Customers {
       get { return customers_; }
     }
 
@@ -511,7 +511,7 @@ namespace ZalvoNix {
       // missing, rather than being swapped for the other instance.
       if (other.reward_ != null) {
         if (reward_ == null) {
-          reward_ = new global::BelvaTro.Reward();
+          reward_ = new global::ZalvoNix.Reward();
         }
         Reward.MergeFrom(other.Reward);
       }
@@ -580,7 +580,7 @@ namespace ZalvoNix {
             // Repeated reward entries are merged into one instance, as the wire format requires
             // for a singular message.
             if (reward_ == null) {
-              reward_ = new global::BelvaTro.Reward();
+              reward_ = new global::ZalvoNix.Reward();
             }
             input.ReadMessage(reward_);
             break;

@@ -10,12 +10,7 @@ using BelteDex;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 
-using TelteVio = BelteDex.Proto.Pdata;
-using MSFriends = BelteDex.Proto.Friends;
-using MSInvites = BelteDex.Proto.Invites;
-using MSProfile = BelteDex.Proto.Profile;
-using TalreNia = BelteDex.Proto.Topics;
-using PelvoLix = BelteDex.Proto.Notifications;
+using MSProfile = BraroVo;
 
 namespace BelteDex.Impl
 {

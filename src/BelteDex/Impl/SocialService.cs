@@ -4,10 +4,7 @@ using Core;
 using Core.Logging;
 using Core.Networks;
 
-using BelteDex.Proto.Auth;
-using BelteDex.Proto.Events;
-
-using AlleZo = BelteDex.Proto.Events;
+using EvviVio;
 
 namespace BelteDex.Impl
 {

@@ -1,5 +1,5 @@
 using System;
-using BelteDex.TalreNia;
+using TalreNia;
 using Core.Networks;
 
 namespace BelteDex.Impl
