@@ -154,6 +154,7 @@ public class MetagameRestaurantController
                 mainCameraController.SetState(CookingFriends.UI.CameraState.Common, currentKitchen,
                     Game.Profile.KitchenSpace.ActiveKitchenFormId);
                 finishAction.Invoke(previews.First());
+                return;
             }
 
             finishAction(null);
@@ -339,6 +340,7 @@ public class MetagameRestaurantController
                 Game.Windows.GetWindow<CookingFriends.UI.EditKitchenWindow>().Aproover.Init(yes, no);
                 mainCameraController.SetState(CookingFriends.UI.CameraState.Common, currentKitchen, Game.Profile.KitchenSpace.ActiveKitchenFormId);
                 finishAction.Invoke(previews.First());
+                return;
             }
 
             finishAction(null);

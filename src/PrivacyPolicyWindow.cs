@@ -1,6 +1,5 @@
 using System;
 using CookingFriends;
-using CookingFriends.Core;
 using JetBrains.Annotations;
 using UnityEngine;
 

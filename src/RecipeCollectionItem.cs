@@ -310,12 +310,12 @@ public class RecipeCollectionItem : MonoBehaviour, IPoolableElement
     }
 
     /// <summary>
-    /// NONE means no specific kitchen is selected, so the highest level across all kitchens is
+    /// KitchenNone means no specific kitchen is selected, so the highest level across all kitchens is
     /// used; a closed kitchen counts as index 0.
     /// </summary>
     private int GetCurrentLevelIndex(KitchenTypeID kitchenTypeId, KitchenTypeID recipeKitchenId)
     {
-        if (kitchenTypeId == KitchenTypeID.NONE)
+        if (kitchenTypeId == KitchenTypeID.KitchenNone)
             return Game.Profile.Stats.GetMaxLevelInAllKitchens();
         return Game.Profile.KitchenSpace.IsKitchenUnlocked(recipeKitchenId)
             ? Game.Profile.Stats.GetLevelIndex(recipeKitchenId)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CookingFriends;
-using CookingFriends.Gizmo;
 using JetBrains.Annotations;
 using ZalvoNix;
 using BelvaTro;
@@ -65,9 +64,9 @@ public class RecipeInfoWindow : BaseWindow
 
 		currentRecipeUpgrade = Game.Configs.Get<RecipeUpgradesConfigEntity>().FindRecipeUpgrade(recipeTypeId);
 
-		// An UNDEFINED kitchen means the recipe is shown outside any kitchen, so the common item
+		// A KitchenNone kitchen means the recipe is shown outside any kitchen, so the common item
 		// is used and the kitchen sprite hidden.
-		if (currentKitchenTypeId == KitchenTypeID.UNDEFINED)
+		if (currentKitchenTypeId == KitchenTypeID.KitchenNone)
 		{
 			kitchenSprite.gameObject.SetActive(false);
 			commonRecipeItem.Init(recipeKitchenTypeId, recipeTypeId, false, true);
@@ -156,7 +155,7 @@ public class RecipeInfoWindow : BaseWindow
 
 	private CookingFriends.UI.RecipeInfoState GetCurrentRecipeState(KitchenTypeID kitchneTypeId)
 	{
-		return kitchneTypeId == KitchenTypeID.UNDEFINED ? CookingFriends.UI.RecipeInfoState.CommonRecipeState : CookingFriends.UI.RecipeInfoState.KitchenRecipeState;
+		return kitchneTypeId == KitchenTypeID.KitchenNone ? CookingFriends.UI.RecipeInfoState.CommonRecipeState : CookingFriends.UI.RecipeInfoState.KitchenRecipeState;
 	}
 
 	public override void OnOpen()
@@ -241,7 +240,7 @@ public class RecipeInfoWindow : BaseWindow
 
 	private void ShowUpgradeRecipeWindow(RecipeTypeID recipeTypeId)
 	{
-		Image collectionItemImage = currentKitchenTypeId == KitchenTypeID.UNDEFINED
+		Image collectionItemImage = currentKitchenTypeId == KitchenTypeID.KitchenNone
 			? commonRecipeItem.GetRecipeImage()
 			: recipeItem.GetRecipeImage();
 		var popup = Game.Windows.GetPopUp<CookingFriends.UI.UpgradeRecipeWindow>();

@@ -1,4 +1,3 @@
-using CookingFriends.Gizmo;
 using UnityEngine;
 
 public class SendLogsWindow : BaseWindow

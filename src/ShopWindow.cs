@@ -67,24 +67,24 @@ public class ShopWindow : BaseWindow
         {
             if (equipmentNotify > 0)
             {
-                uiTabsController.ShowSpecific<ShopEquipmentTab>();
+                uiTabsController.ShowSpecific<ShopEquipmentTab>(false);
             }
             else if (interiorNotify > 0)
             {
-                uiTabsController.ShowSpecific<ShopInteriorTab>();
+                uiTabsController.ShowSpecific<ShopInteriorTab>(false);
             }
             else if (interiorNotify == 0 && equipmentNotify == 0)
             {
-                uiTabsController.ShowActive();
+                uiTabsController.ShowActive(false);
             }
         }
         else if (!isLockedEquipment)
         {
-            uiTabsController.ShowSpecific<ShopEquipmentTab>();
+            uiTabsController.ShowSpecific<ShopEquipmentTab>(false);
         }
         else if (!isLockedInterior)
         {
-            uiTabsController.ShowSpecific<ShopInteriorTab>();
+            uiTabsController.ShowSpecific<ShopInteriorTab>(false);
         }
     }
 

@@ -65,7 +65,7 @@ namespace CookingFriends.UI
 
             // Ranks is indexed directly by rank, so it must hold an entry at that index.
             achievementRankConfig = achievementTypeConfig.Ranks[rank];
-            if (achievementTypeConfig == null)
+            if (achievementRankConfig == null)
             {
                 Debug.LogError("Don't find rank by id: " + rank);
                 return;

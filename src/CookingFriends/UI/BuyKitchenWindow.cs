@@ -69,7 +69,7 @@ namespace CookingFriends.UI
 
 		public void BuyKitchen(int kitchenId)
 		{
-			ZalvoNix.ShopKitchen kitchenConfig = Game.Configs.Get<ShopContentConfigEntity>().GetKitchenConfig(BelvaTro.KitchenTypeID.HotdogKitchen);
+			ZalvoNix.ShopKitchen kitchenConfig = Game.Configs.Get<ShopContentConfigEntity>().GetKitchenConfig((BelvaTro.KitchenTypeID)kitchenId);
 			uint num = ProfileEx.Gold(kitchenConfig.Price);
 			// When gold is short, the shortfall goes to the gold conversion pop-up. For example,
 			// price 500 and balance 320 pass 180. The purchase runs only in its callback.

@@ -1,5 +1,4 @@
 namespace CookingFriends.UI {
-using Game;
 using JetBrains.Annotations;
 using DradeRix;
 using BelvaTro;

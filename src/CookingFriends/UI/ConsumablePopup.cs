@@ -245,8 +245,8 @@ namespace CookingFriends.UI
 			{
 				MessageManager.Instance.ShowMessage("Not enough gems", "FlyingTextShop");
 
-				// Logs the failed attempt; unlike the success call it passes no count.
-				CFAnalytic.UseConsumable(levelType, currentConsumable.ToString(), conditionKey);
+				// Logs the failed attempt with result 0; the success call passes 1.
+				CFAnalytic.UseConsumable(levelType, currentConsumable.ToString(), conditionKey, 0);
 				return;
 			}
 

@@ -1,7 +1,6 @@
 namespace CookingFriends.UI {
 using Animators;
 using Arena;
-using Game;
 using JetBrains.Annotations;
 using BelvaTro;
 using Scripts;

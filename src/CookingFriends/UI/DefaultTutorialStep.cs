@@ -1,4 +1,4 @@
-using CookingFriends.BelvaTro;
+using BelvaTro;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -415,7 +415,7 @@ namespace CookingFriends.UI
             // rejecting, then the text appears after 1.5 seconds; other steps show it immediately.
             if (currentType == DefaultStepType.PutDrippingPan)
             {
-                characterInfoPanel.Hide(immediately: true);
+                characterInfoPanel.Hide(invokeActions: true);
                 Game.Room.NetEntityManager.GetEntity<ChiefCharacter>(-2).IsRejecting = true;
                 StartCoroutine(ShowChiefTextWithDelay(Action));
             }

@@ -78,8 +78,8 @@ namespace CookingFriends.UI
             // In tutorial mode cancel is blocked and the widget stays open.
             if (isTutorialMode)
             {
-                SingletonMonoBehaviour<MessageManager>.Instance.ShowMessage(localize: "You can't do this action now.\nComplete the tutorial first!",
-                    showSetting: "FlyingTextShop");
+                SingletonMonoBehaviour<MessageManager>.Instance.ShowMessage(message: "You can't do this action now.\nComplete the tutorial first!",
+                    type: "FlyingTextShop");
                 return;
             }
             

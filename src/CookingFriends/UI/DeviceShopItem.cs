@@ -1,5 +1,4 @@
 using System;
-using CookingFriends.Metagame.Profile;
 using JetBrains.Annotations;
 using BelvaTro;
 using ZalvoNix;

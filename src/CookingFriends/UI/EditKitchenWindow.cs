@@ -1,5 +1,4 @@
 using System;
-using CookingFriends.Tutorial.Analytics;
 using CookingFriends.UI.Arena;
 using FacebookShare;
 using JetBrains.Annotations;

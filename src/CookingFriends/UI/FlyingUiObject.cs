@@ -107,12 +107,12 @@ namespace CookingFriends.UI
 
     public void FlyToSemiPoint()
     {
-      this.flyAnimationModule.Start(destroyObjectAfterEnd: true, false, true);
+      this.flyAnimationModule.Start(move: true, false, true);
     }
 
     public void FlyToEndPoint()
     {
-      this.flyToHeaderAnimationModule.Start(destroyObjectAfterEnd: true, false);
+      this.flyToHeaderAnimationModule.Start(move: true, false);
     }
 
     public void OnGetFromPool()

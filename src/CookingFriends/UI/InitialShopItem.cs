@@ -1,4 +1,3 @@
-using CookingFriends.Metagame.Profile;
 using BelvaTro;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CookingFriends.Metagame.Profile;
 using JetBrains.Annotations;
 using BelvaTro;
 using ZalvoNix;

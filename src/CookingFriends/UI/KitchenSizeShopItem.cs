@@ -1,6 +1,4 @@
 using System;
-using CookingFriends.Metagame.Configs;
-using CookingFriends.Metagame.Profile;
 using JetBrains.Annotations;
 using BelvaTro;
 using ZalvoNix;

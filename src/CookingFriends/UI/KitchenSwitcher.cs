@@ -37,10 +37,10 @@ namespace CookingFriends.UI
 
             rect = this.GetComponent<RectTransform>();
 
-            // Walks every kitchen id up to Count. Kitchens with no view in the scene get no
+            // Walks every kitchen id up to KitchenCount. Kitchens with no view in the scene get no
             // marker.
             for (BelvaTro.KitchenTypeID kitchenTypeId = BelvaTro.KitchenTypeID.BurgerKitchen;
-                kitchenTypeId < BelvaTro.KitchenTypeID.Count;
+                kitchenTypeId < BelvaTro.KitchenTypeID.KitchenCount;
                 kitchenTypeId += 1)
             {
                 KitchenView kitchenView = Game.Metagame.Restaurant.RestaurantView.GetKitchenContainer(kitchenTypeId);

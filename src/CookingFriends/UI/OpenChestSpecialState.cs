@@ -348,9 +348,9 @@ namespace CookingFriends.UI
 
         private int GetCurrentLevelIndex(KitchenTypeID recipeKitchenId)
         {
-            // MainMenu uses the highest level over all kitchens; any other locked kitchen gives
+            // KitchenNone uses the highest level over all kitchens; any other locked kitchen gives
             // -1.
-            return recipeKitchenId == KitchenTypeID.MainMenu
+            return recipeKitchenId == KitchenTypeID.KitchenNone
                 ? Game.Profile.Stats.GetMaxLevelInAllKitchens()
                 : Game.Profile.KitchenSpace.IsKitchenUnlocked(recipeKitchenId) ? Game.Profile.Stats.GetLevelIndex(recipeKitchenId) : -1;
         }

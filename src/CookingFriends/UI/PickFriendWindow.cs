@@ -152,7 +152,7 @@ namespace CookingFriends.UI
 
         /// <summary>
         /// Normal and Daily use MatchType 1, Challenge uses MatchType 1 with IsChallenge, and
-        /// SpecialState uses MatchType 3 keyed by the event level.
+        /// SpecialCooperative uses MatchType 3 keyed by the event level.
         /// </summary>
         public void Play()
         {
@@ -195,7 +195,7 @@ namespace CookingFriends.UI
                 analyticsContext = new AnalyticsContext("friends_matchmaking", analyticsLevelType, gameLevelId, kitchenId);
             }
 
-            if (gameState == StartGameState.SpecialState)
+            if (gameState == StartGameState.SpecialCooperative)
             {
                 var eventConfig = Game.Profile.Session.EventData.EventSlotConfig;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using CookingFriends.Animators;
 using CookingFriends.UI.Core;
-using CookingFriends.UI.Profile;
 using DG.Tweening;
 using JetBrains.Annotations;
 using UnityEngine;

@@ -133,9 +133,9 @@ namespace CookingFriends.UI
             var configuration = Game.Configs.Get<ShopContentConfigEntity>();
             InteriorShopItem itemFromProfile = null;
 
-            // Walks every enum value from LavaLamp up to, but not including, Max; values with no
+            // Walks every enum value from LavaLamp up to, but not including, InteriorCount; values with no
             // config entry are skipped.
-            for (var kitchenType = InteriorTypeID.LavaLamp; kitchenType < InteriorTypeID.Max; kitchenType++)
+            for (var kitchenType = InteriorTypeID.LavaLamp; kitchenType < InteriorTypeID.InteriorCount; kitchenType++)
             {
                 var interiorConfig = configuration.GetInteriorConfig(kitchenType);
                 if (interiorConfig == null)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using CookingFriends.UI.Currency;
 using GameLogic;
 using JetBrains.Annotations;
 using BelvaTro;

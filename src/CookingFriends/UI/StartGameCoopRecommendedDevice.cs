@@ -313,9 +313,9 @@ namespace CookingFriends.UI
 
             foreach (var collection in collections)
             {
-                // The base kitchen collection always counts as unlocked. Other collections count
+                // The base (burger) kitchen collection always counts as unlocked. Other collections count
                 // only if the player has unlocked that kitchen.
-                bool unlocked = collection.CollectionTypeID == CollectionTypeID.BaseKitchenCollection ||
+                bool unlocked = collection.CollectionTypeID == KitchenTypeID.BurgerKitchen ||
                                 Game.Profile.KitchenSpace.IsKitchenUnlocked(collection.CollectionTypeID);
 
                 if (!unlocked)

@@ -106,7 +106,7 @@ namespace CookingFriends.Tutorial.Steps
 
 		private void OnCameraSetted()
 		{
-			ShowLockImagesExcept(DeviceTypeID.CustomerSeat, DeviceTypeID.Stand);
+			ShowLockImagesExcept(new[] { DeviceTypeID.CustomerSeat, DeviceTypeID.Stand });
 		}
 		
 		private void OnExitLevel()

@@ -1,7 +1,6 @@
 namespace CookingFriends.UI.Arena {
 using JetBrains.Annotations;
 using UI;
-using Game;
 using BelvaTro;
 using ZalvoNix;
 using UnityEngine;
@@ -131,12 +130,12 @@ public class DailyLevelState: ArenaSpecialUiStateLogic {
         // The progress text is built from the count, for example the 3rd recipe with a goal of 10
         // shows "3/10".
         goalText.text = recipeGottedCount + "/" + GetDailyLevelConfig().Goal;
-        otherGameWallet.ShowProgressEffect(recipeGottedCount, 1);
+        otherGameWallet.ShowProgressEffect(recipeGottedCount, 1, 0);
     }
 
     private void OnCustomerServicedChanged(int servedCustomers) {
         goalText.text = servedCustomers + "/" + GetDailyLevelConfig().Goal;
-        otherGameWallet.ShowProgressEffect(servedCustomers, 1);
+        otherGameWallet.ShowProgressEffect(servedCustomers, 1, 0);
     }
 
     public override void OnClose() {

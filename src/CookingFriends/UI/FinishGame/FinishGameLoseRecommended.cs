@@ -175,7 +175,7 @@ namespace CookingFriends.UI.FinishGame
 			Google.Protobuf.Collections.RepeatedField<ZalvoNix.CollectionConfig> collections = collectionRecipeConfigEntity.Config.Collections;
 			foreach (ZalvoNix.CollectionConfig item in collections)
 			{
-				if (item.CollectionTypeID != BelvaTro.CollectionTypeID.NoneCollection && !Game.Profile.KitchenSpace.IsKitchenUnlocked(item.CollectionTypeID))
+				if (item.CollectionTypeID != BelvaTro.KitchenTypeID.KitchenNone && !Game.Profile.KitchenSpace.IsKitchenUnlocked(item.CollectionTypeID))
 				{
 					continue;
 				}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CookingFriends.Tutorial;
 using CookingFriends.Tutorial.Steps;
 using CookingFriends.UI;
-using CookingFriends.UI.Shop;
 using JetBrains.Annotations;
 using BelvaTro;
 using ZalvoNix;

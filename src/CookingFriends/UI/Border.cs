@@ -1,0 +1,8 @@
+namespace CookingFriends.UI
+{
+    public enum Border
+    {
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,11 @@
+namespace CookingFriends.UI
+{
+    public enum FooterButtonType
+    {
+        Shop,
+        Collections,
+        Restaurant,
+        Quests,
+        Social
+    }
+}

@@ -1,0 +1,10 @@
+namespace CookingFriends.UI
+{
+    public enum ShopItemState
+    {
+        Buy,
+        Lock,
+        LockNext,
+        Max
+    }
+}

@@ -1,0 +1,9 @@
+namespace CookingFriends.UI
+{
+    public enum SpecialCoopItemState
+    {
+        Active,
+        Locked,
+        Waiting
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The lists whose item order a UiSortOrderConfig sets.
+/// </summary>
+public enum UiSortOrderType
+{
+    ShopInterior
+}
