@@ -120,7 +120,7 @@ public class OpenBookWindow : BaseWindow
     /// Entry point for recipes already granted. It skips the server, wraps the rewards as a single
     /// chest with id 1, and goes straight to OpenChest.
     /// </summary>
-    public void InitWithRecipes(RepeatedField<RecipeReward> rewards, List<Recipe> previousRecipes, string message, Action finish = null)
+    public void InitWithRecipes(RepeatedField<ZalvoNix.RecipeReward> rewards, List<Recipe> previousRecipes, string message, Action finish = null)
     {
         chiefPositionAnchor.gameObject.SetActive(false);
         normalPositionAnchor.gameObject.SetActive(false);
