@@ -113,7 +113,7 @@ namespace CookingFriends.Tutorial.Steps
         {
             // Runs once the camera has settled, so lock images cover every device except seats and
             // stands.
-            ShowLockImagesExcept(new[] { BelvaTro.DeviceTypeID.CustomerSeat, BelvaTro.DeviceTypeID.Stand });
+            ShowLockImagesExcept(BelvaTro.DeviceTypeID.CustomerSeat, BelvaTro.DeviceTypeID.Stand);
         }
 
         private void OnExitLevel()

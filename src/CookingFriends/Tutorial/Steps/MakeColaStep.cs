@@ -106,7 +106,7 @@ namespace CookingFriends.Tutorial.Steps
 
 		private void OnCameraSetted()
 		{
-			ShowLockImagesExcept(new[] { DeviceTypeID.CustomerSeat, DeviceTypeID.Stand });
+			ShowLockImagesExcept(DeviceTypeID.CustomerSeat, DeviceTypeID.Stand);
 		}
 		
 		private void OnExitLevel()
