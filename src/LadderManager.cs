@@ -6,7 +6,6 @@ using ZalveRel;
 using Google.Protobuf.Collections;
 using Core.App;
 using Core.Logging;
-using BelteDex.Reporter.Events;
 
 /// <summary>
 /// Loads the trophies ladder for the player's region, either for the player's own division or for

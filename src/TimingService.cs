@@ -33,9 +33,9 @@ class TimingService : ServiceAbstract, ITimingService
 	
 	public void GetTime()
 	{
-		// The time request is unsigned and uses GET. The other numbers are passed through to
+		// The time request carries no session token and uses GET. The other numbers are passed to
 		// RequestMetadata unchanged.
-		var meta = new RequestMetadata(TimeMethod, 1, false, 3, 1, 5, "GET", needSign: false);
+		var meta = new RequestMetadata(TimeMethod, 1, false, 3, 1, 5, "GET", sendViaWebSocket: false);
 		var request = new Request(_socket, meta, null, this, _sessionService);
 		AddRequest(request, false);
 	}

@@ -14,6 +14,9 @@ using BelvaTro;
 using ZalvoNix;
 using TelteVio;
 using BraroVo;
+using Event = AlleZo.Event;
+using GetProfileRequest = DradeRix.GetProfileRequest;
+using GetProfileResponse = DradeRix.GetProfileResponse;
 
 namespace BelteDex
 {
@@ -159,10 +162,11 @@ namespace BelteDex
                 return;
             }
             _onMakeInGamePurchaseResult = callback;
-            // The productId and crc32 parameters are not put into the request; only the extra
-            // params are sent.
+            // The crc32 parameter is not put into the request; the lot and the extra params are
+            // sent.
             MakeInGamePurchaseRequest request = new MakeInGamePurchaseRequest()
             {
+                LotTypeID = productId,
                 ExtraParams = content,
             };
 
@@ -305,8 +309,7 @@ namespace BelteDex
                 return;
             }
             _onReloadProfileResult = callback;
-            // This sends an AddAllKitchenRecipesRequest body to the reload-profile method.
-            AddAllKitchenRecipesRequest request = new AddAllKitchenRecipesRequest();
+            ReloadProfileRequest request = new ReloadProfileRequest();
 
             RequestMetadata metadata = new RequestMetadata(ReloadProfileMethod, 121f, true, 3, 1f, 5f, HttpMethod.Post.ToString());
 
@@ -443,34 +446,189 @@ namespace BelteDex
 
         public void ResetSlots(Action<int, ResetSlotTimersResponse> callback)
         {
+            if (_onResetSlotsResult != null)
+            {
+                callback(Core.Context.Error.AlreadyRunning, null);
+                _log.Warn("reset slots is already running");
+                return;
+            }
+            _onResetSlotsResult = callback;
+            ResetSlotTimersRequest request = new ResetSlotTimersRequest();
+
+            RequestMetadata metadata = new RequestMetadata(ResetSlotMethod, 121f, true, 3, 1f, 5f, HttpMethod.Post.ToString());
+
+            Request r = new Request(_socket, metadata, request, this, _sessionService);
+
+            AddRequest(r);
+
+            _log.DebugFormat("reset slots {0}", r.ID);
         }
 
         public void CheatKitchen(uint kitchenTypeId, Action<int, AddAllKitchenRecipesResponse> callback)
         {
+            if (_onCheatKitchenResult != null)
+            {
+                callback(Core.Context.Error.AlreadyRunning, null);
+                _log.Warn("cheat kitchen is already running");
+                return;
+            }
+            _onCheatKitchenResult = callback;
+            AddAllKitchenRecipesRequest request = new AddAllKitchenRecipesRequest()
+            {
+                KitchenTypeID = kitchenTypeId,
+            };
+
+            RequestMetadata metadata = new RequestMetadata(AddAllKitchenRecipesMethod, 121f, true, 3, 1f, 5f, HttpMethod.Post.ToString());
+
+            Request r = new Request(_socket, metadata, request, this, _sessionService);
+
+            AddRequest(r);
+
+            _log.DebugFormat("cheat kitchen {0}", r.ID);
         }
 
         public void ActivateDailySlotsCheat(uint kitchenTypeid, Action<int, PromoteKitchenLevelResponse> callback)
         {
+            if (_onActivateDailySlotsResult != null)
+            {
+                callback(Core.Context.Error.AlreadyRunning, null);
+                _log.Warn("activate daily slots is already running");
+                return;
+            }
+            _onActivateDailySlotsResult = callback;
+            ActivateDailySlotsRequest request = new ActivateDailySlotsRequest()
+            {
+                KitchenTypeID = kitchenTypeid,
+            };
+
+            RequestMetadata metadata = new RequestMetadata(ActivateDailySlotsMethod, 121f, true, 3, 1f, 5f, HttpMethod.Post.ToString());
+
+            Request r = new Request(_socket, metadata, request, this, _sessionService);
+
+            AddRequest(r);
+
+            _log.DebugFormat("activate daily slots {0}", r.ID);
         }
 
         public void AddChestsCheat(uint chestId, uint chestsCount, Action<int, AddChestsResponse> callback)
         {
+            if (_onAddChestsCheatResult != null)
+            {
+                callback(Core.Context.Error.AlreadyRunning, null);
+                _log.Warn("add chests is already running");
+                return;
+            }
+            _onAddChestsCheatResult = callback;
+            AddChestsRequest request = new AddChestsRequest()
+            {
+                ChestID = chestId,
+                Count = chestsCount,
+            };
+
+            RequestMetadata metadata = new RequestMetadata(AddChestsCheatMethod, 121f, true, 3, 1f, 5f, HttpMethod.Post.ToString());
+
+            Request r = new Request(_socket, metadata, request, this, _sessionService);
+
+            AddRequest(r);
+
+            _log.DebugFormat("add chests {0}", r.ID);
         }
 
         public void DailyLevelPromotionCheat(uint kitchenTypeid, Action<int, PromoteKitchenLevelResponse> callback)
         {
+            if (_onDailyLevelPromotionResult != null)
+            {
+                callback(Core.Context.Error.AlreadyRunning, null);
+                _log.Warn("daily level promotion is already running");
+                return;
+            }
+            _onDailyLevelPromotionResult = callback;
+            PromoteKitchenLevelRequest request = new PromoteKitchenLevelRequest()
+            {
+                KitchenTypeID = kitchenTypeid,
+            };
+
+            RequestMetadata metadata = new RequestMetadata(PromoteDailyKitchenLevelMethod, 121f, true, 3, 1f, 5f, HttpMethod.Post.ToString());
+
+            Request r = new Request(_socket, metadata, request, this, _sessionService);
+
+            AddRequest(r);
+
+            _log.DebugFormat("daily level promotion {0}", r.ID);
         }
 
         public void LevelPromotionCheat(uint kitchenTypeid, Action<int, PromoteKitchenLevelResponse> callback, bool setChallenge = false)
         {
+            if (_onLevelPromotionResult != null)
+            {
+                callback(Core.Context.Error.AlreadyRunning, null);
+                _log.Warn("level promotion is already running");
+                return;
+            }
+            _onLevelPromotionResult = callback;
+            PromoteKitchenLevelRequest request = new PromoteKitchenLevelRequest()
+            {
+                KitchenTypeID = kitchenTypeid,
+                NeedAddChallenge = setChallenge,
+            };
+
+            RequestMetadata metadata = new RequestMetadata(PromoteKitchenLevelMethod, 121f, true, 3, 1f, 5f, HttpMethod.Post.ToString());
+
+            Request r = new Request(_socket, metadata, request, this, _sessionService);
+
+            AddRequest(r);
+
+            _log.DebugFormat("level promotion {0}", r.ID);
         }
 
         public void ChangeResourceRecipeCheat(int recipeValue, int recipeId, Action<int, ChangeResourceValueResponse> callback)
         {
+            if (_onChangeResourceValueResult != null)
+            {
+                callback(Core.Context.Error.AlreadyRunning, null);
+                _log.Warn("change resource is already running");
+                return;
+            }
+            _onChangeResourceValueResult = callback;
+            ChangeResourceValueRequest request = new ChangeResourceValueRequest();
+            request.Recipes.Add(new DradeRix.RecipeReward { RecipeTypeID = (uint)recipeId, Count = (uint)recipeValue });
+
+            RequestMetadata metadata = new RequestMetadata(ChangeEnergyValueMethod, 121f, true, 3, 1f, 5f, HttpMethod.Post.ToString());
+
+            Request r = new Request(_socket, metadata, request, this, _sessionService);
+
+            AddRequest(r);
+
+            _log.DebugFormat("change resource {0}", r.ID);
         }
 
         public void ChangeResourceValueCheat(TokenTypeID? tokenTypeId, int value, Action<int, ChangeResourceValueResponse> callback)
         {
+            if (_onChangeResourceValueResult != null)
+            {
+                callback(Core.Context.Error.AlreadyRunning, null);
+                _log.Warn("change resource is already running");
+                return;
+            }
+            _onChangeResourceValueResult = callback;
+            ChangeResourceValueRequest request = new ChangeResourceValueRequest();
+            // Without a token type the value is energy.
+            if (tokenTypeId.HasValue)
+            {
+                request.Tokens.Add(new TokenReward { TokenTypeID = (uint)tokenTypeId.Value, Count = (uint)value });
+            }
+            else
+            {
+                request.Energy = new EnergyReward { Count = value };
+            }
+
+            RequestMetadata metadata = new RequestMetadata(ChangeEnergyValueMethod, 121f, true, 3, 1f, 5f, HttpMethod.Post.ToString());
+
+            Request r = new Request(_socket, metadata, request, this, _sessionService);
+
+            AddRequest(r);
+
+            _log.DebugFormat("change resource {0}", r.ID);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using BelteDex.Base;
 using Google.Protobuf.Collections;
 using MSFriends;
 using TelteVio;

@@ -1,4 +1,3 @@
-using BelteDex.Impl.Services.Session;
 using System;
 
 namespace BelteDex

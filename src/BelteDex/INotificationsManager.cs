@@ -1,4 +1,3 @@
-using BelteDex.Base;
 using Google.Protobuf.Collections;
 using PelvoLix;
 using System;

@@ -3,6 +3,7 @@
 // copies a GameObject with its children and components, or any other object alone, their fields
 // as the engine's serializer would copy them (references into the original point into the copy).
 // Destroy takes effect at the end of the frame (EngineLoop.RunFrame); DestroyImmediate at once.
+// FindObjectOfType finds a component on an active object of the scene.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -160,6 +161,26 @@ namespace UnityEngine
                 CopyTree(child.m_GameObject, map).transform.SetParentRaw(copy.transform);
             }
             return copy;
+        }
+
+        // The first component of type T on an active object of the scene, or null.
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            foreach (GameObject go in EngineLoop.gameObjects)
+            {
+                if (!go.activeInHierarchy)
+                {
+                    continue;
+                }
+                foreach (Component c in go.components)
+                {
+                    if (c is T found)
+                    {
+                        return found;
+                    }
+                }
+            }
+            return null;
         }
 
         public static void Destroy(Object obj)

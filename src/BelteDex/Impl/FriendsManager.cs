@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using Core.App;
 using Core.Logging;
-using Core.Prefs;
 
 using BelteDex;
 using Google.Protobuf;

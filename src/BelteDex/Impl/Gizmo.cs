@@ -4,7 +4,11 @@ using Core.Networks;
 using AlleZo;
 using Priority_Queue;
 using System;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
+using UniRx;
 using ZalvoNix;
+using Event = AlleZo.Event;
 
 namespace BelteDex.Impl
 {
@@ -208,9 +212,8 @@ namespace BelteDex.Impl
                         if (IsReady)
                             return;
 
-                        // Readiness depends on the time and profile flags only. The config flag in
-                        // res[2] is ignored.
-                        if (res[0] && res[1])
+                        // Ready only when the time, the profile and the cfgl profile have all loaded.
+                        if (res[0] && res[1] && res[2])
                         {
                             IsReady = true;
                             OnIsReady();

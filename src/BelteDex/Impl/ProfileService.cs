@@ -116,12 +116,11 @@ namespace BelteDex.Impl
             }
             _onAdsWatchingEndedResult = callback;
 
-            // Only the transaction and ads type go into the request; watchResult is not placed in
-            // it.
             var request = new OnWatchingEndedRequest
             {
                 TransactionID = transactionID,
                 AdsTypeID = adsTypeID,
+                WatchResult = watchResult,
             };
             var metadata = new RequestMetadata(OnWatchingEndedMethod, 100f, true, 3u, 1f, 5f, "POST", false);
             var requestData = new Request(_socket, metadata, request, this, _sessionService);

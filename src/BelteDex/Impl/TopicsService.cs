@@ -25,8 +25,8 @@ namespace BelteDex.Impl
         private const string TopicsJoinMethod = "/topics/TopicsJoin";
         private const string TopicsListMethod = "/topics/TopicsList";
         private const string TopicsLeaveMethod = "/topics/TopicsLeave";
-        private const string TopicsMessageSendMethod = "/topics/MessageSend";
-        private const string TopicsMessagesListMethod = "/topics/MessagesList";
+        private const string TopicsMessageSendMethod = "/topics/TopicMessageSend";
+        private const string TopicsMessagesListMethod = "/topics/TopicMessagesList";
         private const string TopicsGetPresencesMethod = "/topics/GetPresences";
 
         private Action<int, TopicsJoinResponse> _onTopicsJoinResult;
@@ -129,7 +129,7 @@ namespace BelteDex.Impl
 
             _onTopicsListResult = callback;
 
-            TopicsLeaveRequest request = new TopicsLeaveRequest();
+            TopicsListRequest request = new TopicsListRequest();
             RequestMetadata requestMetadata = new RequestMetadata(TopicsListMethod, 200.0f, true, 3, 1f, 5f, "POST", false);
             Request requestInstance = new Request(_socket, requestMetadata, request, this, _sessionService);
             AddRequest(requestInstance, false);
