@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using CookingFriends;
-using CookingFriends.Core.Matchmaker;
+using static CookingFriends.Core.Matchmaker;
 using DradeRix;
 using BelvaTro;
 using UnityEngine;

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using CookingFriends;
 
-using Cyrenix.ConfigNodes;
-using Cyrenix.Gizmos;
-using Cyrenix.Gizmos.Protocol;
 using BelvaTro;
 using ZalvoNix;
-using MSModels;
 using JetBrains.Annotations;
 using DradeRix;
+using Position = ZalvoNix.Position;
 
 /// <summary>
 /// Places devices from storage into the active kitchen and works out their cells, including the

@@ -17,14 +17,14 @@ namespace CookingFriends {
         public void UpdateConfig(Google.Protobuf.IMessage configMessage)
         {
             configGameRecipe = configMessage as ZalvoNix.ConfigGameRecipe;
-            Recipes = new List<ZalvoNix.RecipeConfig>(configGameRecipe.Recipes);
-            Recipes.Sort(CompareRecipeConfigs);
-
             if (configGameRecipe == null)
             {
                 UnityEngine.Debug.LogError("Message is not ConfigGameRecipe!");
                 return;
             }
+
+            Recipes = new List<ZalvoNix.RecipeConfig>(configGameRecipe.Recipes);
+            Recipes.Sort(CompareRecipeConfigs);
         }
 
         public ZalvoNix.RecipeConfig FindRecipe(BelvaTro.RecipeTypeID recipeType)

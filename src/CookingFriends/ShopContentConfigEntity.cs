@@ -371,9 +371,9 @@ namespace CookingFriends
             var levelIndex = Game.Profile.Stats.GetLevelIndex(kitchenTypeId);
             int count = 0;
 
-            // Relies on the enum values from EmptyTable to MaxDeviceValue being contiguous; gaps
+            // Relies on the enum values from EmptyTable to DeviceCount being contiguous; gaps
             // would be queried as device types too.
-            for (var deviceType = DeviceTypeID.EmptyTable; deviceType < DeviceTypeID.MaxDeviceValue; deviceType++)
+            for (var deviceType = DeviceTypeID.EmptyTable; deviceType < DeviceTypeID.DeviceCount; deviceType++)
             {
                 int purchasedCount = Game.Profile.Stats.GetPurchasedDeviceCount(kitchenTypeId, deviceType);
                 int configCount = 0;
@@ -406,7 +406,7 @@ namespace CookingFriends
             var levelIndex = Game.Profile.Stats.GetLevelIndex(kitchenTypeId);
             var list = new List<ShopDevice>();
 
-            for (var deviceType = DeviceTypeID.EmptyTable; deviceType < DeviceTypeID.MaxDeviceValue; deviceType++)
+            for (var deviceType = DeviceTypeID.EmptyTable; deviceType < DeviceTypeID.DeviceCount; deviceType++)
             {
                 int purchasedCount = Game.Profile.Stats.GetPurchasedDeviceCount(kitchenTypeId, deviceType);
                 int configCount = 0;

@@ -85,11 +85,11 @@ namespace CookingFriends.Tutorial.Steps
         }
 
         /// <summary>
-        /// Places a lock icon above each device whose type is not in the list; null puts one on
+        /// Places a lock icon above each device whose type is not in the list; none puts one on
         /// every device. The list is reset even when there is no room, so the hide methods find an
         /// empty list, not null.
         /// </summary>
-        protected void ShowLockImagesExcept(BelvaTro.DeviceTypeID[] deviceTypeIds = null)
+        protected void ShowLockImagesExcept(params BelvaTro.DeviceTypeID[] deviceTypeIds)
         {
             this.lockedElements = new List<UiLockElement>();
             if (Game.Room == null)

@@ -1,9 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using CookingFriends.ZalvoNix;
+using ZalvoNix;
 using UnityEngine;
-using CookingFriends.BelvaTro;
+using BelvaTro;
 
 namespace CookingFriends.Tutorial.Steps
 {

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using CookingFriends.UI;
 using UnityEngine;
-using CookingFriends.BelvaTro;
+using BelvaTro;
 
 namespace CookingFriends.Tutorial.Steps
 {

@@ -1,4 +1,4 @@
-using CookingFriends.BelvaTro;
+using BelvaTro;
 using CookingFriends.UI;
 using UnityEngine;
 

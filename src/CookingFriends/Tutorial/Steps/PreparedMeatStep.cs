@@ -1,10 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using CookingFriends.ZalvoNix;
+using ZalvoNix;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using CookingFriends.BelvaTro;
+using BelvaTro;
 
 namespace CookingFriends.Tutorial.Steps
 {
