@@ -1,5 +1,4 @@
 using System;
-using ECS;
 using UnityEngine;
 using UnityEngine.UI;
 using Debug = UnityEngine.Debug;

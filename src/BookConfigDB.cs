@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Cyrenix.ConfigNodes;
 
 using JetBrains.Annotations;
 

@@ -1,5 +1,4 @@
 using ZalvoNix;
-using UI;
 using CookingFriends.UI;
 using UnityEngine;
 using UnityEngine.UI;

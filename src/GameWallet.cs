@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using CookingFriends.UI;
 using CookingFriends.Pools;
-using DG.Tweening;
 
 /// <summary>
 /// Wallet widget in a level: flies coins from a table into the wallet icon, then updates the

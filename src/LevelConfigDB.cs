@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Cyrenix.ConfigNodes;
 using JetBrains.Annotations;
 using BelvaTro;
 using ZalvoNix;
 using UnityEngine;
-using ZergRush.Alive;
 
 #region Config
 

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CookingFriends;
 
-using Cyrenix.ConfigNodes;
-using Cyrenix.Gizmos;
-using Cyrenix.Gizmos.Protocol;
 using BelvaTro;
 using ZalvoNix;
 using MSModels;

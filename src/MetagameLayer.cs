@@ -1,8 +1,5 @@
 using CookingFriends;
-using ME.ECS.Collections;
 using ZalvoNix;
-using Cyrenix.ConfigNodes;
-using Cyrenix.Gizmos;
 using MSModels;
 using JetBrains.Annotations;
 

@@ -2,8 +2,6 @@ using UnityEngine;
 using BelvaTro;
 using ZalvoNix;
 using TelteVio;
-using Server;
-using Web.WebRequest;
 using CookingFriends.Quality;
 using CookingFriends.Profile;
 using CookingFriends.UI;

@@ -4,7 +4,6 @@ using System.Linq;
 using CookingFriends;
 using CookingFriends.Analytics;
 using CookingFriends.Audio;
-using DeepLinkImpl;
 using Facebook.Unity;
 using BelvaTro;
 using ZalvoNix;
@@ -12,7 +11,6 @@ using UnityEngine;
 using UnityEngine.Events;
 
 using Object = UnityEngine.Object;
-using CustomerFeedbackSender;
 
 
 namespace CookingFriends.Meta {	

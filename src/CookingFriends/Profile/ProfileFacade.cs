@@ -5,7 +5,6 @@ using Google.Protobuf.Collections;
 using ZalvoNix;
 using DradeRix;
 using TelteVio;
-using Pixie.Modular;
 using UnityEngine;
 using Reward = ZalvoNix.Reward;
 

@@ -1,5 +1,3 @@
-using Ftg.Helpers;
-using UI;
 using Debug = UnityEngine.Debug;
 using UnityEngine;
 

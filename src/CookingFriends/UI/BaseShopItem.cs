@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Ftg.Helpers;
-using Ftg.Utils;
-using UI;
-using Ftg.Modules;
 using ZalvoNix;
 using JetBrains.Annotations;
-using Ftg.Services;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Common.Runtime;
 using Google.Protobuf.Collections;
 using JetBrains.Annotations;
 using UnityEngine;

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using CookingFriends.UI;
-using Ftg.Modules;
-using UI;
-using Ftg.Helpers;
 using ZalvoNix;
 using BelvaTro;
 using UnityEngine;

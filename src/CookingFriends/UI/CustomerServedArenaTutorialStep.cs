@@ -4,7 +4,6 @@ using Arena;
 using Game;
 using JetBrains.Annotations;
 using BelvaTro;
-using Scripts;
 using Tutorial.Steps;
 using UnityEngine;
 using UnityEngine.EventSystems;

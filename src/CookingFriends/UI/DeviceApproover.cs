@@ -1,4 +1,3 @@
-using Ftg.Utils;
 using System;
 using UnityEngine;
 

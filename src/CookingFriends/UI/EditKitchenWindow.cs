@@ -1,7 +1,6 @@
 using System;
 using CookingFriends.Tutorial.Analytics;
 using CookingFriends.UI.Arena;
-using FacebookShare;
 using JetBrains.Annotations;
 using UnityEngine;
 

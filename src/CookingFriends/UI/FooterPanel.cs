@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BelvaTro;
 using ZalvoNix;
-using MSEX;
 using TelteVio;
 using UnityEngine;
 using UnityEngine.UI;

@@ -3,7 +3,6 @@ using System.Collections;
 using CookingFriends.Animators;
 using CookingFriends.UI.Core;
 using CookingFriends.UI.Profile;
-using DG.Tweening;
 using JetBrains.Annotations;
 using UnityEngine;
 using UnityEngine.UI;

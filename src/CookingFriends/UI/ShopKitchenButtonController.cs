@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using CookingFriends.UI.Currency;
-using GameLogic;
 using JetBrains.Annotations;
 using BelvaTro;
 using ZalvoNix;
 using TelteVio;
-using MsUIHelper.View.Currency;
 using UnityEngine;
 using UnityEngine.UI;
 

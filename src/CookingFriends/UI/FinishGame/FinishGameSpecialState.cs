@@ -1,6 +1,5 @@
 using CookingFriends.UI.FinishGame;
 using Google.Protobuf.Collections;
-using InternalTerrainUtil;
 using DradeRix;
 using BelvaTro;
 using ZalvoNix;

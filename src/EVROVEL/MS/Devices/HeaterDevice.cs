@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using EVROVEL.Extensions;
 using EVROVEL.MS.Config;
 using EVROVEL.MS.Net;
-using RSG;
 using UnityEngine;
 
 namespace EVROVEL.MS.Devices
