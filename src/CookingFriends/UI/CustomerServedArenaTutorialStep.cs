@@ -3,7 +3,6 @@ using Animators;
 using Arena;
 using JetBrains.Annotations;
 using BelvaTro;
-using Scripts;
 using Tutorial.Steps;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using GameLogic;
 using JetBrains.Annotations;
 using BelvaTro;
 using ZalvoNix;
 using TelteVio;
-using MsUIHelper.View.Currency;
 using UnityEngine;
 using UnityEngine.UI;
 
