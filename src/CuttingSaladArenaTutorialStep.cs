@@ -1,7 +1,6 @@
 using System.Linq;
 using CookingFriends.Tutorial.Steps;
 using CookingFriends.UI;
-using Game;
 using BelvaTro;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using Google.Protobuf.Collections;
 using BelvaTro;
 using UnityEngine;
 using UnityEngine.UI;
-using Game = CookingFriends.Game;
 
 
 /// <summary>

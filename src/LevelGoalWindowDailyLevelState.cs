@@ -5,7 +5,6 @@ using ZalvoNix;
 using TelteVio;
 using UnityEngine;
 using UnityEngine.UI;
-using Game = CookingFriends.Game;
 
 
 /// <summary>

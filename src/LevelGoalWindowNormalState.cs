@@ -1,7 +1,6 @@
 using BelvaTro;
 using UnityEngine;
 using UnityEngine.UI;
-using Game = CookingFriends.Game;
 
 
 /// <summary>

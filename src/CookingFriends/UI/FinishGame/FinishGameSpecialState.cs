@@ -3,7 +3,6 @@ using Google.Protobuf.Collections;
 using DradeRix;
 using BelvaTro;
 using ZalvoNix;
-using MSUser;
 using System;
 using System.Collections.Generic;
 using System.Linq;
