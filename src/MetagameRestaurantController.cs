@@ -196,7 +196,7 @@ public class MetagameRestaurantController
         // sends 3.
         var extraParams = new DradeRix.MakeInGamePurchaseRequest.Types.ExtraParams
         {
-            RestaurantTypeID = (uint)BelvaTro.RestaurantTypeID.Meta,
+            RestaurantTypeID = (uint)BelvaTro.RestaurantTypeID.DefaultRestaurant,
             KitchenTypeID = (uint)currentKitchen,
             ContentType = (uint)BelvaTro.InGamePurchaseContentType.ComplexDevice,
             ContentTypeID = (uint)complexDeviceType,
@@ -375,7 +375,7 @@ public class MetagameRestaurantController
         // ContentIndex counts purchases of this device type in this kitchen, plus one.
         var extraParams = new DradeRix.MakeInGamePurchaseRequest.Types.ExtraParams
         {
-            RestaurantTypeID = (uint)BelvaTro.RestaurantTypeID.Meta,
+            RestaurantTypeID = (uint)BelvaTro.RestaurantTypeID.DefaultRestaurant,
             KitchenTypeID = (uint)currentKitchen,
             ContentType = (uint)BelvaTro.InGamePurchaseContentType.Device,
             ContentTypeID = (uint)deviceType,
@@ -486,7 +486,7 @@ public class MetagameRestaurantController
         // Here the purchased count is keyed by interior type only, not by kitchen.
         var extraParams = new DradeRix.MakeInGamePurchaseRequest.Types.ExtraParams
         {
-            RestaurantTypeID = (uint)BelvaTro.RestaurantTypeID.Meta,
+            RestaurantTypeID = (uint)BelvaTro.RestaurantTypeID.DefaultRestaurant,
             KitchenTypeID = (uint)kitchen,
             ContentType = (uint)BelvaTro.InGamePurchaseContentType.Improvement,
             ContentTypeID = (uint)interiorTypeId,
@@ -505,7 +505,7 @@ public class MetagameRestaurantController
         // ContentIndex is always 1 for kitchen forms.
         var extraOrderParams = new DradeRix.MakeInGamePurchaseRequest.Types.ExtraParams
         {
-            RestaurantTypeID = (uint)BelvaTro.RestaurantTypeID.Meta,
+            RestaurantTypeID = (uint)BelvaTro.RestaurantTypeID.DefaultRestaurant,
             KitchenTypeID = (uint)kitchen,
             ContentType = (uint)BelvaTro.InGamePurchaseContentType.KitchenForm,
             ContentTypeID = (uint)formType,
