@@ -17,8 +17,8 @@ public class LevelGoalWindowNormalState : CookingFriends.UI.SpecialUiStateLogic 
         KitchenTypeID kitchenTypeID = Game.Profile.Session.ArenaKitchenId;
         uint          currentLevelID = Game.Profile.Session.ArenaLevelId;
 
-        var levelConfig = CookingFriends.Game.Configs.Get<CookingFriends.LevelConfigEntity>().GetLevelConfig(kitchenTypeID, currentLevelID);
-        var index       = CookingFriends.Game.Configs.Get<CookingFriends.LevelConfigEntity>().GetLevelIndex(kitchenTypeID, currentLevelID);
+        var levelConfig = Game.Configs.Get<CookingFriends.LevelConfigEntity>().GetLevelConfig(kitchenTypeID, currentLevelID);
+        var index       = Game.Configs.Get<CookingFriends.LevelConfigEntity>().GetLevelIndex(kitchenTypeID, currentLevelID);
         uint             goals           = levelConfig.Goal;
 
         // Zero-based index, so index 0 is shown as "LEVEL 1".

@@ -16,7 +16,7 @@ public class LevelGoalWindowSpecialCoopState : CookingFriends.UI.SpecialUiStateL
         KitchenTypeID kitchenTypeID  = Game.Profile.Session.ArenaKitchenId;
         uint          currentLevelID = Game.Profile.Session.ArenaLevelId;
 
-        var levelConfig = CookingFriends.Game.Configs.Get<CookingFriends.SpecialCoopLevelConfigEntity>().GetLevelConfig(currentLevelID);
+        var levelConfig = Game.Configs.Get<CookingFriends.SpecialCoopLevelConfigEntity>().GetLevelConfig(currentLevelID);
 
         // The last entry is taken as the highest star goal; an empty StarGoals list throws.
         uint lastStarGoal = levelConfig.StarGoals[levelConfig.StarGoals.Count - 1];

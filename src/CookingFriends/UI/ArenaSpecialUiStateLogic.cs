@@ -380,7 +380,7 @@ namespace CookingFriends.UI {
         /// shown.
         /// </summary>
         public override void OnOpen() {
-            SingletonMonoBehaviour<AudioManager>.Instance.PlayMusic("Butternut-Squash-Jam--Production-Music");
+            SingletonMonoBehaviour<AudioManager>.Instance.PlayMusic("Butternut-Squash-Jam--Production-Music", true);
 
             bool hideProgressBars = Game.Profile.Local.HideProductProgress;
             TimerProgressContainer.gameObject.SetActive(!hideProgressBars);

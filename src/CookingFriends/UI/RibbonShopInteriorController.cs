@@ -134,7 +134,7 @@ namespace CookingFriends.UI
         {
             int ribbonItemIndex = 0;
             
-            foreach (ImprovementsReward improvement in item.Data.Reward.Improvements)
+            foreach (Improvement improvement in item.Data.Reward.Improvements)
             {
                 var interiorImprovement = Game.Configs.Get<ImprovementsConfigEntity>().FindImprovement(improvement.ImprovementID);
                 if (interiorImprovement == null)

@@ -12,7 +12,7 @@ namespace CookingFriends.UI.StartGame {
             KitchenTypeID kitchenId = Game.Profile.KitchenSpace.ActiveKitchenId;
             KitchenTypeID unlockedKitchenTypeId = Game.Profile.KitchenSpace.ActiveKitchenId;
 
-            DailyLevelSlotEntity dailyLevelSlot =
+            TelteVio.DailyLevelSlotEntity dailyLevelSlot =
                 Game.Profile.DailyLevels.GetDailyLevelSlot(kitchenId);
             var dailyLevelConfig = Game.Configs.Get<DailyLevelConfigEntity>();
             // The level is resolved from the active kitchen's daily slot.
