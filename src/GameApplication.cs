@@ -10,6 +10,7 @@ using CookingFriends.UI.Core;
 using CoreImpl.Networks;
 using BelteDex;
 using EvviVio;
+using ProfileType = CookingFriends.Profile.ProfileFacade.ProfileType;
 using UnityEngine;
 
 public class GameApplication : SingletonMonoBehaviour<GameApplication>
@@ -64,7 +65,7 @@ public class GameApplication : SingletonMonoBehaviour<GameApplication>
         // Only IP literals have a resolver to report, so host names skip tracking.
         if (addressResolver.DNSResolver != null)
         {
-            CFAnalytic.TrackDNSResolveResult("web_socket", addressResolver.DNSResolver);
+            CFAnalytic.TrackDNSResolveResult("web_socket", new[] { addressResolver.DNSResolver });
         }
 
         Init();
@@ -161,40 +162,40 @@ public class GameApplication : SingletonMonoBehaviour<GameApplication>
 
                         // One key can feed several handlers, and ShopWindow and RestaurantView
                         // each listen on two keys.
-                        Game.Profile.RegisterPBaseListener(11,EnergyController.Instance.UpdateEnergy);
+                        Game.Profile.RegisterPBaseListener(11,EnergyController.Instance.UpdateEnergy, ProfileType.Cfgl);
 
-                        Game.Profile.RegisterPBaseListener( 5, Game.Windows.GetPanel<FooterPanel>().UpdateFooterButtons);
-                        Game.Profile.RegisterPBaseListener( 5, Game.Windows.GetPanel<KitchenMetagamePreview>().UpdatePreview);
+                        Game.Profile.RegisterPBaseListener( 5, Game.Windows.GetPanel<FooterPanel>().UpdateFooterButtons, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener( 5, Game.Windows.GetPanel<KitchenMetagamePreview>().UpdatePreview, ProfileType.Cfgl);
 
-                        Game.Profile.RegisterPBaseListener( 6, Game.Windows.GetWindow<StoryWindow>().UpdateWindow);
-                        Game.Profile.RegisterPBaseListener( 6, Game.Windows.GetPanel<FooterPanel>().RecalculateNotifications);
-                        Game.Profile.RegisterPBaseListener( 6, Game.Windows.GetWindow<ShopWindow>().UpdateWindow);
-                        Game.Profile.RegisterPBaseListener( 5, Game.Windows.GetWindow<ShopWindow>().UpdateWindow);
-                        Game.Profile.RegisterPBaseListener( 6, Game.Metagame.Devices.PlaceDevicesFromStorage);
+                        Game.Profile.RegisterPBaseListener( 6, Game.Windows.GetWindow<StoryWindow>().UpdateWindow, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener( 6, Game.Windows.GetPanel<FooterPanel>().RecalculateNotifications, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener( 6, Game.Windows.GetWindow<ShopWindow>().UpdateWindow, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener( 5, Game.Windows.GetWindow<ShopWindow>().UpdateWindow, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener( 6, Game.Metagame.Devices.PlaceDevicesFromStorage, ProfileType.Cfgl);
 
-                        Game.Profile.RegisterPBaseListener(12, Game.Windows.GetWindow<CollectionWindow>().UpdateWindow);
-                        Game.Profile.RegisterPBaseListener(12, Game.Windows.GetPopUp<RecipeInfoWindow>().UpdateWindow);
-                        Game.Profile.RegisterPBaseListener(12, Game.Windows.GetPanel<FooterPanel>().RecalculateCollections);
+                        Game.Profile.RegisterPBaseListener(12, Game.Windows.GetWindow<CollectionWindow>().UpdateWindow, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(12, Game.Windows.GetPopUp<RecipeInfoWindow>().UpdateWindow, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(12, Game.Windows.GetPanel<FooterPanel>().RecalculateCollections, ProfileType.Cfgl);
 
-                        Game.Profile.RegisterPBaseListener(16, Game.Windows.GetWindow<QuestsWindow>().UpdateWindow);
-                        Game.Profile.RegisterPBaseListener(16, Game.Windows.GetPanel<FooterPanel>().RecalculateNotifications);
+                        Game.Profile.RegisterPBaseListener(16, Game.Windows.GetWindow<QuestsWindow>().UpdateWindow, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(16, Game.Windows.GetPanel<FooterPanel>().RecalculateNotifications, ProfileType.Cfgl);
 
-                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetWindow<CollectionWindow>().UpdateWindow);
-                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetWindow<StoryWindow>().UpdateWindow);
-                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetPanel<KitchenMetagamePreview>().UpdatePreview);
-                        Game.Profile.RegisterPBaseListener(7, Game.Metagame.Restaurant.RestaurantView.UpdateData);
-                        Game.Profile.RegisterPBaseListener(5, Game.Metagame.Restaurant.RestaurantView.UpdateData);
-                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetPopUp<SwitchKitchenWindow>().UpdateWindow);
+                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetWindow<CollectionWindow>().UpdateWindow, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetWindow<StoryWindow>().UpdateWindow, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetPanel<KitchenMetagamePreview>().UpdatePreview, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(7, Game.Metagame.Restaurant.RestaurantView.UpdateData, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(5, Game.Metagame.Restaurant.RestaurantView.UpdateData, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetPopUp<SwitchKitchenWindow>().UpdateWindow, ProfileType.Cfgl);
 
-                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetPanel<KitchenSwitcher>().UpdatePanel);
+                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetPanel<KitchenSwitcher>().UpdatePanel, ProfileType.Cfgl);
 
-                        Game.Profile.RegisterPBaseListener(14, Game.Windows.GetWindow<QuestsWindow>().UpdateWindow);
-                        Game.Profile.RegisterPBaseListener(14, Game.Windows.GetPanel<FooterPanel>().RecalculateNotifications);
+                        Game.Profile.RegisterPBaseListener(14, Game.Windows.GetWindow<QuestsWindow>().UpdateWindow, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(14, Game.Windows.GetPanel<FooterPanel>().RecalculateNotifications, ProfileType.Cfgl);
 
-                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetWindow<ShopWindow>().Tabs.Get<ShopEquipmentTab>().UpdateKitchens);
-                        Game.Profile.RegisterPBaseListener(12, Game.Windows.GetPanel<KitchenSwitcher>().UpdatePanel);
+                        Game.Profile.RegisterPBaseListener(7, Game.Windows.GetWindow<ShopWindow>().Tabs.Get<ShopEquipmentTab>().UpdateKitchens, ProfileType.Cfgl);
+                        Game.Profile.RegisterPBaseListener(12, Game.Windows.GetPanel<KitchenSwitcher>().UpdatePanel, ProfileType.Cfgl);
 
-                        Game.Profile.RegisterPBaseListener(17, Game.Windows.GetPopUp<SpecialCoopWindow>().UpdateWindow);
+                        Game.Profile.RegisterPBaseListener(17, Game.Windows.GetPopUp<SpecialCoopWindow>().UpdateWindow, ProfileType.Cfgl);
 
                         AppSinglePoint.Instance.ServerReachabilityEvent += Game.Windows.GetWindow<StoryWindow>().OnServerReachabilityChanged;
 

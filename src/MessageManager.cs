@@ -6,10 +6,8 @@ using CookingFriends;
 using UnityEngine;
 using Random = UnityEngine.Random;
 
-using Cyrenix.ConfigNodes;
 
 using JetBrains.Annotations;
-using ME.ECS;
 
 /// <summary>
 /// Shows flying text messages no more often than one per messageInterval seconds and queues the

@@ -2,12 +2,9 @@ using UnityEngine;
 using BelvaTro;
 using ZalvoNix;
 using TelteVio;
-using Server;
-using Web.WebRequest;
 using CookingFriends.Quality;
 using CookingFriends.Profile;
 using CookingFriends.UI;
-using CookingFriends.IAP.WS;
 
 /// <summary>
 /// Per-match arena state: last arena, event, kitchen and level picks, plus the match and mate ids.

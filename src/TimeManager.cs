@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using CoreGame.Timing;
-using GameLogic;
 using UnityEngine;
-using Utils;
 
 public class TimeManager : SingletonMonoBehaviour<TimeManager>
 {

@@ -1,6 +1,4 @@
 using System;
-using Coffee.UIExtensions;
-using DeepLinkImpl;
 using Fabric.Crashlytics;
 using Google.Protobuf;
 using Net;
