@@ -32,25 +32,54 @@ namespace CookingFriends.Tests.Network
 
         public void Dispose()
         {
+            Close(gizmo);
+            server.Dispose();
+        }
+
+        private static void Close(IGizmo closed)
+        {
             try
             {
-                gizmo.Dispose();
+                closed.Dispose();
             }
             catch (NullReferenceException)
             {
                 // Dispose expects InitManagers to have run; the transports are closed before that.
             }
-            server.Dispose();
         }
 
-        private void Pump(Func<bool> done)
+        private void Pump(Func<bool> done, IGizmo pumped = null)
         {
             var watch = Stopwatch.StartNew();
             while (!done())
             {
                 Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "timed out");
-                gizmo.Update();
+                (pumped ?? gizmo).Update();
                 Thread.Sleep(10);
+            }
+        }
+
+        [Fact]
+        public void SecondStartAuthenticatesWithTheStoredDeviceToken()
+        {
+            server.Handlers["/auth/authenticate"] = call => (200, new AuthResponse { SessionToken = "session-2", DeviceToken = "device-1", UserID = "user-1" });
+            gizmo.StartUp();
+            Pump(() => gizmo.IsReady);
+            Close(gizmo);
+
+            CoreImpl.CoreInitializer.Init(server.Address);
+            IGizmo second = GizmoFactory.CreateGizmo();
+            try
+            {
+                second.StartUp();
+                Pump(() => second.IsReady, second);
+                Assert.Single(server.CallsTo("/auth/register"));
+                var auth = AuthRequest.Parser.ParseFrom(Assert.Single(server.CallsTo("/auth/authenticate")).Body);
+                Assert.Equal("device-1", auth.Device.DeviceToken);
+            }
+            finally
+            {
+                Close(second);
             }
         }
 
@@ -88,8 +117,7 @@ namespace CookingFriends.Tests.Network
 
             Assert.Equal(200, code);
             Assert.Equal(new[] { "session-1", "session-2" }, server.CallsTo("/cfgl/OpenChest").ConvertAll(c => c.Authorization));
-            var auth = AuthRequest.Parser.ParseFrom(Assert.Single(server.CallsTo("/auth/authenticate")).Body);
-            Assert.Equal("device-1", auth.Device.DeviceToken);
+            Assert.Single(server.CallsTo("/auth/authenticate"));
         }
 
         [Fact]
