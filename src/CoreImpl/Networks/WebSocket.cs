@@ -31,6 +31,7 @@ namespace CoreImpl.Networks
         private readonly ConcurrentQueue<Event> received = new ConcurrentQueue<Event>();
         private readonly ConcurrentQueue<bool> reachability = new ConcurrentQueue<bool>();
         private readonly ILog _log = LogManager.CreateLogger("Gizmo.WebSocket");
+        private readonly object sendLock = new object();
         private CancellationTokenSource cancel;
         private ClientWebSocket socket;
         private bool? reached;
@@ -63,7 +64,7 @@ namespace CoreImpl.Networks
             }
             try
             {
-                lock (uri)
+                lock (sendLock)
                 {
                     current.SendAsync(new ArraySegment<byte>(ev.ToByteArray()), WebSocketMessageType.Binary, true, CancellationToken.None).GetAwaiter().GetResult();
                 }
