@@ -1,3 +1,4 @@
+using EVROVEL.MS.Devices.Impls;
 using UnityEngine;
 
 public class AutoSlicerView : StatableDeviceView

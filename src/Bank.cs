@@ -1,5 +1,4 @@
 using System;
-using BCCrypto;
 
 public class Bank
 {

@@ -1,4 +1,5 @@
 using System;
+using EVROVEL.MS.Devices.Impls;
 
 public class BaseCharacter : ISuperKeeper, IProductKeeper, IWareKeeper, Net.IUNetEntity
 {

@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using CookingFriends;
-using CookingFriends.Core.Matchmaker;
+using static CookingFriends.Core.Matchmaker;
 using DradeRix;
 using BelvaTro;
 using UnityEngine;
@@ -148,8 +148,8 @@ public class BotController : MonoBehaviour
             }
         }
 
-        // An action for DeviceTypeID.None may find no device without logging an error.
-        if (isFindDevice == false && botAction.DeviceTypeId != DeviceTypeID.None)
+        // An action for DeviceTypeID.DeviceNone may find no device without logging an error.
+        if (isFindDevice == false && botAction.DeviceTypeId != DeviceTypeID.DeviceNone)
         {
             Debug.LogError($"Don't find device by id: {botAction.DeviceTypeId}");
         }

@@ -137,9 +137,9 @@ public class CharacterController: ICharacterController, IController
     
     public void Update(float dt)
     {
-        for (var i = 0; i < characters.Count; i++)
+        foreach (var character in characters.Values)
         {
-            characters[i].Update(dt);
+            character.Update(dt);
         }
     }
 

@@ -1,3 +1,5 @@
+using EVROVEL.MS.Devices;
+
 public class CookerView : DeviceViewAbstract
 {
 	public override void OnSetWareProduct(int deviceUid, int productUid)

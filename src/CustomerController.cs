@@ -289,7 +289,7 @@ public class CustomerController : ICustomerController
                 // stands one unit further back toward the entrance. With enter (0,0,0) and exit
                 // (10,0,0), index 0 goes to x=5 and index 2 to x=3.
                 shiftPath.Add(new Cell() { position = enterPosition + direction * 0.5f - direction.normalized * index});
-                customer.PathFollower.FollowPath(shiftPath);
+                customer.PathFollower.FollowPath(shiftPath, customer.Config.QueueArriveTime);
                 break;
 
             case CustomerBehaviour.MoveOutFromSeat:

@@ -75,7 +75,7 @@ public class CustomerStatus : MonoBehaviour, IPoolableElement
 		foreach (var recipe in customer.RecipeStates)
 		{
 			// None recipes are skipped, so they get no order icon.
-			if(recipe.type == BelvaTro.RecipeTypeID.None){
+			if(recipe.type == BelvaTro.RecipeTypeID.RecipeNone){
 				Debug.LogError("You are trying to set NONE recipe. This is not allowed");
 				continue;
 			}

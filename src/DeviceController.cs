@@ -1,5 +1,7 @@
 using CookingFriends;
 using CookingFriends.Pools;
+using EVROVEL.MS.Devices;
+using EVROVEL.MS.Devices.Impls;
 using BelvaTro;
 using ZalvoNix;
 using System.Collections.Generic;
@@ -80,7 +82,7 @@ public class DeviceController : IDeviceController, IController
             device.Ware = Game.Room.Level.WareController.CreateWare(WareTypeID.GrillGrid);
         }
         // setup box
-        if (netId == -1 && device is BoxDevice boxDevice && boxDevice.ProductId != ProductTypeID.Empty)
+        if (netId == -1 && device is BoxDevice boxDevice && boxDevice.ProductId != ProductTypeID.ProductNone)
         {
             device.Product = Game.Room.Level.ProductController.CreateProduct(boxDevice.ProductId);
         }

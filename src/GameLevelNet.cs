@@ -7,6 +7,7 @@ using BelvaTro;
 using ZalvoNix;
 using AlleZo;
 using UnityEngine;
+using Position = AlleZo.Position;
 
 /// <summary>
 /// Builds the kitchen level from the server's kitchen layout and applies incoming game messages to

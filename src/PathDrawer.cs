@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CookingFriends.Pools;
-using DG.DemiLib.Attributes;
 using UnityEngine;
 
 /// <summary>

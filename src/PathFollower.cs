@@ -1,5 +1,3 @@
-using Db.ContentMS.Configs;
-
 using System;
 using System.Collections.Generic;
 

@@ -28,6 +28,7 @@ using AlleZo;
 using TelteVio;
 using Newtonsoft.Json;
 using UnityEngine;
+using GameState = CookingFriends.UI.Core.GameState;
 
 /// <summary>
 /// Drives one match at a time: subscribes to server messages, builds the room and level after
@@ -175,7 +176,7 @@ public class RoomRunner
 				Game.Room.Level.TimerController.SetPause(true);
 				// If the server offers a consumable, that popup replaces any open popup; otherwise
 				// the exit popup is shown, but only when it isn't already open.
-				if (gameMessage.OfferConsumableType != ConsumableOfferType.ConsumableOfferTypeUnset)
+				if (gameMessage.OfferConsumableType != ConsumableType.Nothing)
 				{
 					Game.Windows.CloseAllPopUps();
 					Game.Windows.GetPopUp<ConsumablePopup>().Initialize(gameMessage.OfferConsumableType, gameMessage.AdditionalDefeatConditions, gameMessage.LeavingCustomerID);

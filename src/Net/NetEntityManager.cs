@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using ZalvoNix;
 using BelvaTro;
 using AlleZo;
-using CookingFriends.Analytics;
 
 using Object = UnityEngine.Object;
 using NetSync = Net.NetSync;

@@ -1,5 +1,4 @@
 using System;
-using CookingFriends.Analytics;
 using Google.Protobuf.Collections;
 using UnityEngine;
 using ZalvoNix;
@@ -8,8 +7,6 @@ using TelteVio;
 using Packet = AlleZo;
 using CookingFriends.Pools;
 using Debug = UnityEngine.Debug;
-using WindowPlayerProfile = CookingFriends.UI.WindowPlayerProfile;
-using WindowArenaVFX = CookingFriends.UI.Arena.WindowArenaVFX;
 
 namespace Net
 {

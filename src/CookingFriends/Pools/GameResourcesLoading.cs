@@ -167,7 +167,7 @@ namespace CookingFriends.Pools {
 			// Walks every enum value rather than only the kitchen's products; None and the
 			// ProductCount sentinel are not real products.
 			foreach (BelvaTro.ProductTypeID productTypeID in System.Enum.GetValues(typeof(BelvaTro.ProductTypeID))) {
-				if (productTypeID == BelvaTro.ProductTypeID.None || productTypeID == BelvaTro.ProductTypeID.ProductCount)		
+				if (productTypeID == BelvaTro.ProductTypeID.ProductNone || productTypeID == BelvaTro.ProductTypeID.ProductCount)		
 					continue;
 				var product = productConfigEntity.FindProduct(productTypeID);
 				if (product == null) {
@@ -210,7 +210,7 @@ namespace CookingFriends.Pools {
 			if (productDescription == null)
 				return;
 			
-			if (productDescription.ProductID != BelvaTro.ProductTypeID.None) {
+			if (productDescription.ProductID != BelvaTro.ProductTypeID.ProductNone) {
 				if (!productTypes.Contains (productDescription.ProductID)) {
 					productTypes.Add (productDescription.ProductID);
 				}

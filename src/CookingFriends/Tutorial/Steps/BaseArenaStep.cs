@@ -43,7 +43,7 @@ namespace CookingFriends.Tutorial.Steps
                 var levelIndex = Game.Profile.Stats.GetLevelIndex(kitchenType);
                 var levelId = Game.Configs.Get<LevelConfigEntity>().GetLevelId(kitchenType, (int)levelIndex);
 
-                GameApplication.RoomRunner.RunTutorialArena(levelId, showGoal: this.ShowGoal, createCustomers: this.CreateCustomers, createCharacter: this.CreateCharacter, subscribeInput: SubscribeInput, callback: () =>
+                GameApplication.RoomRunner.RunTutorialArena(levelId, showGoal: this.ShowGoal, createCustomers: this.CreateCustomers, createCharacter: this.CreateCharacter, subscribeInput: SubscribeInput, onFinishLoading: () =>
                 {
                     // The camera is moved only when it is not already in game state, so a camera
                     // already placed is left alone.

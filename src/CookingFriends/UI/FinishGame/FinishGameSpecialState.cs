@@ -44,7 +44,7 @@ namespace CookingFriends.UI.FinishGame
             // Any failed extra defeat condition turns a money win into a loss.
             victory &= CheckAdditionalConditions(Game.Profile.Session.LastArenaData.FailedConditions, levelConfig.AdditionalDefeatConditions);
 
-            GameResultState gameResultState = victory ? GameResultState.Win : GameResultState.Loss;
+            GameResultState gameResultState = victory ? GameResultState.Win : GameResultState.Lose;
 
             string event_status = gameResultState.ToString().ToLower();
             // A loss caused by money is reported as goal_failed even if conditions also failed.

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Game.Carriers;
-using EVROVEL.Extensions;
-using EVROVEL.MS.Config;
-using EVROVEL.MS.Devices.Impls;
-using EVROVEL.MS.Net;
+using BelvaTro;
+using ZalvoNix;
+using Net;
 
 namespace EVROVEL.MS.Devices
 {

@@ -1,7 +1,3 @@
-using EVROVEL.Extensions;
-using EVROVEL.MS.Config;
-using EVROVEL.MS.Net;
-using RSG;
 using UnityEngine;
 
 namespace EVROVEL.MS.Devices

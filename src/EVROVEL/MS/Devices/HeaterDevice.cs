@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using EVROVEL.Extensions;
-using EVROVEL.MS.Config;
-using EVROVEL.MS.Net;
-using RSG;
+using BelvaTro;
+using Net;
 using UnityEngine;
 
 namespace EVROVEL.MS.Devices

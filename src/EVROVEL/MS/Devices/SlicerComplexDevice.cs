@@ -1,4 +1,3 @@
-using EVROVEL.MS.Config;
 using UnityEngine;
 
 namespace EVROVEL.MS.Devices

@@ -1,7 +1,6 @@
 using JetBrains.Annotations;
-using EVROVEL.Animations;
-using EVROVEL.MS.Config;
-using EVROVEL.MS.Net;
+using BelvaTro;
+using Net;
 using UnityEngine;
 
 namespace EVROVEL.MS.Devices.Impls

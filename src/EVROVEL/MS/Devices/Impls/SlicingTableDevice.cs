@@ -1,5 +1,4 @@
-using EVROVEL.MS.Config;
-using EVROVEL.MS.Net;
+using Net;
 using UnityEngine;
 
 namespace EVROVEL.MS.Devices.Impls
