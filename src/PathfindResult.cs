@@ -1,0 +1,5 @@
+public enum PathfindResult
+{
+    Found = 0,
+    NotFound = 1
+}

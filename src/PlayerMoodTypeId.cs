@@ -1,0 +1,5 @@
+public enum PlayerMoodTypeId
+{
+    Happy = 0,
+    Sad = 1
+}
