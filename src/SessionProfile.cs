@@ -5,7 +5,6 @@ using TelteVio;
 using CookingFriends.Quality;
 using CookingFriends.Profile;
 using CookingFriends.UI;
-using CookingFriends.IAP.WS;
 
 /// <summary>
 /// Per-match arena state: last arena, event, kitchen and level picks, plus the match and mate ids.
