@@ -148,8 +148,8 @@ public class BotController : MonoBehaviour
             }
         }
 
-        // An action for DeviceTypeID.None may find no device without logging an error.
-        if (isFindDevice == false && botAction.DeviceTypeId != DeviceTypeID.None)
+        // An action for DeviceTypeID.DeviceNone may find no device without logging an error.
+        if (isFindDevice == false && botAction.DeviceTypeId != DeviceTypeID.DeviceNone)
         {
             Debug.LogError($"Don't find device by id: {botAction.DeviceTypeId}");
         }

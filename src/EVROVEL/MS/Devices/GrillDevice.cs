@@ -1,6 +1,3 @@
-using EVROVEL.Extensions;
-using EVROVEL.MS.Config;
-using EVROVEL.MS.Net;
 using UnityEngine;
 
 namespace EVROVEL.MS.Devices
