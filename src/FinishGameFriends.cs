@@ -84,7 +84,7 @@ public class FinishGameFriends : MonoBehaviour
       {
         // A pending request hides both the button and the added label; any other existing friend
         // state shows the label.
-        this.currentState.friendAddedLabel.gameObject.SetActive(friend.State != FriendsState.FriendsAdded_PendingAccept);
+        this.currentState.friendAddedLabel.gameObject.SetActive(friend.State != (uint) MSFriends.FriendState.Invited);
         this.currentState.addFriendButton.gameObject.SetActive(false);
       }
       else

@@ -23,7 +23,7 @@ public class SpecialRequirements : MonoBehaviour
 
     private void Add(AdditionalDefeatCondition condition)
     {
-        var req = Game.UIPool.GetElement<Requirement>("Requirement", transform, pool: true, interactable: true);
+        var req = Game.UIPool.GetElement<Requirement>("Requirement", transform, setFirstFromContainer: true, worldPositionStays: true);
         req.Init(condition);
         items.Add(req);
     }
