@@ -1,6 +1,5 @@
 using System;
 using CookingFriends.UI.Arena;
-using FacebookShare;
 using JetBrains.Annotations;
 using UnityEngine;
 
