@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CookingFriends.UI.Shop;
 using BelvaTro;
 using UnityEngine;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CookingFriends;
-using CookingFriends.Analytics;
-using CookingFriends.Audio;
 using Facebook.Unity;
 using BelvaTro;
 using ZalvoNix;
