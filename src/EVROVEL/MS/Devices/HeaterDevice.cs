@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using EVROVEL.Extensions;
-using EVROVEL.MS.Config;
-using EVROVEL.MS.Net;
+using BelvaTro;
+using Net;
 using UnityEngine;
 
 namespace EVROVEL.MS.Devices
