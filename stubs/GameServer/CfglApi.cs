@@ -292,16 +292,11 @@ namespace GameServer
             {
                 case InGamePurchaseContentType.Device:
                 {
-                    var kitchen = OwnedKitchen(call, extra.KitchenTypeID);
-                    var item = content.Devices.FirstOrDefault(d => (uint)d.DeviceTypeID == extra.ContentTypeID && ForKitchen(d.AdditionalParams, kitchenTypeId));
-                    if (item == null || (item.RequiredParams != null && kitchen.Form < item.RequiredParams.KitchenFormID))
-                    {
-                        throw new ApiError(400);
-                    }
+                    var stats = pdata.Stats.Devices.FirstOrDefault(d => d.KitchenTypeID == kitchenTypeId && (uint)d.DeviceTypeID == extra.ContentTypeID);
+                    var item = Tier(call, content.Devices.Where(d => (uint)d.DeviceTypeID == extra.ContentTypeID), d => d.RequiredParams, kitchenTypeId, stats == null ? 0 : stats.Count);
                     fields = Profiles.Pay(pdata, item.Price);
                     reward.MergeFrom(item.Reward ?? new Reward());
                     reward.Units.Add(new Unit { UnitTypeID = item.DeviceTypeID, Count = 1 });
-                    var stats = pdata.Stats.Devices.FirstOrDefault(d => d.KitchenTypeID == kitchenTypeId && d.DeviceTypeID == item.DeviceTypeID);
                     if (stats == null)
                     {
                         stats = new DeviceShopStats { KitchenTypeID = kitchenTypeId, DeviceTypeID = item.DeviceTypeID };
@@ -337,8 +332,8 @@ namespace GameServer
                 case InGamePurchaseContentType.KitchenForm:
                 {
                     var kitchen = OwnedKitchen(call, extra.KitchenTypeID);
-                    var item = content.KitchenForms.FirstOrDefault(f => (uint)f.KitchenFormID == extra.ContentTypeID && ForKitchen(f.AdditionalParams, kitchenTypeId));
-                    if (item == null || kitchen.Form >= item.KitchenFormID)
+                    var item = Tier(call, content.KitchenForms.Where(f => (uint)f.KitchenFormID == extra.ContentTypeID), f => f.RequiredParams, kitchenTypeId, 0);
+                    if (kitchen.Form >= item.KitchenFormID)
                     {
                         throw new ApiError(400);
                     }
@@ -367,8 +362,9 @@ namespace GameServer
                     // Nothing on the client places a complex unit from the storage, so it goes
                     // straight to the position the purchase names.
                     var kitchen = OwnedKitchen(call, extra.KitchenTypeID);
-                    var item = content.ComplexDevices.FirstOrDefault(d => (uint)d.ComplexDeviceID == extra.ContentTypeID && ForKitchen(d.AdditionalParams, kitchenTypeId));
-                    if (item == null || extra.ContentPosition == null)
+                    var stats = pdata.Stats.ComplexDevices.FirstOrDefault(d => d.KitchenTypeID == kitchenTypeId && (uint)d.ComplexDeviceTypeID == extra.ContentTypeID);
+                    var item = Tier(call, content.ComplexDevices.Where(d => (uint)d.ComplexDeviceID == extra.ContentTypeID), d => d.RequiredParams, kitchenTypeId, stats == null ? 0 : stats.Count);
+                    if (extra.ContentPosition == null)
                     {
                         throw new ApiError(400);
                     }
@@ -381,7 +377,6 @@ namespace GameServer
                         Position = new ZalvoNix.Position { X = extra.ContentPosition.X, Y = extra.ContentPosition.Y },
                         Rotation = extra.Rotation,
                     });
-                    var stats = pdata.Stats.ComplexDevices.FirstOrDefault(d => d.KitchenTypeID == kitchenTypeId && d.ComplexDeviceTypeID == item.ComplexDeviceID);
                     if (stats == null)
                     {
                         stats = new ComplexDeviceShopStats { KitchenTypeID = kitchenTypeId, ComplexDeviceTypeID = item.ComplexDeviceID };
@@ -399,9 +394,20 @@ namespace GameServer
             return new MakeInGamePurchaseResponse { Rewards = Profiles.Rewards(reward), PDataDiff = Change(call, fields) };
         }
 
-        private static bool ForKitchen(AdditionalParams additional, KitchenTypeID kitchenTypeId)
+        /// <summary>
+        /// Shop entries of one content in one kitchen are purchase tiers: the one after those
+        /// bought, once the kitchen has its form and level.
+        /// </summary>
+        private static T Tier<T>(Call call, IEnumerable<T> entries, Func<T, RequiredParams> required, KitchenTypeID kitchenTypeId, uint bought) where T : class
         {
-            return additional == null || additional.KitchenTypeID == KitchenTypeID.KitchenNone || additional.KitchenTypeID == kitchenTypeId;
+            var kitchen = OwnedKitchen(call, (uint)kitchenTypeId);
+            var progress = Profiles.FindProgress(call.User.Base, kitchenTypeId);
+            var item = entries.Where(e => required(e) != null && required(e).KitchenTypeID == kitchenTypeId).Skip((int)bought).FirstOrDefault();
+            if (item == null || kitchen.Form < required(item).KitchenFormID || progress.LastLevelIndex < required(item).KitchenLevel)
+            {
+                throw new ApiError(400);
+            }
+            return item;
         }
 
         /// <summary>
