@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using BelteDex;
+using BelvaTro;
+using DradeRix;
+using GameServer;
+using TelteVio;
+using Xunit;
+using ZalvoNix;
+
+namespace CookingFriends.Tests.Server
+{
+    /// <summary>
+    /// The real client (Gizmo over the CoreImpl transports) against the game server stand-in,
+    /// started here on a free port with its own data folder.
+    /// </summary>
+    public sealed class ServerTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "cf-server-" + Guid.NewGuid().ToString("N"));
+        private readonly int port;
+        private readonly GameServer.Server server;
+        private IGizmo gizmo;
+
+        public ServerTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "client"));
+            Directory.CreateDirectory(Path.Combine(folder, "client"));
+            server = GameServer.Server.Start(new ServerSettings { Port = port, SmtpPort = 0, DataFolder = Path.Combine(folder, "server") });
+        }
+
+        public void Dispose()
+        {
+            CloseClient();
+            server.Dispose();
+        }
+
+        /// <summary>
+        /// Starts a client as a device would, through the IPv6 literal the resolver prefers.
+        /// </summary>
+        private void StartClient()
+        {
+            CoreImpl.CoreInitializer.Init("http://[::1]:" + port);
+            gizmo = GizmoFactory.CreateGizmo();
+            gizmo.StartUp();
+            Pump(() => gizmo.IsReady);
+        }
+
+        private void CloseClient()
+        {
+            try
+            {
+                gizmo?.Dispose();
+            }
+            catch (NullReferenceException)
+            {
+                // Dispose expects InitManagers to have run; the transports are closed before that.
+            }
+        }
+
+        private void Pump(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
+                gizmo.Update();
+                Thread.Sleep(10);
+            }
+        }
+
+        private static uint Gold(PDataGameBase profile)
+        {
+            return Profiles.TokenCount(profile, TokenTypeID.Gold);
+        }
+
+        private static uint Gold(ZalvoNix.Price price)
+        {
+            return (uint)price.Tokens.Where(t => t.TokenTypeID == TokenTypeID.Gold).Sum(t => t.Count);
+        }
+
+        private MakeInGamePurchaseRequest.Types.ExtraParams Device(DeviceTypeID device, KitchenTypeID kitchen)
+        {
+            return new MakeInGamePurchaseRequest.Types.ExtraParams
+            {
+                RestaurantTypeID = (uint)RestaurantTypeID.DefaultRestaurant,
+                KitchenTypeID = (uint)kitchen,
+                ContentType = (uint)InGamePurchaseContentType.Device,
+                ContentTypeID = (uint)device,
+                ContentIndex = 1,
+                ContentPosition = new DradeRix.Position { X = 2, Y = 3 },
+            };
+        }
+
+        [Fact]
+        public void NewDeviceLoadsProfileAndBalanceAndBuysADeviceItCanAfford()
+        {
+            StartClient();
+
+            var profile = gizmo.CfglService.PDataGameBase;
+            var kitchen = profile.Kitchens.ActiveKitchenID;
+            Assert.Equal(Profiles.DefaultName, gizmo.ProfileService.PDataShared.Settings.NameData.Name);
+            Assert.Contains(profile.Kitchens.Kitchens.Single(k => k.TypeID == kitchen).PositionalUnits, u => u.UnitTypeID == DeviceTypeID.CustomerSeat);
+            Assert.True(profile.Energy.EnergyCount > 0);
+
+            MimeVo.GetFullConfigResponse balance = null;
+            gizmo.ConfigService.GetFullConfig(new Dictionary<uint, uint>(), (code, response) => balance = response);
+            Pump(() => balance != null);
+            Assert.Contains((uint)ConfigDataID.InitialParams, balance.Configs.Keys);
+            var shop = ConfigShopContent.Parser.ParseFrom(balance.Configs[(uint)ConfigDataID.ShopContent]);
+
+            var gold = Gold(profile);
+            var item = shop.Devices.First(d => d.RequiredParams.KitchenTypeID == kitchen && d.RequiredParams.KitchenLevel == 0 && Gold(d.Price) <= gold);
+            var diffs = new List<PDataGameBase>();
+            gizmo.CfglService.OnPDataGameBaseChanged += (pdata, diff) => diffs.Add(diff);
+            int result = 0;
+            MakeInGamePurchaseResponse bought = null;
+            gizmo.CfglService.MakeInGamePurchase(string.Empty, Device(item.DeviceTypeID, kitchen), 0, (code, response) =>
+            {
+                result = code;
+                bought = response;
+            });
+            Pump(() => result != 0);
+
+            Assert.Equal(200, result);
+            var applied = Assert.Single(diffs, d => d != null);
+            Assert.Contains(PDataGameBase.TokensFieldNumber, applied.ChangedFields.ChangedFields_.Select(f => (int)f));
+            Assert.Contains(PDataGameBase.InventoryFieldNumber, applied.ChangedFields.ChangedFields_.Select(f => (int)f));
+            profile = gizmo.CfglService.PDataGameBase;
+            Assert.Equal(gold - Gold(item.Price), Gold(profile));
+            var unit = Assert.Single(profile.Inventory.Storage.Units);
+            Assert.Equal(item.DeviceTypeID, unit.UnitTypeID);
+            Assert.Equal(kitchen, unit.KitchenTypeID);
+            Assert.Equal(item.DeviceTypeID, RewardList.Parser.ParseFrom(bought.Rewards).Rewards.Single().Units.Single().UnitTypeID);
+        }
+
+        [Fact]
+        public void PurchaseTheProfileCannotPayIsRefused()
+        {
+            StartClient();
+            var profile = gizmo.CfglService.PDataGameBase;
+            var kitchen = profile.Kitchens.ActiveKitchenID;
+            var gold = Gold(profile);
+            var shop = server.Balance.ShopContent;
+            var item = shop.Devices.First(d => d.RequiredParams.KitchenTypeID == kitchen && d.RequiredParams.KitchenLevel == 0 && Gold(d.Price) > gold);
+
+            int result = 0;
+            MakeInGamePurchaseResponse bought = new MakeInGamePurchaseResponse();
+            gizmo.CfglService.MakeInGamePurchase(string.Empty, Device(item.DeviceTypeID, kitchen), 0, (code, response) =>
+            {
+                result = code;
+                bought = response;
+            });
+            Pump(() => result != 0);
+
+            Assert.Equal(400, result);
+            Assert.Null(bought);
+            Assert.Equal(gold, Gold(gizmo.CfglService.PDataGameBase));
+            Assert.Empty(gizmo.CfglService.PDataGameBase.Inventory.Storage.Units);
+        }
+    }
+}
