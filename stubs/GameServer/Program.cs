@@ -1,8 +1,9 @@
 // Game server stand-in (stands in for the game's backend, which can't be had): the console
 // program. It reads its settings, starts the HTTP/WebSocket server and the SMTP sink, and runs
-// until Ctrl+C.
+// until Ctrl+C or SIGTERM.
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace GameServer
@@ -77,7 +78,14 @@ namespace GameServer
                     e.Cancel = true;
                     stop.Set();
                 };
-                stop.Wait();
+                using (PosixSignalRegistration.Create(PosixSignal.SIGTERM, context =>
+                {
+                    context.Cancel = true;
+                    stop.Set();
+                }))
+                {
+                    stop.Wait();
+                }
             }
         }
     }
