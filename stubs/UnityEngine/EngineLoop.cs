@@ -7,6 +7,8 @@
 //       Application.Quit sends the last once. QuitRequested tells the start that the game quit.
 //   EngineLoop.Reset()  forgets every object, coroutine and log listener and sets Time back to 0,
 //       so that each test starts from an empty scene.
+//   EngineLoop.FindType(name)  the component or asset type that a name in the asset files names
+//       (its full name, or its bare name where that is unique), from the program's assemblies.
 // Awake/OnEnable/OnDisable/OnDestroy are sent as objects are created, (de)activated and
 // destroyed. A message or coroutine that throws is logged through Debug.LogException, as the
 // engine does, and the frame goes on.
@@ -70,6 +72,11 @@ namespace UnityEngine
                 pendingDestroy.Clear();
                 Array.ForEach(list, Object.DestroyImmediate);
             }
+        }
+
+        public static Type FindType(string name)
+        {
+            return AssetReader.FindType(name);
         }
 
         public static void SendApplicationPause(bool paused)

@@ -1,6 +1,7 @@
 // Stands in for the Unity engine (UnityEngine.CoreModule): GameObject, a named holder of components
 // whose first component is its Transform. SetActive sends OnEnable/OnDisable (and a first Awake)
-// through the hierarchy; AddComponent sends Awake/OnEnable at once, as the engine does.
+// through the hierarchy; AddComponent sends Awake/OnEnable at once, as the engine does. The objects
+// of a prefab asset (Resources) are never active in the hierarchy.
 using System;
 using System.Collections.Generic;
 
@@ -10,6 +11,8 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfRaw = true;
+        // The root of a prefab asset.
+        internal bool asset;
 
         public GameObject(string name) : this(name, false)
         {
@@ -42,7 +45,7 @@ namespace UnityEngine
             get
             {
                 Transform parent = transform.parent;
-                return activeSelfRaw && !destroyed && (parent is null || parent.m_GameObject.activeInHierarchy);
+                return activeSelfRaw && !destroyed && !asset && (parent is null || parent.m_GameObject.activeInHierarchy);
             }
         }
 

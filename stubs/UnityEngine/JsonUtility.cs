@@ -36,7 +36,7 @@ namespace UnityEngine
             return typeof(Object).IsAssignableFrom(t) || typeof(Object).IsAssignableFrom(t.IsArray ? t.GetElementType() : t.IsGenericType ? t.GetGenericArguments()[0] : t);
         }
 
-        private static object Empty(Type t)
+        internal static object Empty(Type t)
         {
             if (t == typeof(string))
             {

@@ -166,6 +166,11 @@ namespace UnityEngine
         // The first component of type T on an active object of the scene, or null.
         public static T FindObjectOfType<T>() where T : Object
         {
+            return (T)FindObjectOfType(typeof(T));
+        }
+
+        public static Object FindObjectOfType(Type type)
+        {
             foreach (GameObject go in EngineLoop.gameObjects)
             {
                 if (!go.activeInHierarchy)
@@ -174,9 +179,9 @@ namespace UnityEngine
                 }
                 foreach (Component c in go.components)
                 {
-                    if (c is T found)
+                    if (type.IsInstanceOfType(c))
                     {
-                        return found;
+                        return c;
                     }
                 }
             }

@@ -2,8 +2,10 @@
 // and ResourceRequest. Assets are files in the project's data folder: the folder the environment
 // variable COOKINGFRIENDS_RESOURCES names, else the first src/Resources found going up from the
 // working directory or from this assembly's folder. A path names a file without its extension.
-// A file is read as a TextAsset. What is not found is null, except art (any asset type that is not
-// a GameObject, Component, ScriptableObject or TextAsset), which is a blank placeholder.
+// A .prefab file is a prefab and an .asset file a ScriptableObject (AssetReader has the format);
+// a prefab is loaded as its root GameObject or as the component of the asked type on that root.
+// Any other file is read as a TextAsset. What is not found is null, except art (any asset type that
+// is not a GameObject, Component, ScriptableObject or TextAsset), which is a blank placeholder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,13 +33,29 @@ namespace UnityEngine
             return new AsyncOperation { isDone = true, progress = 1f };
         }
 
-        private static Object Load(string path, Type type)
+        public static Object Load(string path, Type systemTypeInstance)
         {
+            Type type = systemTypeInstance;
             if (loaded.TryGetValue((path, type), out Object asset) && asset)
             {
                 return asset;
             }
             string file = Find(path);
+            string kind = file == null ? null : Path.GetExtension(file);
+            if (kind == ".prefab" || kind == ".asset")
+            {
+                asset = AssetReader.Load(path, file);
+                if (asset is GameObject root && typeof(Component).IsAssignableFrom(type))
+                {
+                    asset = root.components.Find(type.IsInstanceOfType);
+                }
+                if (!type.IsInstanceOfType(asset))
+                {
+                    return null;
+                }
+                loaded[(path, type)] = asset;
+                return asset;
+            }
             if (file != null && type.IsAssignableFrom(typeof(TextAsset)))
             {
                 asset = new TextAsset(File.ReadAllBytes(file));
@@ -110,6 +128,7 @@ namespace UnityEngine
         internal static void ClearCache()
         {
             loaded.Clear();
+            AssetReader.Clear();
         }
     }
 

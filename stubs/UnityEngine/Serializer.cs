@@ -169,8 +169,9 @@ namespace UnityEngine
 
         // What a loaded scene would hold: each null public or [SerializeField] field of a
         // GameObject, Component or ScriptableObject type gets a blank one (a child GameObject
-        // named after the field for a GameObject or Component). Abstract types stay null.
-        internal static void FillBlankReferences(Component owner, int depth)
+        // named after the field for a GameObject or Component). Abstract types stay null, and so do
+        // the fields named in kept (those a prefab's file sets).
+        internal static void FillBlankReferences(Component owner, int depth, ICollection<string> kept = null)
         {
             if (depth >= BlankDepth)
             {
@@ -179,7 +180,7 @@ namespace UnityEngine
             foreach (FieldInfo f in Fields(owner.GetType()))
             {
                 Type t = f.FieldType;
-                if (!IsMarked(f) || t.IsAbstract || f.GetValue(owner) != null)
+                if (!IsMarked(f) || t.IsAbstract || f.GetValue(owner) != null || (kept != null && kept.Contains(f.Name)))
                 {
                     continue;
                 }
