@@ -1,6 +1,6 @@
 // Game server stand-in: the /cfgl calls on the PDataGameBase profile. Each change is made by the
 // balance (prices out of the tokens, rewards in), answered with the PDataDiff the response
-// carries, and pushed on the socket. The matchmaking calls only answer (the arena is issue 11).
+// carries, and pushed on the socket. The matchmaking calls are the arena's (Arena.cs).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -179,9 +179,6 @@ namespace GameServer
                 }
                 return new ChangeResourceValueResponse { PDataDiff = Change(call, Profiles.Grant(call.User.Base, reward, call.User.Base.Kitchens.ActiveKitchenID)) };
             });
-            server.Rpc<EnterMatchmakeRequest>("/cfgl/EnterMatchmake", true, (call, request) => new EnterMatchmakeResponse());
-            server.Rpc<EnterMatchmakeWithUsersRequest>("/cfgl/EnterMatchmakeWithUsers", true, (call, request) => new EnterMatchmakeResponse());
-            server.Rpc<LeaveMatchmakeRequest>("/cfgl/LeaveMatchmake", true, (call, request) => new LeaveMatchmakeResponse());
         }
 
         private static IEnumerable<uint> AllFields()

@@ -103,25 +103,35 @@ namespace GameServer
         {
             var kitchen = new Kitchen { TypeID = kitchenTypeId, Form = KitchenFormID.Small };
             var initial = balance.Get<ConfigInitialParams>(ConfigDataID.InitialParams).Kitchens.FirstOrDefault(k => k.KitchenTypeID == kitchenTypeId);
-            var locations = balance.Get<ConfigUnitLocationMap>(ConfigDataID.UnitLocationMap).UnitLocationMap.FirstOrDefault(l => l.KitchenTypeID == kitchenTypeId);
             if (initial != null)
             {
-                foreach (var device in initial.Devices)
+                foreach (var unit in Place(balance, kitchenTypeId, initial.Devices.Select(d => d.DeviceTypeID)))
                 {
-                    var order = kitchen.PositionalUnits.Count(u => u.UnitTypeID == device.DeviceTypeID) + 1;
-                    var location = locations == null ? null : locations.UnitLocations.FirstOrDefault(l => l.DeviceTypeID == device.DeviceTypeID && l.OrderNumber == order);
-                    var position = location != null ? location.PlacementPosition : locations != null ? locations.DefaultUnitLocation : null;
-                    kitchen.PositionalUnits.Add(new PositionalUnitEntry
-                    {
-                        UnitTypeID = device.DeviceTypeID,
-                        InventoryID = ++pdata.Inventory.LastInventoryUnitID,
-                        Position = (position ?? new Position()).Clone(),
-                    });
+                    unit.InventoryID = ++pdata.Inventory.LastInventoryUnitID;
+                    kitchen.PositionalUnits.Add(unit);
                 }
             }
             pdata.Kitchens.Kitchens.Add(kitchen);
             pdata.Stats.Kitchens.Levels.Add(new LevelsProgress { KitchenTypeID = kitchenTypeId, KitchenForm = KitchenFormID.Small, UpdateTime = now });
             pdata.Inventory.Restaurants[0].KitchenTypeIDs.Add(kitchenTypeId);
+        }
+
+        /// <summary>
+        /// Devices placed in the order the kitchen's UnitLocationMap gives (the n-th device of a
+        /// type at that type's n-th location, else at the default location).
+        /// </summary>
+        public static List<PositionalUnitEntry> Place(Balance balance, KitchenTypeID kitchenTypeId, IEnumerable<DeviceTypeID> devices)
+        {
+            var locations = balance.Get<ConfigUnitLocationMap>(ConfigDataID.UnitLocationMap).UnitLocationMap.FirstOrDefault(l => l.KitchenTypeID == kitchenTypeId);
+            var placed = new List<PositionalUnitEntry>();
+            foreach (var device in devices)
+            {
+                var order = placed.Count(u => u.UnitTypeID == device) + 1;
+                var location = locations == null ? null : locations.UnitLocations.FirstOrDefault(l => l.DeviceTypeID == device && l.OrderNumber == order);
+                var position = location != null ? location.PlacementPosition : locations != null ? locations.DefaultUnitLocation : null;
+                placed.Add(new PositionalUnitEntry { UnitTypeID = device, Position = (position ?? new Position()).Clone() });
+            }
+            return placed;
         }
 
         public static Kitchen FindKitchen(PDataGameBase pdata, uint kitchenTypeId)

@@ -9,14 +9,17 @@ using System.Threading;
 namespace GameServer
 {
     /// <summary>
-    /// Settings from the arguments (--port N, --data DIR, --smtp-port N; a bare number is the port)
-    /// or from the environment (COOKINGFRIENDS_SERVER_PORT, COOKINGFRIENDS_SERVER_DATA,
-    /// COOKINGFRIENDS_SMTP_PORT). The balance is read from the data folder beside the program.
+    /// Settings from the arguments (--port N, --data DIR, --smtp-port N, --arena-port N; a bare
+    /// number is the port) or from the environment (COOKINGFRIENDS_SERVER_PORT,
+    /// COOKINGFRIENDS_SERVER_DATA, COOKINGFRIENDS_SMTP_PORT, COOKINGFRIENDS_ARENA_PORT). The arena's
+    /// UDP port is the HTTP port unless set (0: any free port). The balance is read from the data
+    /// folder beside the program.
     /// </summary>
     public class ServerSettings
     {
         public int Port = 5080;
         public int SmtpPort = 587;
+        public int ArenaPort = -1;
         public string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CookingFriendsServer");
         public string BalanceFolder = Path.Combine(AppContext.BaseDirectory, "data");
 
@@ -25,6 +28,7 @@ namespace GameServer
             var settings = new ServerSettings();
             settings.Port = ReadInt(Environment.GetEnvironmentVariable("COOKINGFRIENDS_SERVER_PORT"), settings.Port);
             settings.SmtpPort = ReadInt(Environment.GetEnvironmentVariable("COOKINGFRIENDS_SMTP_PORT"), settings.SmtpPort);
+            settings.ArenaPort = ReadInt(Environment.GetEnvironmentVariable("COOKINGFRIENDS_ARENA_PORT"), settings.ArenaPort);
             var data = Environment.GetEnvironmentVariable("COOKINGFRIENDS_SERVER_DATA");
             if (!string.IsNullOrEmpty(data))
             {
@@ -42,6 +46,10 @@ namespace GameServer
                         break;
                     case "--smtp-port":
                         settings.SmtpPort = ReadInt(next, settings.SmtpPort);
+                        i++;
+                        break;
+                    case "--arena-port":
+                        settings.ArenaPort = ReadInt(next, settings.ArenaPort);
                         i++;
                         break;
                     case "--data":
@@ -70,8 +78,8 @@ namespace GameServer
             var settings = ServerSettings.FromArgs(args);
             using (var server = Server.Start(settings))
             {
-                Console.WriteLine("Game server stand-in on 127.0.0.1 and [::1] port {0}, SMTP sink on port {1}, data in {2}",
-                    settings.Port, server.SmtpPort, settings.DataFolder);
+                Console.WriteLine("Game server stand-in on 127.0.0.1 and [::1] port {0}, arena UDP port {1}, SMTP sink on port {2}, data in {3}",
+                    settings.Port, server.Arena.Port, server.SmtpPort, settings.DataFolder);
                 var stop = new ManualResetEventSlim();
                 Console.CancelKeyPress += (sender, e) =>
                 {

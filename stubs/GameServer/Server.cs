@@ -42,6 +42,10 @@ namespace GameServer
         public readonly List<KeyValuePair<string, Event>> Pushes = new List<KeyValuePair<string, Event>>();
         public User User;
         public bool Changed;
+        /// <summary>
+        /// The address of this server the caller reached (the arena's token names its loopback).
+        /// </summary>
+        public IPAddress Local;
 
         public Call(State state, Balance balance)
         {
@@ -80,6 +84,7 @@ namespace GameServer
         public State State { get; private set; }
         public Balance Balance { get; private set; }
         public int SmtpPort { get { return smtp.Port; } }
+        public Arena Arena { get; private set; }
 
         public static Server Start(ServerSettings settings)
         {
@@ -90,6 +95,7 @@ namespace GameServer
             ProfilesApi.Register(server);
             CfglApi.Register(server);
             SocialApi.Register(server);
+            server.Arena = Arena.Start(server, settings.ArenaPort < 0 ? settings.Port : settings.ArenaPort);
 
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
@@ -152,7 +158,7 @@ namespace GameServer
 
             var body = new MemoryStream();
             await context.Request.Body.CopyToAsync(body);
-            var call = new Call(State, Balance);
+            var call = new Call(State, Balance) { Local = context.Connection.LocalIpAddress };
             byte[] answer = null;
             lock (State)
             {
@@ -190,6 +196,27 @@ namespace GameServer
             {
                 context.Response.ContentType = "application/proto";
                 await context.Response.Body.WriteAsync(answer, 0, answer.Length);
+            }
+        }
+
+        /// <summary>
+        /// Runs a change outside an HTTP call (the arena's threads) under the state lock, then
+        /// sends its events.
+        /// </summary>
+        public void Run(Action<Call> change)
+        {
+            var call = new Call(State, Balance);
+            lock (State)
+            {
+                change(call);
+                if (call.Changed)
+                {
+                    State.Save();
+                }
+            }
+            foreach (var push in call.Pushes)
+            {
+                Send(push.Key, push.Value).GetAwaiter().GetResult();
             }
         }
 
@@ -284,6 +311,7 @@ namespace GameServer
 
         public void Dispose()
         {
+            Arena.Dispose();
             smtp.Dispose();
             app.StopAsync().GetAwaiter().GetResult();
             ((IDisposable)app).Dispose();
