@@ -258,7 +258,7 @@ public class MetagameRestaurantController
                 {
                     unitLocation.SubItems.ToList().ForEach(i =>
                     {
-                        previews.Add(kitchenPreview.CreateDevicePreview(i.DeviceTypeID, coord + i.OffsetPosition));
+                        previews.Add(kitchenPreview.CreateDevicePreview(i.DeviceTypeID, coord + i.OffsetPosition.ToCoord()));
                     });
                     kitchenPreview.SelectedDevice = previews.First();
                 }

@@ -91,6 +91,14 @@ public static class ProfileEx
 	}
 
 	/// <summary>
+	/// The grid cell as the position cfgl requests carry.
+	/// </summary>
+	public static DradeRix.Position ToProfilePosition(this Coord coord)
+	{
+		return new DradeRix.Position {X = coord.x, Y = coord.y};
+	}
+
+	/// <summary>
 	/// The 2D position maps onto the ground plane: Y goes to world z and height stays 0.
 	/// </summary>
 	public static UnityEngine.Vector3 ToVector3(this AlleZo.WorldPosition position)

@@ -433,7 +433,7 @@ namespace CookingFriends
             var levelIndex = Game.Profile.Stats.GetLevelIndex(kitchenTypeId);
             var list = new List<ShopComplexDevice>();
 
-            for (var deviceType = ComplexDeviceTypeID.ComplexEmptyTable; deviceType < ComplexDeviceTypeID.MaxComplexDeviceValue; deviceType++)
+            for (var deviceType = ComplexDeviceTypeID.ComplexEmptyTable; deviceType < ComplexDeviceTypeID.ComplexDeviceCount; deviceType++)
             {
                 int purchasedCount = Game.Profile.Stats.GetPurchasedComplexDeviceCount(kitchenTypeId, deviceType);
                 int configCount = 0;
@@ -479,7 +479,7 @@ namespace CookingFriends
         {
             var list = new List<ShopInterior>();
 
-            for (var interiorType = InteriorTypeID.LavaLamp; interiorType < InteriorTypeID.MaxInteriorValue; interiorType++)
+            for (var interiorType = InteriorTypeID.LavaLamp; interiorType < InteriorTypeID.InteriorCount; interiorType++)
             {
                 int purchasedCount = Game.Profile.Stats.GetPurchasedInteriorsCount(interiorType);
                 int configCount = 0;
