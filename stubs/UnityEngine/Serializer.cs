@@ -169,17 +169,24 @@ namespace UnityEngine
 
         // What a loaded scene would hold: each null public or [SerializeField] field of a
         // GameObject, Component or ScriptableObject type gets a blank one (a child GameObject
-        // named after the field for a GameObject or Component). Abstract types stay null.
+        // named after the field for a GameObject or Component), and each null field of a
+        // [Serializable] class a new object, whose own fields are filled the same way. Abstract
+        // types stay null.
         internal static void FillBlankReferences(Component owner, int depth)
+        {
+            FillBlankReferences(owner, owner, depth);
+        }
+
+        private static void FillBlankReferences(Component owner, object target, int depth)
         {
             if (depth >= BlankDepth)
             {
                 return;
             }
-            foreach (FieldInfo f in Fields(owner.GetType()))
+            foreach (FieldInfo f in Fields(target.GetType()))
             {
                 Type t = f.FieldType;
-                if (!IsMarked(f) || t.IsAbstract || f.GetValue(owner) != null)
+                if (!IsMarked(f) || t.IsAbstract || f.GetValue(target) != null)
                 {
                     continue;
                 }
@@ -195,9 +202,14 @@ namespace UnityEngine
                 {
                     blank = ScriptableObject.CreateInstance(t);
                 }
+                else if (!t.IsValueType && t.Assembly != engine && IsSerializable(t))
+                {
+                    blank = New(t);
+                    FillBlankReferences(owner, blank, depth + 1);
+                }
                 if (blank != null)
                 {
-                    f.SetValue(owner, blank);
+                    f.SetValue(target, blank);
                 }
             }
         }
