@@ -169,9 +169,9 @@ namespace UnityEngine
 
         // What a loaded scene would hold: each null public or [SerializeField] field of a
         // GameObject, Component or ScriptableObject type gets a blank one (a child GameObject
-        // named after the field for a GameObject or Component), and each null field of a
-        // [Serializable] class a new object, whose own fields are filled the same way. Abstract
-        // types stay null.
+        // named after the field for a GameObject or Component), each null field of a
+        // [Serializable] class a new object, whose own fields are filled the same way, and each
+        // null array or List<T> an empty one. Abstract types stay null.
         internal static void FillBlankReferences(Component owner, int depth)
         {
             FillBlankReferences(owner, owner, depth);
@@ -206,6 +206,14 @@ namespace UnityEngine
                 {
                     blank = New(t);
                     FillBlankReferences(owner, blank, depth + 1);
+                }
+                else if (t.IsArray)
+                {
+                    blank = Array.CreateInstance(t.GetElementType(), 0);
+                }
+                else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+                {
+                    blank = Activator.CreateInstance(t);
                 }
                 if (blank != null)
                 {
