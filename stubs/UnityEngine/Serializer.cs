@@ -171,13 +171,14 @@ namespace UnityEngine
         // GameObject, Component or ScriptableObject type gets a blank one (a child GameObject
         // named after the field for a GameObject or Component), each null field of a
         // [Serializable] class a new object, whose own fields are filled the same way, and each
-        // null array or List<T> an empty one. Abstract types stay null.
-        internal static void FillBlankReferences(Component owner, int depth)
+        // null array or List<T> an empty one. Abstract types stay null, and so do the fields named
+        // in kept (those a prefab's file sets).
+        internal static void FillBlankReferences(Component owner, int depth, ICollection<string> kept = null)
         {
-            FillBlankReferences(owner, owner, depth);
+            FillBlankReferences(owner, owner, depth, kept);
         }
 
-        private static void FillBlankReferences(Component owner, object target, int depth)
+        private static void FillBlankReferences(Component owner, object target, int depth, ICollection<string> kept)
         {
             if (depth >= BlankDepth)
             {
@@ -186,7 +187,7 @@ namespace UnityEngine
             foreach (FieldInfo f in Fields(target.GetType()))
             {
                 Type t = f.FieldType;
-                if (!IsMarked(f) || t.IsAbstract || f.GetValue(target) != null)
+                if (!IsMarked(f) || t.IsAbstract || f.GetValue(target) != null || (kept != null && kept.Contains(f.Name)))
                 {
                     continue;
                 }
@@ -205,7 +206,7 @@ namespace UnityEngine
                 else if (!t.IsValueType && t.Assembly != engine && IsSerializable(t))
                 {
                     blank = New(t);
-                    FillBlankReferences(owner, blank, depth + 1);
+                    FillBlankReferences(owner, blank, depth + 1, null);
                 }
                 else if (t.IsArray)
                 {
