@@ -169,18 +169,25 @@ namespace UnityEngine
 
         // What a loaded scene would hold: each null public or [SerializeField] field of a
         // GameObject, Component or ScriptableObject type gets a blank one (a child GameObject
-        // named after the field for a GameObject or Component). Abstract types stay null, and so do
-        // the fields named in kept (those a prefab's file sets).
+        // named after the field for a GameObject or Component), each null field of a
+        // [Serializable] class a new object, whose own fields are filled the same way, and each
+        // null array or List<T> an empty one. Abstract types stay null, and so do the fields named
+        // in kept (those a prefab's file sets).
         internal static void FillBlankReferences(Component owner, int depth, ICollection<string> kept = null)
+        {
+            FillBlankReferences(owner, owner, depth, kept);
+        }
+
+        private static void FillBlankReferences(Component owner, object target, int depth, ICollection<string> kept)
         {
             if (depth >= BlankDepth)
             {
                 return;
             }
-            foreach (FieldInfo f in Fields(owner.GetType()))
+            foreach (FieldInfo f in Fields(target.GetType()))
             {
                 Type t = f.FieldType;
-                if (!IsMarked(f) || t.IsAbstract || f.GetValue(owner) != null || (kept != null && kept.Contains(f.Name)))
+                if (!IsMarked(f) || t.IsAbstract || f.GetValue(target) != null || (kept != null && kept.Contains(f.Name)))
                 {
                     continue;
                 }
@@ -196,9 +203,22 @@ namespace UnityEngine
                 {
                     blank = ScriptableObject.CreateInstance(t);
                 }
+                else if (!t.IsValueType && t.Assembly != engine && IsSerializable(t))
+                {
+                    blank = New(t);
+                    FillBlankReferences(owner, blank, depth + 1, null);
+                }
+                else if (t.IsArray)
+                {
+                    blank = Array.CreateInstance(t.GetElementType(), 0);
+                }
+                else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+                {
+                    blank = Activator.CreateInstance(t);
+                }
                 if (blank != null)
                 {
-                    f.SetValue(owner, blank);
+                    f.SetValue(target, blank);
                 }
             }
         }
