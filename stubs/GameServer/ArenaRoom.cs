@@ -13,7 +13,6 @@ using BelvaTro;
 using DradeRix;
 using TelteVio;
 using ZalvoNix;
-using Cell = AlleZo.Cell;
 using Kitchen = AlleZo.Kitchen;
 using Position = AlleZo.Position;
 using Reward = ZalvoNix.Reward;
@@ -133,7 +132,7 @@ namespace GameServer
                 {
                     content.Content_ = new Content { Type = Content.Types.ContentType.Product, Id = ++uid, ItemId = (int)process.OutputProduct.ProductID };
                 }
-                layout.Env.Add(new Cell { Position = new Position { X = unit.Position.X, Y = unit.Position.Y }, Rotation = unit.Rotation, Content = content });
+                layout.Env.Add(new AlleZo.Cell { Position = new Position { X = unit.Position.X, Y = unit.Position.Y }, Rotation = unit.Rotation, Content = content });
             }
 
             // The players stand on the level's places, else on the first free cells above row 0.
@@ -143,7 +142,7 @@ namespace GameServer
             for (var i = 0; i < users.Count; i++)
             {
                 var place = places != null && i < places.Count ? new Position { X = places[i].X, Y = places[i].Y } : free[i % free.Count];
-                layout.Env.Add(new Cell { Position = place, Content = new Content { Type = Content.Types.ContentType.Player, Id = ++uid, ItemId = i + 1 } });
+                layout.Env.Add(new AlleZo.Cell { Position = place, Content = new Content { Type = Content.Types.ContentType.Player, Id = ++uid, ItemId = i + 1 } });
                 room.load.UsersSettings.Add(new UserSettings
                 {
                     UserID = users[i].UserID,

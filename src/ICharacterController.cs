@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using AlleZo;
+using UnityEngine;
+
+public interface ICharacterController : IController
+{
+    List<BaseCharacter> Characters { get; }
+
+    BaseCharacter GetCharacter(int id);
+    BaseCharacter CreateCharacter(int id, bool player, Cell cell, int netId = -1, UserSettings userSettings = null);
+    BaseCharacter CreateChief(Cell cell);
+    CharacterView GetCharacterByAnimator(Animator animator);
+}

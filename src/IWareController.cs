@@ -1,0 +1,7 @@
+using BelvaTro;
+
+public interface IWareController : IController
+{
+    BaseWare CreateWare(WareTypeID type, int netId = -1);
+    void DestroyWareView(BaseWare ware);
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// Window shown while the matchmaker looks for a game with friends; the restaurant stays visible
+/// behind it.
+/// </summary>
+public class MatchmakingWindow : BaseWindow
+{
+    public override void OnClose()
+    {
+    }
+
+    public override void UpdateWindow()
+    {
+    }
+}
