@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The first scene's object. On Start it loads the ResourceAggregator asset, puts its managers in
 /// the scene, hands every window, popup, panel and blocker to the WindowManager under its category,
-/// and starts the application; the loading window closes once the game is ready.
+/// and starts the application; once the game is ready the lobby's window replaces the loading window.
 /// </summary>
 public class Bootstrap : MonoBehaviour
 {
@@ -24,13 +24,7 @@ public class Bootstrap : MonoBehaviour
         resources.panels.ForEach(i => windows.InstantiatePanel(i.prefab, i.category));
         resources.blockers.ForEach(i => windows.InstantiateBlocker(i.prefab, i.category));
 
-        GameApplication.Instance.RunAddressResolver(() =>
-        {
-            var loading = windows.GetWindow<LoadingWindow>();
-            if (loading.IsActive)
-            {
-                loading.Show(false);
-            }
-        });
+        // Setting the lobby's window hides the loading window and shows the panels of the lobby.
+        GameApplication.Instance.RunAddressResolver(() => windows.SetWindow<StoryWindow>());
     }
 }

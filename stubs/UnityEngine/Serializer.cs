@@ -187,8 +187,19 @@ namespace UnityEngine
             foreach (FieldInfo f in Fields(target.GetType()))
             {
                 Type t = f.FieldType;
-                if (!IsMarked(f) || t.IsAbstract || f.GetValue(target) != null || (kept != null && kept.Contains(f.Name)))
+                object value = f.GetValue(target);
+                if (!IsMarked(f) || t.IsAbstract || (kept != null && kept.Contains(f.Name)))
                 {
+                    continue;
+                }
+                if (value != null)
+                {
+                    // A [Serializable] object already there (an initializer's, or one an asset's
+                    // reader made empty) gets blanks for its own unset references.
+                    if (!t.IsValueType && t.Assembly != engine && !typeof(Object).IsAssignableFrom(t) && IsSerializable(t))
+                    {
+                        FillBlankReferences(owner, value, depth + 1, null);
+                    }
                     continue;
                 }
                 object blank = null;
