@@ -20,10 +20,11 @@
 //   null  the field stays null.
 // A loaded prefab is the engine's prefab asset: its objects are not in the scene, get no messages
 // and are never found by FindObjectOfType; Instantiate makes the live copies, which wake. Once the
-// file's values are in place, each serialized reference field of a component that the file leaves
-// unset gets a blank object as in a scene (Serializer.FillBlankReferences), made inside the prefab
-// so that every copy has its own; a field the file sets, to null or anything else, is kept. A
-// ScriptableObject asset's unset references stay null, as in an asset. Null strings, lists and
+// file's values are in place, each serialized reference field of a component (or of its
+// [Serializable] objects) that the file leaves unset gets a blank object as in a scene
+// (Serializer.FillBlankReferences), made inside the prefab so that every copy has its own; a field
+// the file sets, to null or anything else, is kept. A ScriptableObject asset's unset references
+// stay null, as in an asset. Null strings, lists and
 // [Serializable] objects of the file's components and assets are made empty, as the engine's
 // serializer makes them. A fault in a file throws InvalidDataException naming the file.
 using System;
