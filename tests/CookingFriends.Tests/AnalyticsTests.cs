@@ -1,24 +1,87 @@
+using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using BelteDex;
 using BelteDex.Impl;
+using BelvaTro;
+using CookingFriends.Tests.Network;
+using EvviVio;
 using Fabric.Crashlytics;
 using Firebase.Analytics;
+using Google.Protobuf;
+using TelteVio;
 using UnityEngine;
 using Xunit;
 using Adjust = com.adjust.sdk.Adjust;
 
 namespace CookingFriends.Tests
 {
-    public class AnalyticsTests
+    /// <summary>
+    /// CFAnalytic and AnalyticManager over the real trackers, with the profile loaded by the real
+    /// Gizmo from the test listener; each SDK stand-in keeps what it is given.
+    /// </summary>
+    public sealed class AnalyticsTests : IDisposable
     {
+        private readonly TestServer server = new TestServer();
+        private readonly IGizmo gizmo;
+
+        public AnalyticsTests()
+        {
+            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(Path.GetTempPath(), "cf-analytics-" + Guid.NewGuid().ToString("N")));
+            EngineLoop.Reset();
+            Game.Reset();
+            var profile = new PDataGameBase
+            {
+                Tokens = new Tokens(), Chests = new Chests(), Energy = new TelteVio.Energy { EnergyCount = 4 }, DailyLevels = new TelteVio.DailyLevels(),
+                Kitchens = new KitchenSpace(), Stats = new Stats { Kitchens = new KitchenStats() }, Recipes = new RecipesList(),
+                Inventory = new Inventory(), Quests = new Quests(), Events = new Events(), Achievements = new Achievements()
+            };
+            profile.Tokens.ActualTokens.Add(new TokenEntry { TokenTypeID = TokenTypeID.Gold, Count = 120 });
+            profile.Tokens.ActualTokens.Add(new TokenEntry { TokenTypeID = TokenTypeID.Gem, Count = 15 });
+            profile.Tokens.ActualTokens.Add(new TokenEntry { TokenTypeID = TokenTypeID.Ticket, Count = 3 });
+            var shared = new PDataShared { Settings = new Settings { CommonInfo = new CommonInfo { UserID = "user-7" }, NameData = new NameData { Name = "Chef" } } };
+            server.Handlers["/auth/register"] = call => (200, new RegisterResponse { SessionToken = "session-7", DeviceToken = "device-7", UserID = "user-7" });
+            server.Handlers["/cfgl/GetProfile"] = call =>
+            {
+                var response = new DradeRix.GetProfileResponse();
+                response.Profiles.Add((uint)ProfileType.GameBase, new DradeRix.GetProfileResponse.Types.Entry { Version = 1, Payload = profile.ToByteString() });
+                return (200, response);
+            };
+            server.Handlers["/profiles/GetProfile"] = call =>
+            {
+                var response = new BraroVo.GetProfileResponse();
+                response.Profiles.Add((uint)ProfileType.GizmoShared, new BraroVo.GetProfileResponse.Types.Entry { Version = 1, Payload = shared.ToByteString() });
+                return (200, response);
+            };
+            CoreImpl.CoreInitializer.Init(server.Address);
+            gizmo = GizmoFactory.CreateGizmo();
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                gizmo.Dispose();
+            }
+            catch (NullReferenceException)
+            {
+                // Dispose expects InitManagers to have run.
+            }
+            server.Dispose();
+            Game.Reset();
+            EngineLoop.Reset();
+        }
+
         [Fact]
         public void GameInitReachesEveryTrackerAfterTheUserPropertiesSetBeforeIt()
         {
-            EngineLoop.Reset();
             foreach (List<string> received in new[] { AppMetrica.Received, Adjust.Received, FirebaseAnalytics.Received, Crashlytics.Received })
             {
                 received.Clear();
             }
+            // The scene's analytics object, its SDK prefabs as the scene would hold them.
             var adjustPrefab = new GameObject("Adjust");
             adjustPrefab.AddComponent<Adjust>().appToken = "app";
             var appmetricaPrefab = new GameObject("AppMetrica");
@@ -29,38 +92,48 @@ namespace CookingFriends.Tests
             manager.adjustPrefab = adjustPrefab;
             manager.appmetricaPrefab = appmetricaPrefab;
             analytics.SetActive(true);
+
+            gizmo.StartUp();
+            Pump(() => gizmo.IsReady);
+            Game.Gizmo = gizmo;
+            ProfileManager.Instance.LocalProfile = new LocalProfile();
+            Game.Profile.Initialize();
             // Firebase is ready once its dependency check has run on the thread pool.
-            WaitFor(FirebaseAnalytics.Received, "property sign_up_method=Google");
+            Pump(() => Has(FirebaseAnalytics.Received, "property sign_up_method=Google"));
 
-            AnalyticManager.SetProperty("user_id", "u7");
-            AnalyticManager.SetProperty("device_token", "d7");
-            AnalyticManager.SetProperty("user_name", "Chef");
-            AnalyticManager.SetProperty("server_address", "127.0.0.1");
-            AnalyticManager.LogEvent("init_game", new Dictionary<string, object> { { "starting_coins", 100u } });
+            // As GameApplication joins it once the balance is loaded.
+            AnalyticManager.SetProperty("user_id", Game.Gizmo.ProfileService.PDataShared.Settings.CommonInfo.UserID);
+            AnalyticManager.SetProperty("device_token", Game.Gizmo.SessionService.DeviceToken);
+            AnalyticManager.SetProperty("user_name", Game.Gizmo.ProfileService.PDataShared.Settings.NameData.Name);
+            AnalyticManager.SetProperty("server_address", server.Address);
+            CFAnalytic.GameInit();
 
-            string init = "event init_game {starting_coins=100}";
-            Assert.Equal(new[] { "user_profile_id u7", init }, AppMetrica.Received);
-            Assert.Equal(new[] { "property sign_up_method=Google", "user_id u7", "property device_token=d7",
-                "property user_name=Chef", "property server_address=127.0.0.1", init }, FirebaseAnalytics.Received);
-            Assert.Equal(new[] { "user_identifier u7", "key device_token=d7", "user_name Chef", "key server_address=127.0.0.1" }, Crashlytics.Received);
-            Assert.Equal(new[] { "device_token d7" }, Adjust.Received);
+            string init = "event init_game {starting_coins=120, starting_gems=15, starting_lives=4, starting_tickets=3}";
+            Assert.Equal(new[] { "user_profile_id user-7", init }, AppMetrica.Received);
+            Assert.Equal(new[] { "property sign_up_method=Google", "user_id user-7", "property device_token=device-7",
+                "property user_name=Chef", "property server_address=" + server.Address, init }, FirebaseAnalytics.Received);
+            Assert.Equal(new[] { "user_identifier user-7", "key device_token=device-7", "user_name Chef", "key server_address=" + server.Address }, Crashlytics.Received);
+            // Adjust takes the device token only, and tracks no init_game event.
+            Assert.Equal(new[] { "device_token device-7" }, Adjust.Received);
         }
 
-        private static void WaitFor(List<string> received, string entry)
+        private static bool Has(List<string> received, string entry)
         {
-            var clock = Stopwatch.StartNew();
-            while (clock.ElapsedMilliseconds < 5000)
+            lock (received)
             {
-                lock (received)
-                {
-                    if (received.Contains(entry))
-                    {
-                        return;
-                    }
-                }
-                System.Threading.Thread.Sleep(5);
+                return received.Contains(entry);
             }
-            Assert.Fail("no " + entry);
+        }
+
+        private void Pump(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "timed out");
+                gizmo.Update();
+                Thread.Sleep(10);
+            }
         }
     }
 }
