@@ -1,0 +1,120 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using BelvaTro;
+using CookingFriends.Core;
+using CookingFriends.UI.Core;
+using CookingFriends.UI.FinishGame;
+using DradeRix;
+using GameServer;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace CookingFriends.Tests.Arena
+{
+    /// <summary>
+    /// The online level: the game started from its bootstrap on the engine stand-in, matched and
+    /// played through the real Matchmaker, RoomRunner and NetLayer against the server stand-in's
+    /// arena, started here on a free port with the balance's level timers cut to a few seconds.
+    /// </summary>
+    public sealed class ArenaTests : IDisposable
+    {
+        private const uint LevelTimer = 5;
+
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "cf-arena-" + Guid.NewGuid().ToString("N"));
+        private readonly GameServer.Server server;
+        private readonly int port;
+
+        public ArenaTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var balance = Path.Combine(folder, "balance");
+            Directory.CreateDirectory(balance);
+            foreach (var file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data")))
+            {
+                File.Copy(file, Path.Combine(balance, Path.GetFileName(file)));
+            }
+            var levels = Path.Combine(balance, "Levels.json");
+            File.WriteAllText(levels, File.ReadAllText(levels).Replace("\"timer\": 180", "\"timer\": " + LevelTimer));
+            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "client"));
+            server = GameServer.Server.Start(new ServerSettings { Port = port, SmtpPort = 0, DataFolder = Path.Combine(folder, "server"), BalanceFolder = balance });
+            EngineLoop.Reset();
+            Game.Reset();
+        }
+
+        public void Dispose()
+        {
+            EngineLoop.SendApplicationQuit();
+            EngineLoop.Reset();
+            server.Dispose();
+        }
+
+        private static void Run(Func<bool> done, double seconds = 30)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(seconds), "timed out");
+                EngineLoop.RunFrame(1f / 30f);
+                Thread.Sleep(5);
+            }
+        }
+
+        [Fact]
+        public void SoloEntryLoadsStartsEchoesInputSpawnsACustomerAndFinishesWithTheLevelReward()
+        {
+            var app = Resources.Load<GameApplication>("Managers/GameApplication");
+            var resolver = typeof(GameApplication).GetField("addressResolver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
+            resolver.GetType().GetField("port", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(resolver, port.ToString());
+            Object.Instantiate(Resources.Load<GameObject>("Bootstrap"));
+            Run(() => Game.Windows != null && Game.GameStateManager.IsState(GameState.Lobby) && !Game.Windows.IsOpenedWindow<LoadingWindow>());
+            // The character the tutorial has the player choose.
+            var chosen = false;
+            Game.Gizmo.CfglService.SetCharacter((uint)CharacterViewTypeID.Girl, (code, response) => chosen = true);
+            Run(() => chosen);
+
+            var kitchen = Game.Profile.KitchenSpace.ActiveKitchenId;
+            var level = server.Balance.Levels.LevelData.Single(k => k.KitchenID == kitchen).Levels[0];
+            var gold = Profiles.TokenCount(Game.Gizmo.CfglService.PDataGameBase, TokenTypeID.Gold);
+            // The entry StartGameWindowNormalState.Play makes.
+            var entry = new MatchmakeEntry { IsOwner = true, KitchenTypeID = (uint)kitchen, MatchType = (uint)MatchTypeID.MatchTypeSingle };
+            GameApplication.RoomRunner.Matchmaker.Start(entry, GameMode.Master, null, Matchmaker.LoadingType.LoadingScreen, null, null);
+
+            // GameLoadRoom builds the level; GameStart, after this client's GameReady, starts it.
+            Run(() => Game.Room?.Level != null && Game.Room.Level.IsLevelStarted);
+            Assert.Equal(level.Id, Game.Profile.Session.ArenaLevelId);
+            Assert.True(Game.GameStateManager.IsState(GameState.Arena));
+            var player = Game.Room.Level.CharacterController.GetCharacter(Game.Room.Level.GameInput.PlayerId);
+            Assert.Equal(CharacterViewTypeID.Girl, Game.Room.NetEntityManager.GetView<CharacterView>(player.Uid).ViewTypeId);
+
+            // Online a tap goes to the server; the character walks only on its echo.
+            var target = new Coord(3, 3);
+            Game.Room.LevelView.GridView.GetCell(target).Click(null);
+            Customer customer = null;
+            Run(() => (customer = customer ?? Game.Room.Level.CustomerController.AllCustomers.FirstOrDefault()) != null && player.PathFollower.Cell.coord == target);
+            Assert.Equal(16000, customer.Uid);
+
+            // The level's timer ends on the server: GameFinish with the level's reward.
+            Run(() => Game.Windows.IsOpenedPopUp<FinishGameWindow>(), LevelTimer + 30);
+            var data = Game.Profile.Session.LastArenaData;
+            Assert.Equal(level.Reward, Assert.Single(data.Rewards));
+            Assert.Equal(level.Reward.Tokens.Single(t => t.TokenTypeID == TokenTypeID.Gold).Count, data.RewardGoldCount);
+            Assert.True(Game.GameStateManager.IsState(GameState.Lobby));
+            Run(() => Profiles.TokenCount(Game.Gizmo.CfglService.PDataGameBase, TokenTypeID.Gold) == gold + data.RewardGoldCount);
+
+            Game.Windows.GetPopUp<FinishGameWindow>().Exit();
+            Run(() => Game.Room == null);
+            Assert.Null(Game.Net);
+            Assert.True(Game.Windows.IsOpenedWindow<StoryWindow>());
+        }
+    }
+}
