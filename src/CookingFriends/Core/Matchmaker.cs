@@ -69,6 +69,8 @@ namespace CookingFriends.Core
             // Unsubscribed first, so a second start does not join the arena twice.
             matchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
             matchmakeService.OnMatchmakeResult += OnMatchmakeResult;
+            matchmakeService.OnMatchmakeKickNotification -= OnMatchmakeKick;
+            matchmakeService.OnMatchmakeKickNotification += OnMatchmakeKick;
 
             if (loadingType == LoadingType.MatchmakingWindow)
                 Game.Windows.SetWindow<MatchmakingWindow>();
@@ -83,6 +85,7 @@ namespace CookingFriends.Core
                 {
                     Debug.LogError("Enter matchmake failed: " + code);
                     matchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
+                    matchmakeService.OnMatchmakeKickNotification -= OnMatchmakeKick;
                     TrackMatchmaking(LEAction.end_cancel);
                     return;
                 }
@@ -109,8 +112,21 @@ namespace CookingFriends.Core
         private void OnMatchmakeResult(MatchmakeResult result)
         {
             Game.Gizmo.MatchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
+            Game.Gizmo.MatchmakeService.OnMatchmakeKickNotification -= OnMatchmakeKick;
             TrackMatchmaking(LEAction.end_success);
             GameApplication.RoomRunner.RunClient(result.UDPToken, gameMode, (MatchTypeID)result.MatchType);
+        }
+
+        /// <summary>
+        /// The server gave up the match (a friend missing, or the wait too long): back to the lobby.
+        /// </summary>
+        private void OnMatchmakeKick(MatchmakeKickNotification notification)
+        {
+            Game.Gizmo.MatchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
+            Game.Gizmo.MatchmakeService.OnMatchmakeKickNotification -= OnMatchmakeKick;
+            Debug.LogWarning("Matchmake kick: " + notification);
+            TrackMatchmaking(LEAction.end_cancel);
+            Game.Windows.SetWindow<StoryWindow>();
         }
 
         /// <summary>
