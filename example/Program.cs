@@ -8,10 +8,12 @@
 //   dotnet run --project example -- [--data DIR] [--time SECONDS] [TAPS]
 //     --data DIR      the folder of persistentDataPath (else COOKINGFRIENDS_DATA, else the default)
 //     --time SECONDS  how long the game runs (else until it quits)
-//     TAPS            a taps file: one tap a line, "SECONDS Component.Method(ARGS)": at that time
-//                     of the game the method is called on the active object holding the component
-//                     (named as in the asset files); ARGS are plain literals separated by commas:
-//                     numbers, true/false, "strings" (\" and \\ inside), enum values by name.
+//     TAPS            a taps file: one tap a line, "SECONDS [OBJECT/]Component.Method(ARGS)": at
+//                     that time of the game the method is called on the active object holding the
+//                     component (named as in the asset files), or on the active object named OBJECT
+//                     (a level's grid cell: Cell_X_Y); ARGS are plain literals separated by commas:
+//                     numbers, true/false, "strings" (\" and \\ inside), enum values by name,
+//                     null for an object (the PointerEventData of a pointer handler).
 //                     Blank lines and lines starting with # are skipped.
 using System;
 using System.Collections.Generic;
@@ -96,11 +98,12 @@ namespace Example
 
         private sealed class Tap
         {
-            private static readonly Regex Line = new Regex(@"^\s*(\d+(?:\.\d+)?)\s+([\w.]+)\.(\w+)\((.*)\)\s*$");
+            private static readonly Regex Line = new Regex(@"^\s*(\d+(?:\.\d+)?)\s+(?:([^\s/]+)/)?([\w.]+)\.(\w+)\((.*)\)\s*$");
             private static readonly Regex Literal = new Regex(@"\G\s*(?:""((?:[^""\\]|\\.)*)""|(true|false)\b|(-?\d+(?:\.\d+)?)|([A-Za-z_][\w.]*))\s*(,|$)");
 
             public double At;
             private string where;
+            private string holder;
             private Type component;
             private MethodInfo method;
             private object[] args;
@@ -147,15 +150,15 @@ namespace Example
                 Match m = Line.Match(text);
                 if (!m.Success)
                 {
-                    return "not SECONDS Component.Method(ARGS)";
+                    return "not SECONDS [OBJECT/]Component.Method(ARGS)";
                 }
-                Type type = EngineLoop.FindType(m.Groups[2].Value);
+                Type type = EngineLoop.FindType(m.Groups[3].Value);
                 if (type == null || !typeof(Component).IsAssignableFrom(type))
                 {
-                    return "no component type " + m.Groups[2].Value;
+                    return "no component type " + m.Groups[3].Value;
                 }
                 var literals = new List<object>();
-                string argText = m.Groups[4].Value;
+                string argText = m.Groups[5].Value;
                 if (argText.Trim().Length > 0)
                 {
                     for (int at = 0; at < argText.Length;)
@@ -174,13 +177,14 @@ namespace Example
                 }
                 foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Instance))
                 {
-                    object[] args = method.Name == m.Groups[3].Value ? Convert(literals, method.GetParameters()) : null;
+                    object[] args = method.Name == m.Groups[4].Value ? Convert(literals, method.GetParameters()) : null;
                     if (args != null)
                     {
                         tap = new Tap
                         {
                             At = double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture),
                             where = where,
+                            holder = m.Groups[2].Success ? m.Groups[2].Value : null,
                             component = type,
                             method = method,
                             args = args
@@ -188,7 +192,7 @@ namespace Example
                         return null;
                     }
                 }
-                return "no public method " + type.Name + "." + m.Groups[3].Value + " that takes these arguments";
+                return "no public method " + type.Name + "." + m.Groups[4].Value + " that takes these arguments";
             }
 
             private static object[] Convert(List<object> literals, ParameterInfo[] parameters)
@@ -223,6 +227,10 @@ namespace Example
                     {
                         args[i] = value;
                     }
+                    else if (value is Name none && none.Text == "null" && !p.IsValueType)
+                    {
+                        args[i] = null;
+                    }
                     else
                     {
                         return null;
@@ -234,10 +242,12 @@ namespace Example
             // Called before the frame that starts at or after the tap's time.
             public void Deliver()
             {
-                Object target = Object.FindObjectOfType(component);
+                GameObject named = holder == null ? null : GameObject.Find(holder);
+                Object target = holder == null ? Object.FindObjectOfType(component)
+                    : named?.transform.GetComponentsInChildren<Component>().FirstOrDefault(c => c.gameObject == named && component.IsInstanceOfType(c));
                 if (target == null)
                 {
-                    Console.Error.WriteLine(where + ": no active object holds a " + component.Name + " at " + At + " s");
+                    Console.Error.WriteLine(where + ": no active object " + (holder ?? "") + " holds a " + component.Name + " at " + At + " s");
                     return;
                 }
                 try

@@ -2,8 +2,10 @@ using UnityEngine;
 
 /// <summary>
 /// One live object of T per scene. Instance is the object that woke first, else the scene's
-/// active object of T, else a new GameObject named after T that carries one. A later object of T
-/// (a second copy of a prefab, a blank made for a serialized field) does not replace it.
+/// active object of T, else a copy of T's manager prefab (Managers/T, so that a manager torn down,
+/// as the PoolManager is after each level, comes back with its data), else a new GameObject named
+/// after T that carries one. A later object of T (a second copy of a prefab, a blank made for a
+/// serialized field) does not replace it.
 /// </summary>
 public class SingletonMonoBehaviour<T> : MonoBehaviour where T : MonoBehaviour
 {
@@ -19,7 +21,8 @@ public class SingletonMonoBehaviour<T> : MonoBehaviour where T : MonoBehaviour
             }
             if (instance == null)
             {
-                instance = new GameObject(typeof(T).Name).AddComponent<T>();
+                var prefab = Resources.Load<T>("Managers/" + typeof(T).Name);
+                instance = prefab != null ? Instantiate(prefab) : new GameObject(typeof(T).Name).AddComponent<T>();
             }
             return instance;
         }

@@ -35,6 +35,21 @@ namespace UnityEngine
             get { return this; }
         }
 
+        /// <summary>
+        /// An active object of the scene of that name, or null (the example's taps name cells so).
+        /// </summary>
+        public static GameObject Find(string name)
+        {
+            foreach (GameObject go in EngineLoop.gameObjects)
+            {
+                if (go.name == name && go.activeInHierarchy)
+                {
+                    return go;
+                }
+            }
+            return null;
+        }
+
         public bool activeSelf
         {
             get { return activeSelfRaw; }

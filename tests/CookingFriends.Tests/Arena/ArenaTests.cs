@@ -76,7 +76,9 @@ namespace CookingFriends.Tests.Arena
             var resolver = typeof(GameApplication).GetField("addressResolver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
             resolver.GetType().GetField("port", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(resolver, port.ToString());
             Object.Instantiate(Resources.Load<GameObject>("Bootstrap"));
-            Run(() => Game.Windows != null && Game.GameStateManager.IsState(GameState.Lobby) && !Game.Windows.IsOpenedWindow<LoadingWindow>());
+            // A new player's start goes on into the tutorial's greeting arena, left here for the lobby.
+            Run(() => Game.Room?.Level != null && Game.Room.Level.IsLevelStarted);
+            GameApplication.RoomRunner.ExitLevel();
             // The character the tutorial has the player choose.
             var chosen = false;
             Game.Gizmo.CfglService.SetCharacter((uint)CharacterViewTypeID.Girl, (code, response) => chosen = true);

@@ -5,6 +5,9 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using BelvaTro;
+using CookingFriends.UI;
+using CookingFriends.UI.Arena;
 using CookingFriends.UI.Core;
 using GameServer;
 using UnityEngine;
@@ -43,7 +46,7 @@ namespace CookingFriends.Tests.Start
         }
 
         [Fact]
-        public void BootstrapReachesTheLobbyWithTheProfileTheServerGave()
+        public void BootstrapReachesTheLobbyAndTakesANewPlayerIntoTheGreetingArena()
         {
             // The data's address is the server's default port; this server is on another one.
             var app = Resources.Load<GameApplication>("Managers/GameApplication");
@@ -51,18 +54,36 @@ namespace CookingFriends.Tests.Start
             resolver.GetType().GetField("port", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(resolver, port.ToString());
 
             Object.Instantiate(Resources.Load<GameObject>("Bootstrap"));
+            // The start sets the lobby, then the first tutorial step loads the greeting's arena.
+            Run(() => Game.Room?.Level != null && Game.Room.Level.IsLevelStarted);
+
+            Assert.True(Game.GameStateManager.IsState(GameState.Lobby));
+            Assert.Equal(Profiles.DefaultName, Game.Profile.SharedSettings.PlayerName);
+            Assert.Equal(GameMode.Offline, Game.Mode);
+            Assert.True(Game.Windows.IsOpenedWindow<ArenaWindow>());
+            Assert.Equal(TutorialStepType.GreetingStep, Game.Profile.Tutorial.CurrentTutorialStep.Type);
+            var user = Assert.Single(server.State.Users);
+            Assert.Empty(user.Base.Stats.TutorialProgress);
+
+            // Two taps end the greeting (the first skips its intro); the player picks a character.
+            var background = Object.FindObjectOfType<WindowsBackground>();
+            background.OnPointerDown(null);
+            background.OnPointerDown(null);
+            var choose = Game.Windows.GetPopUp<ChooseCharacterWindow>();
+            choose.OnChooseGirl();
+            choose.OnChooseCharacter();
+            Run(() => user.Base.Stats.CharacterID == (uint)CharacterViewTypeID.Girl);
+        }
+
+        private static void Run(Func<bool> done)
+        {
             var watch = Stopwatch.StartNew();
-            // The start ends as the loading window closes.
-            while (Game.Windows == null || Game.Windows.IsOpenedWindow<LoadingWindow>())
+            while (!done())
             {
                 Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out");
                 EngineLoop.RunFrame(1f / 30f);
                 Thread.Sleep(5);
             }
-
-            Assert.True(Game.GameStateManager.IsState(GameState.Lobby));
-            Assert.True(Game.Windows.IsOpenedWindow<StoryWindow>());
-            Assert.Equal(Profiles.DefaultName, Game.Profile.SharedSettings.PlayerName);
         }
     }
 }
