@@ -8,6 +8,8 @@ using System.Reflection;
 using System.Threading;
 using BelvaTro;
 using CookingFriends.Core;
+using CookingFriends.UI;
+using CookingFriends.UI.Arena;
 using CookingFriends.UI.Core;
 using CookingFriends.UI.FinishGame;
 using DradeRix;
@@ -45,6 +47,9 @@ namespace CookingFriends.Tests.Arena
             }
             var levels = Path.Combine(balance, "Levels.json");
             File.WriteAllText(levels, File.ReadAllText(levels).Replace("\"timer\": 180", "\"timer\": " + LevelTimer));
+            // The special coop level: as short, and its first star earned with no money.
+            var special = Path.Combine(balance, "SpecialCoopLevels.json");
+            File.WriteAllText(special, File.ReadAllText(special).Replace("\"Timer\": 120", "\"Timer\": " + LevelTimer).Replace("\"StarGoals\": [30,", "\"StarGoals\": [0,"));
             Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "client"));
             server = GameServer.Server.Start(new ServerSettings { Port = port, SmtpPort = 0, DataFolder = Path.Combine(folder, "server"), BalanceFolder = balance });
             EngineLoop.Reset();
@@ -69,8 +74,11 @@ namespace CookingFriends.Tests.Arena
             }
         }
 
-        [Fact]
-        public void SoloEntryLoadsStartsEchoesInputSpawnsACustomerAndFinishesWithTheLevelReward()
+        /// <summary>
+        /// The game started against the server on the test's port, in the lobby, with the character
+        /// the tutorial has the player choose.
+        /// </summary>
+        private void Boot()
         {
             var app = Resources.Load<GameApplication>("Managers/GameApplication");
             var resolver = typeof(GameApplication).GetField("addressResolver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
@@ -81,6 +89,12 @@ namespace CookingFriends.Tests.Arena
             var chosen = false;
             Game.Gizmo.CfglService.SetCharacter((uint)CharacterViewTypeID.Girl, (code, response) => chosen = true);
             Run(() => chosen);
+        }
+
+        [Fact]
+        public void SoloEntryLoadsStartsEchoesInputSpawnsACustomerAndFinishesWithTheLevelReward()
+        {
+            Boot();
 
             var kitchen = Game.Profile.KitchenSpace.ActiveKitchenId;
             var level = server.Balance.Levels.LevelData.Single(k => k.KitchenID == kitchen).Levels[0];
@@ -115,6 +129,39 @@ namespace CookingFriends.Tests.Arena
             Run(() => Game.Room == null);
             Assert.Null(Game.Net);
             Assert.True(Game.Windows.IsOpenedWindow<StoryWindow>());
+        }
+
+        [Fact]
+        public void SpecialCoopEntryLoadsTheSpecialLevelAndFinishesInTheSpecialStateWithTheLevelReward()
+        {
+            Boot();
+            var slot = Game.Configs.Get<SpecialCoopEventsSlotsConfigEntity>().GetSlotConfigs().First();
+            var progress = Game.Profile.Events.GetEventSlot(slot.EventTypeID);
+            var eventConfig = Game.Configs.Get<SpecialCoopEventsConfigEntity>().GetEvent(slot.EventSeq[(int)progress.EventSeqIdx % slot.EventSeq.Count]);
+            var level = Game.Configs.Get<SpecialCoopLevelConfigEntity>().GetLevelConfig(eventConfig.Levels.First());
+            var tickets = Profiles.TokenCount(Game.Gizmo.CfglService.PDataGameBase, TokenTypeID.Ticket);
+            // What SpecialCoopItem.OnClick keeps, and the entry PickFriendWindow.Play makes for it.
+            Game.Profile.Session.SetEventData(new EventData { EventConfig = eventConfig, EventSlotConfig = slot, EventProgress = progress, LevelConfig = level });
+            var entry = new MatchmakeEntry { SpecialCoopLevelID = level.ID, SpecialCoopEventTypeID = (int)slot.EventTypeID, MatchType = (uint)MatchTypeID.MatchTypeSpecialCoop };
+            GameApplication.RoomRunner.Matchmaker.Start(entry, GameMode.Master, null, Matchmaker.LoadingType.LoadingScreen, null, null);
+
+            Run(() => Game.Room?.Level != null && Game.Room.Level.IsLevelStarted);
+            Assert.Equal(level.ID, Game.Profile.Session.ArenaLevelId);
+            Assert.Equal(ArenaLevelType.Special, Game.Profile.Session.LastArenaData.LevelType);
+            Assert.Equal(level.StarGoals.Last(), Game.Windows.GetWindow<ArenaWindow>().Wallet.GoalMoney);
+
+            Run(() => Game.Windows.IsOpenedPopUp<FinishGameWindow>(), LevelTimer + 30);
+            var reward = Assert.Single(Game.Profile.Session.LastArenaData.Rewards);
+            Assert.Equal(level.Reward, reward);
+            var special = Game.Windows.GetPopUp<FinishGameWindow>().GetComponentsInChildren<FinishGameSpecialState>().Single();
+            Assert.Equal(GameResultState.Win, special.Result);
+            var tile = Assert.Single(special.GetComponentsInChildren<FinishGameReward>(), r => r.RewardTypeId == RewardTypeId.Ticket);
+            Assert.Equal(level.Reward.Tokens.Single().Count, tile.Count);
+            Run(() => Profiles.TokenCount(Game.Gizmo.CfglService.PDataGameBase, TokenTypeID.Ticket) == tickets + tile.Count);
+
+            Game.Windows.GetPopUp<FinishGameWindow>().Exit();
+            Run(() => Game.Room == null);
+            Assert.True(Game.Windows.IsOpenedPopUp<SpecialCoopWindow>());
         }
     }
 }
