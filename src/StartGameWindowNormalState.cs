@@ -24,10 +24,15 @@ public class StartGameWindowNormalState : SpecialUiStateLogic
     [UsedImplicitly] [SerializeField] private StartGameRecommendedDevice recommendedDevicePanel;
     [UsedImplicitly] [SerializeField] private SpecialRequirements specialRequirements;
 
+    /// <summary>
+    /// The tutorial's levels, each played offline by its step when the step can run.
+    /// </summary>
+    private static readonly TutorialStepType[] TutorialLevelSteps = { TutorialStepType.MakeColaStep, TutorialStepType.CuttingSaladStep };
+
     private uint levelId;
 
     /// <summary>
-    /// Raised on a tap on solo play, before the match is asked for.
+    /// Raised on a tap on solo play, before the match is asked for (or a tutorial level is run).
     /// </summary>
     public event Action OnPlayEvent;
 
@@ -77,6 +82,13 @@ public class StartGameWindowNormalState : SpecialUiStateLogic
         }
 
         OnPlayEvent?.Invoke();
+
+        // A tutorial level runs offline instead of a match; the StartLevelStep it needs completes
+        // on OnPlayEvent.
+        if (Game.Profile.Tutorial.ExecuteFirstTrue(TutorialLevelSteps))
+        {
+            return;
+        }
 
         var entry = new DradeRix.MatchmakeEntry()
         {

@@ -11,6 +11,7 @@ using CookingFriends.Core;
 using CookingFriends.UI;
 using CookingFriends.UI.Arena;
 using CookingFriends.UI.Core;
+using CookingFriends.Tutorial.Steps;
 using CookingFriends.UI.FinishGame;
 using DradeRix;
 using GameServer;
@@ -91,6 +92,58 @@ namespace CookingFriends.Tests.Arena
             var chosen = false;
             Game.Gizmo.CfglService.SetCharacter((uint)CharacterViewTypeID.Girl, (code, response) => chosen = true);
             Run(() => chosen);
+        }
+
+        [Fact]
+        public void LobbyPlayOpensTheNormalStartWindowWhosePlayEntersTheOnlineLevel()
+        {
+            Boot();
+            var kitchen = Game.Profile.KitchenSpace.ActiveKitchenId;
+            var level = server.Balance.Levels.LevelData.Single(k => k.KitchenID == kitchen).Levels[0];
+
+            Game.Windows.GetWindow<StoryWindow>().Play();
+            var start = Game.Windows.GetPopUp<StartGameWindow>();
+            Assert.True(Game.Windows.IsOpenedPopUp<StartGameWindow>());
+            var normal = start.GetState<StartGameWindowNormalState>();
+            Assert.Equal(new[] { normal.gameObject }, start.GetComponentsInChildren<SpecialUiStateLogic>().Select(s => s.gameObject));
+
+            // Matchmaker, the server's room, GameLoadRoom: the kitchen's next level, online.
+            normal.Play();
+            Run(() => Game.Room?.Level != null);
+            Assert.Equal(GameMode.Master, Game.Mode);
+            Assert.Equal(level.Id, Game.Profile.Session.ArenaLevelId);
+            Assert.Equal(ArenaLevelType.Normal, Game.Profile.Session.LastArenaData.LevelType);
+        }
+
+        [Fact]
+        public void NormalStatePlayAtATutorialLevelRunsItsTutorialStepOffline()
+        {
+            Boot();
+            var tutorial = Game.Profile.Tutorial;
+            var levels = server.Balance.Levels.LevelData.Single(k => k.KitchenID == KitchenTypeID.BurgerKitchen).Levels;
+            // The first tutorial level won, and the kitchen editor's step done (its physics is inert here).
+            Game.Gizmo.CfglService.CompleteTutorialLevel(KitchenTypeID.BurgerKitchen, levels[0].Id, (code, response) => { });
+            Run(() => Game.Profile.Stats.GetLevelIndex(KitchenTypeID.BurgerKitchen) == 1);
+            tutorial.AddStepToCompleted(TutorialStepType.MoveDeviceStep);
+            Run(() => Game.Profile.Stats.Value.TutorialProgress.Contains(TutorialStepType.MoveDeviceStep));
+            Assert.True(tutorial.TryExecuteStep(TutorialStepType.StartLevelStep));
+
+            var cola = tutorial.GetStep<MakeColaStep>(TutorialStepType.MakeColaStep);
+            MakeArenaTutorialSteps? reached = null;
+            cola.OnStateChanged += step => reached = step;
+            Game.Windows.GetWindow<StoryWindow>().Play();
+            Game.Windows.GetPopUp<StartGameWindow>().GetState<StartGameWindowNormalState>().Play();
+
+            // StartLevelStep completes on the play; the cola level runs offline, no match asked for.
+            Assert.True(tutorial.IsStepCompleted(TutorialStepType.StartLevelStep));
+            Assert.Same(cola, tutorial.CurrentTutorialStep);
+            // Once the level is loaded, the step sets up its customers and waits for the first.
+            Run(() => reached != null);
+            Assert.Equal(MakeArenaTutorialSteps.WaitCustomer, reached);
+            Assert.Equal(GameMode.Offline, Game.Mode);
+            Assert.Null(Game.Net);
+            Assert.Equal(levels[1].Id, Game.Profile.Session.ArenaLevelId);
+            Assert.Equal(ArenaLevelType.Tutorial, Game.Profile.Session.LastArenaData.LevelType);
         }
 
         [Fact]
