@@ -10,11 +10,8 @@ namespace CookingFriends.UI
         [SerializeField] private GameObject onObject;
         [SerializeField] private GameObject offObject;
 
-        public bool IsOn { get; private set; }
-
         public void Set(bool isOn)
         {
-            IsOn = isOn;
             onObject.SetActive(isOn);
             offObject.SetActive(!isOn);
         }
