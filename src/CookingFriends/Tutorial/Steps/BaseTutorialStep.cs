@@ -17,8 +17,6 @@ namespace CookingFriends.Tutorial.Steps
         /// </summary>
         public event Action OnEnd;
 
-        protected TParent Parent { get; private set; }
-
         private readonly List<ICondition> conditions = new List<ICondition>();
 
         public abstract TutorialStepType Type { get; }
@@ -29,7 +27,6 @@ namespace CookingFriends.Tutorial.Steps
         /// </summary>
         public virtual void Initialze(TParent parent)
         {
-            Parent = parent;
             conditions.Clear();
             conditions.Add(new NotCompletedStepsCondition(Type));
 
