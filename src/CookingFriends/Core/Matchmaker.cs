@@ -67,9 +67,8 @@ namespace CookingFriends.Core
 
             var matchmakeService = Game.Gizmo.MatchmakeService;
             // Unsubscribed first, so a second start does not join the arena twice.
-            matchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
+            Unsubscribe();
             matchmakeService.OnMatchmakeResult += OnMatchmakeResult;
-            matchmakeService.OnMatchmakeKickNotification -= OnMatchmakeKick;
             matchmakeService.OnMatchmakeKickNotification += OnMatchmakeKick;
 
             if (loadingType == LoadingType.MatchmakingWindow)
@@ -84,8 +83,7 @@ namespace CookingFriends.Core
                 if (response == null)
                 {
                     Debug.LogError("Enter matchmake failed: " + code);
-                    matchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
-                    matchmakeService.OnMatchmakeKickNotification -= OnMatchmakeKick;
+                    Unsubscribe();
                     TrackMatchmaking(LEAction.end_cancel);
                     return;
                 }
@@ -111,8 +109,7 @@ namespace CookingFriends.Core
 
         private void OnMatchmakeResult(MatchmakeResult result)
         {
-            Game.Gizmo.MatchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
-            Game.Gizmo.MatchmakeService.OnMatchmakeKickNotification -= OnMatchmakeKick;
+            Unsubscribe();
             TrackMatchmaking(LEAction.end_success);
             GameApplication.RoomRunner.RunClient(result.UDPToken, gameMode, (MatchTypeID)result.MatchType);
         }
@@ -122,11 +119,16 @@ namespace CookingFriends.Core
         /// </summary>
         private void OnMatchmakeKick(MatchmakeKickNotification notification)
         {
-            Game.Gizmo.MatchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
-            Game.Gizmo.MatchmakeService.OnMatchmakeKickNotification -= OnMatchmakeKick;
+            Unsubscribe();
             Debug.LogWarning("Matchmake kick: " + notification);
             TrackMatchmaking(LEAction.end_cancel);
             Game.Windows.SetWindow<StoryWindow>();
+        }
+
+        private void Unsubscribe()
+        {
+            Game.Gizmo.MatchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
+            Game.Gizmo.MatchmakeService.OnMatchmakeKickNotification -= OnMatchmakeKick;
         }
 
         /// <summary>
