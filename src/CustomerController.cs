@@ -92,7 +92,7 @@ public class CustomerController : ICustomerController
         {
             var customerConfig = Game.Configs.Get<CustomerConfigEntity>().FindCustomer(queue[nextCustomerIndex].CustomerId);
             
-            customer = new Customer();
+            customer = CreateCustomer();
             customer.Init(customerConfig, recipes.ToList());
             customers.Add(customer);
             Game.Room.NetEntityManager.AddEntity(customer, netId);
@@ -147,6 +147,11 @@ public class CustomerController : ICustomerController
         }
 
         return customer;
+    }
+
+    protected virtual Customer CreateCustomer()
+    {
+        return new Customer();
     }
 
     public void SetLastQuitCustomerHappy()
