@@ -20,9 +20,7 @@ public abstract class DeviceViewAbstract : MonoBehaviour, IView, IPoolableObject
 	[SerializeField] protected List<GameObject> states = new List<GameObject>();
 
 	protected List<GameObject> currentKitchenStates;
-	protected ZalvoNix.DeviceConfig config;
 	private Coord coord;
-	private List<int> selection = new List<int>();
 
 	public event Action<Coord> DeviceInputEvent;
 	public event Action ShowDeviceClickEvent;
@@ -33,8 +31,6 @@ public abstract class DeviceViewAbstract : MonoBehaviour, IView, IPoolableObject
 	public int Rotation { get; private set; }
 
 	public Coord Coord => coord;
-
-	public bool IsSelected => selection.Count > 0;
 
 	public Transform Transform => transform;
 
@@ -52,7 +48,6 @@ public abstract class DeviceViewAbstract : MonoBehaviour, IView, IPoolableObject
 
 	public virtual void Init(ZalvoNix.DeviceConfig config, int rotation, Coord coord)
 	{
-		this.config = config;
 		this.coord = coord;
 		Rotation = rotation;
 		currentKitchenStates = states;
@@ -99,14 +94,6 @@ public abstract class DeviceViewAbstract : MonoBehaviour, IView, IPoolableObject
 
 	public virtual void OnSelectionChanged(int id, bool selected)
 	{
-		if (selected)
-		{
-			selection.Add(id);
-		}
-		else
-		{
-			selection.Remove(id);
-		}
 	}
 
 	public virtual void OnProductChanged(BelvaTro.ProductTypeID productTypeId)
@@ -145,7 +132,6 @@ public abstract class DeviceViewAbstract : MonoBehaviour, IView, IPoolableObject
 	public virtual void OnReturnToPull()
 	{
 		CurrentHolder = null;
-		selection.Clear();
 	}
 
 	#endregion
