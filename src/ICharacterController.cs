@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using AlleZo;
-using UnityEngine;
 
 public interface ICharacterController : IController
 {
@@ -9,5 +8,4 @@ public interface ICharacterController : IController
     BaseCharacter GetCharacter(int id);
     BaseCharacter CreateCharacter(int id, bool player, Cell cell, int netId = -1, UserSettings userSettings = null);
     BaseCharacter CreateChief(Cell cell);
-    CharacterView GetCharacterByAnimator(Animator animator);
 }

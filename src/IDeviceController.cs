@@ -14,6 +14,4 @@ public interface IDeviceController : IController
     List<BaseDevice> CreateComplexDevice(ComplexDeviceConfig config, int rotation, Cell cell);
     ComplexDeviceView CreateComplexDeviceVeiew(ComplexDeviceTypeID complexDeviceTypeID, int rotation, UnityEngine.Vector3 position);
     List<BaseDevice> GetDevices(DeviceTypeID deviceTypeId);
-    void LockDevice(DeviceTypeID deviceTypeId);
-    void UnlockDevice(DeviceTypeID deviceTypeId);
 }
