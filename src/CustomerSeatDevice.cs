@@ -83,9 +83,8 @@ public class CustomerSeatDevice : BaseDevice
             return false;
         }
 
-        var servedCustomer = customer;
         NetSync.DestroyProduct(character);
-        NetSync.GiveRecipe(servedCustomer, recipe);
+        NetSync.GiveRecipe(customer, recipe);
         InvokeInteractWithDeviceEvent();
         return true;
     }

@@ -10,9 +10,6 @@ public class Grid
     private int width;
     private int height;
 
-    public int Width => width;
-    public int Height => height;
-
     /// <summary>
     /// Lays out the grid view for the size first, so every cell takes its view's position.
     /// </summary>

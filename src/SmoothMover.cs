@@ -28,12 +28,8 @@ public class SmoothMover : MonoBehaviour
         this.functionType = functionType;
         this.isLocal = isLocal;
         timer = 0f;
-        isMoving = true;
-        SetPosition(time > 0f ? from : to);
-        if (time <= 0f)
-        {
-            isMoving = false;
-        }
+        isMoving = time > 0f;
+        SetPosition(isMoving ? from : to);
     }
 
     private void Update()
