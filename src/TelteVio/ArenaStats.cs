@@ -214,8 +214,8 @@ public sealed class ArenaStats : pb::IMessage<ArenaStats>
         public const int RestaurantTypeIDFieldNumber = 1;
 
         /// <summary>
-        /// Each enum field defaults to its "None" or "Normal" member. A field holding that default
-        /// is never written and never copied by MergeFrom.
+        /// Each enum field defaults to its zero member. A field holding that default is never
+        /// written and never copied by MergeFrom.
         /// </summary>
         private global::BelvaTro.RestaurantTypeID restaurantTypeID_ = global::BelvaTro.RestaurantTypeID.EmptyRestaurant;
 

@@ -139,7 +139,7 @@ namespace ZalvoNix {
     public static class Types {
       /// <summary>
       /// One customer type's timing, tip and movement settings; every field is proto3 scalar, so
-      /// zero (or Normal for Id) means unset.
+      /// zero (or CustomerNone for Id) means unset.
       /// </summary>
       public sealed class CustomerConfig : pb::IMessage<CustomerConfig> {
         private static readonly pb::MessageParser<CustomerConfig> _parser = new pb::MessageParser<CustomerConfig>(() => new CustomerConfig());
@@ -189,8 +189,8 @@ namespace ZalvoNix {
         /// <summary>Field number for the "id" field.</summary>
         public const int IdFieldNumber = 1;
         /// <summary>
-        /// Normal is the default, so it is never written to the wire and cannot be told apart from
-        /// an absent id.
+        /// CustomerNone is the default, so it is never written to the wire and cannot be told apart
+        /// from an absent id.
         /// </summary>
         private global::BelvaTro.CustomerTypeID id_ = global::BelvaTro.CustomerTypeID.CustomerNone;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -533,8 +533,8 @@ namespace ZalvoNix {
           if (other == null) {
             return;
           }
-          // Merging copies only non-default fields, so a zero or Normal in other never clears a
-          // value already set here.
+          // Merging copies only non-default fields, so a zero or CustomerNone in other never clears
+          // a value already set here.
           if (other.Id != global::BelvaTro.CustomerTypeID.CustomerNone) {
             Id = other.Id;
           }

@@ -180,8 +180,8 @@ namespace ZalvoNix {
     }
 
     /// <summary>
-    /// Empty strings, None and null messages are left out of the hash, just as WriteTo leaves them
-    /// out, so two objects that Equals treats as equal always get the same hash.
+    /// Empty strings, Global and null messages are left out of the hash, just as WriteTo leaves
+    /// them out, so two objects that Equals treats as equal always get the same hash.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
@@ -203,7 +203,7 @@ namespace ZalvoNix {
     }
   
     /// <summary>
-    /// Fields are written in field-number order, and default values (empty string, None, null
+    /// Fields are written in field-number order, and default values (empty string, Global, null
     /// message) are never written. An all-default lot therefore serializes to zero bytes, and
     /// reading it back gives the same defaults.
     /// </summary>
@@ -232,8 +232,8 @@ namespace ZalvoNix {
         output.WriteRawTag(50);
         output.WriteString(UIDataID);
       }
-      // None is the default and is never written, so a lot explicitly in group None cannot be told
-      // apart from one with no group set.
+      // Global is the default and is never written, so a lot explicitly in group Global cannot be
+      // told apart from one with no group set.
       if (LotGroupID != global::ZalvoNix.LotGroupID.Global) {
         output.WriteRawTag(56);
         output.WriteEnum((int) LotGroupID);
@@ -273,8 +273,8 @@ namespace ZalvoNix {
 
     /// <summary>
     /// Merge rules: a non-empty string or non-default enum from other overwrites this one; empty
-    /// strings and None never clear a set value; nested messages merge recursively; repeated fields
-    /// are appended, so merging the same lot twice duplicates its platforms and tokens.
+    /// strings and Global never clear a set value; nested messages merge recursively; repeated
+    /// fields are appended, so merging the same lot twice duplicates its platforms and tokens.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(LotType other) {

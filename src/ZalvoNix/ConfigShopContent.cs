@@ -455,8 +455,8 @@ public sealed class RequiredParams : pb::IMessage<RequiredParams>, global::Syste
     if (other == null) {
       return;
     }
-    // A default in other (KitchenNone, 0 or None) leaves the current value in place, so merging cannot
-    // clear a field.
+    // A default in other (KitchenNone, 0 or None) leaves the current value in place, so merging
+    // cannot clear a field.
     if (other.KitchenTypeID != global::BelvaTro.KitchenTypeID.KitchenNone) {
       KitchenTypeID = other.KitchenTypeID;
     }

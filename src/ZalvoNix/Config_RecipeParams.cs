@@ -47,8 +47,8 @@ namespace ZalvoNix {
     /// <summary>Field number for the "RecipeTypeID" field.</summary>
     public const int RecipeTypeIDFieldNumber = 1;
     /// <summary>
-    /// None is the proto default here. A value of None is never written and never overrides
-    /// anything during a merge.
+    /// RecipeNone is the proto default here. A value of RecipeNone is never written and never
+    /// overrides anything during a merge.
     /// </summary>
     private global::BelvaTro.RecipeTypeID recipeTypeID_ = global::BelvaTro.RecipeTypeID.RecipeNone;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -62,8 +62,8 @@ namespace ZalvoNix {
     /// <summary>Field number for the "RarityTypeID" field.</summary>
     public const int RarityTypeIDFieldNumber = 2;
     /// <summary>
-    /// The default here is R, not zero-named None. An explicit R therefore writes nothing and reads
-    /// back the same as unset.
+    /// NoRarity is the default. An explicit NoRarity therefore writes nothing and reads back the
+    /// same as unset.
     /// </summary>
     private global::BelvaTro.RarityTypeID rarityTypeID_ = global::BelvaTro.RarityTypeID.NoRarity;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
