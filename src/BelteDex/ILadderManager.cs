@@ -15,9 +15,7 @@ namespace BelteDex
         /// </summary>
         RepeatedField<GetRecordsResponse.Types.Entry> Ladder { get; }
 
-        void Init();
         void GetLadder();
         void GetDefaultLadder();
-        void Dispose();
     }
 }
