@@ -1,7 +1,7 @@
 // Stands in for the Facebook SDK for Unity (namespace Facebook.Unity): FB as the game's
 // FacebookAnalyticTracker and the SDK example's Pay menu call it. Facebook can't be reached here:
-// Init completes at once; each app event is kept in FB.Received, in order, and logged; a Canvas
-// payment always answers unpaid (cancelled, with an error).
+// Init completes at once; each app event is logged; a Canvas payment always answers unpaid
+// (cancelled, with an error).
 using System.Collections.Generic;
 
 namespace Facebook.Unity
@@ -25,8 +25,6 @@ namespace Facebook.Unity
 
     public static class FB
     {
-        public static readonly List<string> Received = new List<string>();
-
         public static bool IsInitialized { get; private set; }
 
         public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity)
@@ -43,7 +41,7 @@ namespace Facebook.Unity
 
         public static void LogAppEvent(string logEvent, float? valueToSum, Dictionary<string, object> parameters)
         {
-            SdkLog.Record(Received, "Facebook", "event " + logEvent + (valueToSum.HasValue ? " " + valueToSum.Value : "") + " " + SdkLog.Format(parameters));
+            UnityEngine.Debug.Log("Facebook: event " + logEvent + (valueToSum.HasValue ? " " + valueToSum.Value : "") + " " + SdkLog.Format(parameters));
         }
 
         public static class Canvas
