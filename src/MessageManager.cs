@@ -6,7 +6,6 @@ using CookingFriends;
 using UnityEngine;
 using Random = UnityEngine.Random;
 
-
 using JetBrains.Annotations;
 
 /// <summary>

@@ -26,8 +26,8 @@ namespace BelteDex.Impl
             // asynchronously keep queuing until their callback runs.
             trackers.Add(new AppmetricaAnalyticTracker().Initialize(appMetrica));          
             trackers.Add(new AdjustAnalyticTracker().Initialize(adjust));
-            // Firebase, Crashlytics and Facebook take no instance object; Firebase becomes ready later, in
-            // its dependency-check callback.
+            // Firebase, Crashlytics and Facebook take no instance object; Firebase becomes ready
+            // later, in its dependency-check callback.
             trackers.Add(new FirebaseAnalyticTracker().Initialize(null));
             trackers.Add(new CrashalyticsTracker().Initialize(null));
             trackers.Add(new FacebookAnalyticTracker().Initialize(null));

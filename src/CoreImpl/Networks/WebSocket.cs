@@ -24,7 +24,7 @@ namespace CoreImpl.Networks
     /// </summary>
     public class WebSocket : IWebSocket
     {
-        public const string Path = "/ws";
+        private const string Path = "/ws";
         private const int RetryMilliseconds = 2000;
 
         private readonly Uri uri;
