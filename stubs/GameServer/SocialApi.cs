@@ -136,10 +136,7 @@ namespace GameServer
                 call.Changed = true;
                 return new TopicsLeaveResponse();
             });
-            // The client's service calls these paths; the rpc names are registered beside them.
-            server.Rpc<TopicMessageSendRequest>("/topics/MessageSend", true, MessageSend);
             server.Rpc<TopicMessageSendRequest>("/topics/TopicMessageSend", true, MessageSend);
-            server.Rpc<TopicMessagesListRequest>("/topics/MessagesList", true, MessagesList);
             server.Rpc<TopicMessagesListRequest>("/topics/TopicMessagesList", true, MessagesList);
             server.Rpc<GetPresencesRequest>("/topics/GetPresences", true, (call, request) =>
             {
