@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using Google.Protobuf;
 using Google.Protobuf.Reflection;
 using ZalvoNix;
@@ -55,16 +54,6 @@ namespace GameServer
             { ConfigDataID.Ladder, ZalvoNix.ConfigLadderDivisions.Descriptor },
         };
 
-        private static readonly uint[] CrcTable = Enumerable.Range(0, 256).Select(n =>
-        {
-            var c = (uint)n;
-            for (var k = 0; k < 8; k++)
-            {
-                c = (c & 1) != 0 ? 0xEDB88320u ^ (c >> 1) : c >> 1;
-            }
-            return c;
-        }).ToArray();
-
         /// <summary>
         /// The server's own NewProfile.json: what a new profile starts with (its tokens).
         /// </summary>
@@ -99,22 +88,9 @@ namespace GameServer
                 }
                 var data = message.ToByteArray();
                 balance.bytes[(uint)id] = ByteString.CopyFrom(data);
-                balance.crcs[(uint)id] = Crc32(data);
+                balance.crcs[(uint)id] = CrcGenerateUtils.Compute(data);
             }
             return balance;
-        }
-
-        /// <summary>
-        /// CRC-32 (IEEE) of the bytes, as the client's CrcGenerateUtils computes it.
-        /// </summary>
-        public static uint Crc32(byte[] data)
-        {
-            var crc = 0xFFFFFFFFu;
-            foreach (var b in data)
-            {
-                crc = CrcTable[(crc ^ b) & 0xFF] ^ (crc >> 8);
-            }
-            return ~crc;
         }
 
         /// <summary>
