@@ -172,7 +172,7 @@ namespace GameServer
             {
                 result.Users.Add(new MatchmakeResult.Types.UserEntry
                 {
-                    UserSettings = new MatchmakeResult.Types.UserSettings { UserID = user.UserID, Name = user.Name, Lang = user.Lang ?? "", Region = user.Region ?? "" },
+                    UserSettings = new MatchmakeResult.Types.UserSettings { UserID = user.UserID, Name = user.Name, Lang = user.Lang, Region = user.Region },
                 });
             }
             for (var i = 0; i < users.Count; i++)

@@ -147,8 +147,8 @@ namespace GameServer
                 {
                     UserID = users[i].UserID,
                     Name = users[i].Name,
-                    Lang = users[i].Lang ?? "",
-                    Region = users[i].Region ?? "",
+                    Lang = users[i].Lang,
+                    Region = users[i].Region,
                     CharacterID = i + 1,
                     VisualCharacterID = users[i].Base.Stats.CharacterID,
                 });

@@ -186,8 +186,8 @@ namespace GameServer
                     {
                         UserID = user.UserID,
                         Name = user.Name,
-                        Lang = user.Lang ?? string.Empty,
-                        Region = user.Region ?? string.Empty,
+                        Lang = user.Lang,
+                        Region = user.Region,
                         ExtendedInfo = Profiles.ExtendedInfo(user).ToByteString(),
                     });
                 }

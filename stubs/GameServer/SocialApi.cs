@@ -63,8 +63,8 @@ namespace GameServer
                         {
                             UserID = other.UserID,
                             Name = other.Name,
-                            Lang = other.Lang ?? string.Empty,
-                            Region = other.Region ?? string.Empty,
+                            Lang = other.Lang,
+                            Region = other.Region,
                             ExtendedInfo = Profiles.ExtendedInfo(other).ToByteString(),
                         };
                     }
@@ -119,7 +119,7 @@ namespace GameServer
                 var response = new TopicsListResponse();
                 foreach (var topic in call.State.Topics.Where(t => t.Members.Contains(call.User.UserID)))
                 {
-                    var entry = new TopicsListResponse.Types.Entry { TopicID = topic.TopicID, Type = (TopicType)topic.Type, Name = topic.Name ?? string.Empty, Self = Presence(call.User) };
+                    var entry = new TopicsListResponse.Types.Entry { TopicID = topic.TopicID, Type = (TopicType)topic.Type, Name = topic.Name, Self = Presence(call.User) };
                     entry.Presences.AddRange(topic.Members.Where(call.State.IsOnline).Select(m => Presence(call.State.Find(m))));
                     response.Topics.Add(entry);
                 }
@@ -179,7 +179,7 @@ namespace GameServer
                 Records(Ladder(call, request.RatingType).Where(r =>
                 {
                     var user = call.State.Find(r.UserID);
-                    return user == call.User || (user.Socials.ContainsKey(request.SocialType ?? "") && request.SocialIDs.Contains(user.Socials[request.SocialType]));
+                    return user == call.User || (user.Socials.ContainsKey(request.SocialType) && request.SocialIDs.Contains(user.Socials[request.SocialType]));
                 }), 0));
 
             server.Rpc<MSGeoip.GetGeoDataByIPRequest>("/geoip/GetGeoDataByIP", false, (call, request) => new MSGeoip.GetGeoDataByIPResponse());
@@ -435,8 +435,8 @@ namespace GameServer
                     Rating = rating,
                     Name = user.Name,
                     Division = division,
-                    Region = user.Region ?? string.Empty,
-                    Lang = user.Lang ?? string.Empty,
+                    Region = user.Region,
+                    Lang = user.Lang,
                     PrevRating = rating,
                     PrevDivision = division,
                 });

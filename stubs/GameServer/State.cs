@@ -147,7 +147,7 @@ namespace GameServer
 
         public User FindBySocial(string socialType, string socialToken)
         {
-            return Users.FirstOrDefault(u => u.Socials.ContainsKey(socialType ?? "") && u.Socials[socialType] == socialToken);
+            return Users.FirstOrDefault(u => u.Socials.ContainsKey(socialType) && u.Socials[socialType] == socialToken);
         }
     }
 }
