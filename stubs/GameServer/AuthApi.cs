@@ -200,7 +200,7 @@ namespace GameServer
                 user.Base = Profiles.NewBase(call.Balance, user.Base.Invites.InviteCode, call.Now);
                 CfglApi.Refresh(call, user.Base);
                 Profiles.ChangeShared(call, user);
-                Profiles.ChangeBase(call, user, PDataGameBase.Descriptor.Fields.InFieldNumberOrder().Select(f => (uint)f.FieldNumber).Where(n => n > 1));
+                Profiles.ChangeBase(call, user, Profiles.AllFields());
                 return new WipeProfileResponse();
             });
             server.Rpc<OnWatchingStartedRequest>("/ads/OnWatchingStarted", true, (call, request) =>

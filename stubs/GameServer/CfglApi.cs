@@ -99,7 +99,7 @@ namespace GameServer
             server.Rpc<ReloadProfileRequest>("/cfgl/ReloadProfile", true, (call, request) =>
             {
                 Refresh(call, call.User.Base);
-                return new ReloadProfileResponse { PDataDiff = Profiles.ChangeBase(call, call.User, AllFields()) };
+                return new ReloadProfileResponse { PDataDiff = Profiles.ChangeBase(call, call.User, Profiles.AllFields()) };
             });
             server.Rpc<ResetSlotTimersRequest>("/cfgl/ResetSlotTimers", true, (call, request) =>
             {
@@ -179,11 +179,6 @@ namespace GameServer
                 }
                 return new ChangeResourceValueResponse { PDataDiff = Change(call, Profiles.Grant(call.User.Base, reward, call.User.Base.Kitchens.ActiveKitchenID)) };
             });
-        }
-
-        private static IEnumerable<uint> AllFields()
-        {
-            return PDataGameBase.Descriptor.Fields.InFieldNumberOrder().Select(f => (uint)f.FieldNumber).Where(n => n > 1);
         }
 
         /// <summary>

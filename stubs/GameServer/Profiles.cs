@@ -335,6 +335,14 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Every PDataGameBase field a diff can carry (all but the changed-fields list).
+        /// </summary>
+        public static IEnumerable<uint> AllFields()
+        {
+            return PDataGameBase.Descriptor.Fields.InFieldNumberOrder().Select(f => (uint)f.FieldNumber).Where(n => n > 1);
+        }
+
+        /// <summary>
         /// Next version of the user's PDataGameBase: a diff carrying the named fields, pushed as an
         /// ETCfglPDataDiff event; returns the PDataDiff for the response.
         /// </summary>
