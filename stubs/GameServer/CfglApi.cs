@@ -287,7 +287,7 @@ namespace GameServer
                     var stats = pdata.Stats.Devices.FirstOrDefault(d => d.KitchenTypeID == kitchenTypeId && (uint)d.DeviceTypeID == extra.ContentTypeID);
                     var item = Tier(call, content.Devices.Where(d => (uint)d.DeviceTypeID == extra.ContentTypeID), d => d.RequiredParams, kitchenTypeId, stats == null ? 0 : stats.Count);
                     fields = Profiles.Pay(pdata, item.Price);
-                    reward.MergeFrom(item.Reward ?? new Reward());
+                    reward.MergeFrom(item.Reward);
                     reward.Units.Add(new Unit { UnitTypeID = item.DeviceTypeID, Count = 1 });
                     if (stats == null)
                     {
@@ -305,7 +305,7 @@ namespace GameServer
                         throw new ApiError(400);
                     }
                     fields = Profiles.Pay(pdata, item.Price);
-                    reward.MergeFrom(item.Reward ?? new Reward());
+                    reward.MergeFrom(item.Reward);
                     var stats = pdata.Stats.InteriorItems.FirstOrDefault(i => i.InteriorTypeID == item.InteriorTypeID);
                     if (stats == null)
                     {
@@ -330,7 +330,7 @@ namespace GameServer
                         throw new ApiError(400);
                     }
                     fields = Profiles.Pay(pdata, item.Price);
-                    reward.MergeFrom(item.Reward ?? new Reward());
+                    reward.MergeFrom(item.Reward);
                     reward.KitchenForm = new KitchenForm { KitchenFormTypeID = item.KitchenFormID };
                     break;
                 }
@@ -345,7 +345,7 @@ namespace GameServer
                     kitchenTypeId = item.KitchenTypeID;
                     Profiles.AddKitchen(call.Balance, pdata, kitchenTypeId, call.Now);
                     RefreshDailyLevels(call.Balance, pdata, call.Now);
-                    reward.MergeFrom(item.Reward ?? new Reward());
+                    reward.MergeFrom(item.Reward);
                     fields.UnionWith(new[] { Profiles.FieldKitchens, Profiles.FieldStats, Profiles.FieldInventory, Profiles.FieldDailyLevels });
                     break;
                 }
@@ -361,7 +361,7 @@ namespace GameServer
                         throw new ApiError(400);
                     }
                     fields = Profiles.Pay(pdata, item.Price);
-                    reward.MergeFrom(item.Reward ?? new Reward());
+                    reward.MergeFrom(item.Reward);
                     kitchen.PositionalComplexUnits.Add(new PositionalComplexUnitEntry
                     {
                         ComplexUnitTypeID = item.ComplexDeviceID,
