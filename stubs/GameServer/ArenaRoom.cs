@@ -94,7 +94,7 @@ namespace GameServer
             else
             {
                 var kitchen = Profiles.FindKitchen(owner, entry.KitchenTypeID);
-                var levels = call.Balance.Levels.LevelData.Where(k => (uint)k.KitchenID == entry.KitchenTypeID).SelectMany(k => k.Levels).ToList();
+                var levels = CfglApi.Levels(call.Balance, (KitchenTypeID)entry.KitchenTypeID);
                 if (kitchen == null || levels.Count == 0)
                 {
                     return null;

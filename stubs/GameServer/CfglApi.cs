@@ -209,7 +209,7 @@ namespace GameServer
             return kitchen;
         }
 
-        private static List<LevelConfig> Levels(Balance balance, KitchenTypeID kitchenTypeId)
+        public static List<LevelConfig> Levels(Balance balance, KitchenTypeID kitchenTypeId)
         {
             var kitchen = balance.Levels.LevelData.FirstOrDefault(k => k.KitchenID == kitchenTypeId);
             return kitchen == null ? new List<LevelConfig>() : kitchen.Levels.ToList();
