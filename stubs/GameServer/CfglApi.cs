@@ -130,12 +130,7 @@ namespace GameServer
                 var fields = PassLevels(call, kitchenTypeId, progress.LastLevelIndex).Item1;
                 if (request.NeedAddChallenge)
                 {
-                    var challenge = call.User.Base.Stats.Challenges.FirstOrDefault(c => c.KitchenTypeID == kitchenTypeId);
-                    if (challenge == null)
-                    {
-                        challenge = new Challenge { KitchenTypeID = kitchenTypeId };
-                        call.User.Base.Stats.Challenges.Add(challenge);
-                    }
+                    var challenge = Profiles.FindOrAdd(call.User.Base.Stats.Challenges, c => c.KitchenTypeID == kitchenTypeId, () => new Challenge { KitchenTypeID = kitchenTypeId });
                     challenge.LevelIndexes.Add(progress.LastLevelIndex - 1);
                 }
                 return new PromoteKitchenLevelResponse { PDataDiff = Change(call, fields) };
@@ -306,12 +301,7 @@ namespace GameServer
                     }
                     fields = Profiles.Pay(pdata, item.Price);
                     reward.MergeFrom(item.Reward);
-                    var stats = pdata.Stats.InteriorItems.FirstOrDefault(i => i.InteriorTypeID == item.InteriorTypeID);
-                    if (stats == null)
-                    {
-                        stats = new InteriorItemsShopStats { KitchenTypeID = kitchenTypeId, InteriorTypeID = item.InteriorTypeID };
-                        pdata.Stats.InteriorItems.Add(stats);
-                    }
+                    var stats = Profiles.FindOrAdd(pdata.Stats.InteriorItems, i => i.InteriorTypeID == item.InteriorTypeID, () => new InteriorItemsShopStats { KitchenTypeID = kitchenTypeId, InteriorTypeID = item.InteriorTypeID });
                     stats.Count++;
                     foreach (var improvement in reward.Improvements)
                     {

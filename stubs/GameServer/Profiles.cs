@@ -162,13 +162,22 @@ namespace GameServer
 
         private static void AddTokens(PDataGameBase pdata, TokenTypeID type, long delta)
         {
-            var entry = pdata.Tokens.ActualTokens.FirstOrDefault(t => t.TokenTypeID == type);
+            var entry = FindOrAdd(pdata.Tokens.ActualTokens, t => t.TokenTypeID == type, () => new TokenEntry { TokenTypeID = type });
+            entry.Count = (uint)Math.Max(0, entry.Count + delta);
+        }
+
+        /// <summary>
+        /// The list's entry that matches, else a new one added to it.
+        /// </summary>
+        public static T FindOrAdd<T>(IList<T> list, Func<T, bool> match, Func<T> create)
+        {
+            var entry = list.FirstOrDefault(match);
             if (entry == null)
             {
-                entry = new TokenEntry { TokenTypeID = type };
-                pdata.Tokens.ActualTokens.Add(entry);
+                entry = create();
+                list.Add(entry);
             }
-            entry.Count = (uint)Math.Max(0, entry.Count + delta);
+            return entry;
         }
 
         public static Recipe FindRecipe(PDataGameBase pdata, RecipeTypeID recipeTypeId)
@@ -262,25 +271,13 @@ namespace GameServer
             }
             foreach (var chest in reward.Chests)
             {
-                var entry = pdata.Chests.Chests_.FirstOrDefault(c => c.ChestID == chest.ChestID);
-                if (entry == null)
-                {
-                    entry = new ChestEntry { ChestID = chest.ChestID };
-                    pdata.Chests.Chests_.Add(entry);
-                }
-                entry.Count += chest.Count;
+                FindOrAdd(pdata.Chests.Chests_, c => c.ChestID == chest.ChestID, () => new ChestEntry { ChestID = chest.ChestID }).Count += chest.Count;
                 pdata.Chests.LastChestID = chest.ChestID;
                 fields.Add(FieldChests);
             }
             foreach (var cards in reward.Recipes)
             {
-                var recipe = FindRecipe(pdata, cards.RecipeTypeID);
-                if (recipe == null)
-                {
-                    recipe = new Recipe { ID = cards.RecipeTypeID, Level = Math.Max(1, cards.LevelID) };
-                    pdata.Recipes.Recipes.Add(recipe);
-                }
-                recipe.Count += cards.Count;
+                FindOrAdd(pdata.Recipes.Recipes, r => r.ID == cards.RecipeTypeID, () => new Recipe { ID = cards.RecipeTypeID, Level = Math.Max(1, cards.LevelID) }).Count += cards.Count;
                 fields.Add(FieldRecipes);
             }
             if (reward.Energy != null && reward.Energy.Count != 0)
@@ -301,13 +298,7 @@ namespace GameServer
             }
             foreach (var improvement in reward.Improvements)
             {
-                var entry = pdata.Inventory.Improvements.FirstOrDefault(i => i.ImprovementID == improvement.ImprovementID);
-                if (entry == null)
-                {
-                    entry = new RestaurantImprovements { ImprovementID = improvement.ImprovementID };
-                    pdata.Inventory.Improvements.Add(entry);
-                }
-                entry.Count += improvement.Count;
+                FindOrAdd(pdata.Inventory.Improvements, i => i.ImprovementID == improvement.ImprovementID, () => new RestaurantImprovements { ImprovementID = improvement.ImprovementID }).Count += improvement.Count;
                 fields.Add(FieldInventory);
             }
             return fields;
