@@ -118,9 +118,6 @@ namespace GameServer
                             case "EHLO":
                                 await Reply(stream, stream is SslStream ? "250-localhost\r\n250 AUTH LOGIN PLAIN" : "250-localhost\r\n250-STARTTLS\r\n250 AUTH LOGIN PLAIN");
                                 break;
-                            case "HELO":
-                                await Reply(stream, "250 localhost");
-                                break;
                             case "STARTTLS":
                                 await Reply(stream, "220 Ready to start TLS");
                                 var tls = new SslStream(stream, false);
@@ -169,10 +166,6 @@ namespace GameServer
                                 var name = DateTime.UtcNow.ToString("yyyyMMdd-HHmmss-fff") + "-" + Interlocked.Increment(ref count) + ".eml";
                                 File.WriteAllText(Path.Combine(folder, name), message.ToString());
                                 await Reply(stream, "250 OK: kept as " + name);
-                                break;
-                            case "RSET":
-                            case "NOOP":
-                                await Reply(stream, "250 OK");
                                 break;
                             case "QUIT":
                                 await Reply(stream, "221 Bye");
