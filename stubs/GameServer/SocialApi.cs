@@ -212,7 +212,7 @@ namespace GameServer
             {
                 user.Friends[other.UserID] = (int)FriendState.Friend;
                 other.Friends[user.UserID] = (int)FriendState.Friend;
-                Notify(call, other, user, ChangeStates.CONFIRMFRIENDSHIP);
+                Notify(call, other, ChangeStates.CONFIRMFRIENDSHIP);
                 return;
             }
             if (StateOf(user, other) == (int)FriendState.Friend)
@@ -223,7 +223,7 @@ namespace GameServer
             if (StateOf(other, user) != (int)FriendState.Blocked)
             {
                 other.Friends[user.UserID] = (int)FriendState.Invite;
-                Notify(call, other, user, ChangeStates.APPLYFRIENDSHIP);
+                Notify(call, other, ChangeStates.APPLYFRIENDSHIP);
             }
         }
 
@@ -240,16 +240,16 @@ namespace GameServer
             if (StateOf(other, user) >= 0 && StateOf(other, user) != (int)FriendState.Blocked)
             {
                 other.Friends.Remove(user.UserID);
-                Notify(call, other, user, ChangeStates.REMOVEFRIENDSHIP);
+                Notify(call, other, ChangeStates.REMOVEFRIENDSHIP);
             }
         }
 
         /// <summary>
         /// Keeps a notification for the user and pushes it on their socket.
         /// </summary>
-        private static void Notify(Call call, User user, User from, ChangeStates code)
+        private static void Notify(Call call, User user, ChangeStates code)
         {
-            user.Notes.Add(new Note { ID = call.State.NewId("n"), Code = (int)code, From = from.UserID });
+            user.Notes.Add(new Note { ID = call.State.NewId("n"), Code = (int)code });
             var list = new NotificationsListResponse { Notifications = { new Notification { Code = (int)code } } };
             call.Push(user.UserID, EventType.Etnotifications, list.ToByteString());
             call.Changed = true;
@@ -276,7 +276,7 @@ namespace GameServer
             {
                 call.User.Friends[owner.UserID] = (int)FriendState.Friend;
                 owner.Friends[call.User.UserID] = (int)FriendState.Friend;
-                Notify(call, owner, call.User, ChangeStates.CONFIRMFRIENDSHIP);
+                Notify(call, owner, ChangeStates.CONFIRMFRIENDSHIP);
             }
             Profiles.ChangeBase(call, call.User, new[] { Profiles.FieldInvites });
             Profiles.ChangeBase(call, owner, new[] { Profiles.FieldInvites });

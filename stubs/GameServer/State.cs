@@ -17,7 +17,6 @@ namespace GameServer
     {
         public string ID;
         public int Code;
-        public string From;
     }
 
     public class User
