@@ -94,7 +94,7 @@ namespace GameServer
             else
             {
                 var kitchen = Profiles.FindKitchen(owner, entry.KitchenTypeID);
-                var levels = call.Balance.Levels.LevelData.Where(k => (uint)k.KitchenID == entry.KitchenTypeID).SelectMany(k => k.Levels).ToList();
+                var levels = CfglApi.Levels(call.Balance, (KitchenTypeID)entry.KitchenTypeID);
                 if (kitchen == null || levels.Count == 0)
                 {
                     return null;
@@ -147,8 +147,8 @@ namespace GameServer
                 {
                     UserID = users[i].UserID,
                     Name = users[i].Name,
-                    Lang = users[i].Lang ?? "",
-                    Region = users[i].Region ?? "",
+                    Lang = users[i].Lang,
+                    Region = users[i].Region,
                     CharacterID = i + 1,
                     VisualCharacterID = users[i].Base.Stats.CharacterID,
                 });

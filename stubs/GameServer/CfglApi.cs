@@ -99,7 +99,7 @@ namespace GameServer
             server.Rpc<ReloadProfileRequest>("/cfgl/ReloadProfile", true, (call, request) =>
             {
                 Refresh(call, call.User.Base);
-                return new ReloadProfileResponse { PDataDiff = Profiles.ChangeBase(call, call.User, AllFields()) };
+                return new ReloadProfileResponse { PDataDiff = Profiles.ChangeBase(call, call.User, Profiles.AllFields()) };
             });
             server.Rpc<ResetSlotTimersRequest>("/cfgl/ResetSlotTimers", true, (call, request) =>
             {
@@ -130,12 +130,7 @@ namespace GameServer
                 var fields = PassLevels(call, kitchenTypeId, progress.LastLevelIndex).Item1;
                 if (request.NeedAddChallenge)
                 {
-                    var challenge = call.User.Base.Stats.Challenges.FirstOrDefault(c => c.KitchenTypeID == kitchenTypeId);
-                    if (challenge == null)
-                    {
-                        challenge = new Challenge { KitchenTypeID = kitchenTypeId };
-                        call.User.Base.Stats.Challenges.Add(challenge);
-                    }
+                    var challenge = Profiles.FindOrAdd(call.User.Base.Stats.Challenges, c => c.KitchenTypeID == kitchenTypeId, () => new Challenge { KitchenTypeID = kitchenTypeId });
                     challenge.LevelIndexes.Add(progress.LastLevelIndex - 1);
                 }
                 return new PromoteKitchenLevelResponse { PDataDiff = Change(call, fields) };
@@ -181,11 +176,6 @@ namespace GameServer
             });
         }
 
-        private static IEnumerable<uint> AllFields()
-        {
-            return PDataGameBase.Descriptor.Fields.InFieldNumberOrder().Select(f => (uint)f.FieldNumber).Where(n => n > 1);
-        }
-
         /// <summary>
         /// Sends the changed fields (and the achievements when their progress moved with them).
         /// </summary>
@@ -214,7 +204,7 @@ namespace GameServer
             return kitchen;
         }
 
-        private static List<LevelConfig> Levels(Balance balance, KitchenTypeID kitchenTypeId)
+        public static List<LevelConfig> Levels(Balance balance, KitchenTypeID kitchenTypeId)
         {
             var kitchen = balance.Levels.LevelData.FirstOrDefault(k => k.KitchenID == kitchenTypeId);
             return kitchen == null ? new List<LevelConfig>() : kitchen.Levels.ToList();
@@ -292,7 +282,7 @@ namespace GameServer
                     var stats = pdata.Stats.Devices.FirstOrDefault(d => d.KitchenTypeID == kitchenTypeId && (uint)d.DeviceTypeID == extra.ContentTypeID);
                     var item = Tier(call, content.Devices.Where(d => (uint)d.DeviceTypeID == extra.ContentTypeID), d => d.RequiredParams, kitchenTypeId, stats == null ? 0 : stats.Count);
                     fields = Profiles.Pay(pdata, item.Price);
-                    reward.MergeFrom(item.Reward ?? new Reward());
+                    reward.MergeFrom(item.Reward);
                     reward.Units.Add(new Unit { UnitTypeID = item.DeviceTypeID, Count = 1 });
                     if (stats == null)
                     {
@@ -310,13 +300,8 @@ namespace GameServer
                         throw new ApiError(400);
                     }
                     fields = Profiles.Pay(pdata, item.Price);
-                    reward.MergeFrom(item.Reward ?? new Reward());
-                    var stats = pdata.Stats.InteriorItems.FirstOrDefault(i => i.InteriorTypeID == item.InteriorTypeID);
-                    if (stats == null)
-                    {
-                        stats = new InteriorItemsShopStats { KitchenTypeID = kitchenTypeId, InteriorTypeID = item.InteriorTypeID };
-                        pdata.Stats.InteriorItems.Add(stats);
-                    }
+                    reward.MergeFrom(item.Reward);
+                    var stats = Profiles.FindOrAdd(pdata.Stats.InteriorItems, i => i.InteriorTypeID == item.InteriorTypeID, () => new InteriorItemsShopStats { KitchenTypeID = kitchenTypeId, InteriorTypeID = item.InteriorTypeID });
                     stats.Count++;
                     foreach (var improvement in reward.Improvements)
                     {
@@ -335,7 +320,7 @@ namespace GameServer
                         throw new ApiError(400);
                     }
                     fields = Profiles.Pay(pdata, item.Price);
-                    reward.MergeFrom(item.Reward ?? new Reward());
+                    reward.MergeFrom(item.Reward);
                     reward.KitchenForm = new KitchenForm { KitchenFormTypeID = item.KitchenFormID };
                     break;
                 }
@@ -350,7 +335,7 @@ namespace GameServer
                     kitchenTypeId = item.KitchenTypeID;
                     Profiles.AddKitchen(call.Balance, pdata, kitchenTypeId, call.Now);
                     RefreshDailyLevels(call.Balance, pdata, call.Now);
-                    reward.MergeFrom(item.Reward ?? new Reward());
+                    reward.MergeFrom(item.Reward);
                     fields.UnionWith(new[] { Profiles.FieldKitchens, Profiles.FieldStats, Profiles.FieldInventory, Profiles.FieldDailyLevels });
                     break;
                 }
@@ -366,7 +351,7 @@ namespace GameServer
                         throw new ApiError(400);
                     }
                     fields = Profiles.Pay(pdata, item.Price);
-                    reward.MergeFrom(item.Reward ?? new Reward());
+                    reward.MergeFrom(item.Reward);
                     kitchen.PositionalComplexUnits.Add(new PositionalComplexUnitEntry
                     {
                         ComplexUnitTypeID = item.ComplexDeviceID,

@@ -63,8 +63,8 @@ namespace GameServer
                         {
                             UserID = other.UserID,
                             Name = other.Name,
-                            Lang = other.Lang ?? string.Empty,
-                            Region = other.Region ?? string.Empty,
+                            Lang = other.Lang,
+                            Region = other.Region,
                             ExtendedInfo = Profiles.ExtendedInfo(other).ToByteString(),
                         };
                     }
@@ -119,7 +119,7 @@ namespace GameServer
                 var response = new TopicsListResponse();
                 foreach (var topic in call.State.Topics.Where(t => t.Members.Contains(call.User.UserID)))
                 {
-                    var entry = new TopicsListResponse.Types.Entry { TopicID = topic.TopicID, Type = (TopicType)topic.Type, Name = topic.Name ?? string.Empty, Self = Presence(call.User) };
+                    var entry = new TopicsListResponse.Types.Entry { TopicID = topic.TopicID, Type = (TopicType)topic.Type, Name = topic.Name, Self = Presence(call.User) };
                     entry.Presences.AddRange(topic.Members.Where(call.State.IsOnline).Select(m => Presence(call.State.Find(m))));
                     response.Topics.Add(entry);
                 }
@@ -136,10 +136,7 @@ namespace GameServer
                 call.Changed = true;
                 return new TopicsLeaveResponse();
             });
-            // The client's service calls these paths; the rpc names are registered beside them.
-            server.Rpc<TopicMessageSendRequest>("/topics/MessageSend", true, MessageSend);
             server.Rpc<TopicMessageSendRequest>("/topics/TopicMessageSend", true, MessageSend);
-            server.Rpc<TopicMessagesListRequest>("/topics/MessagesList", true, MessagesList);
             server.Rpc<TopicMessagesListRequest>("/topics/TopicMessagesList", true, MessagesList);
             server.Rpc<GetPresencesRequest>("/topics/GetPresences", true, (call, request) =>
             {
@@ -182,7 +179,7 @@ namespace GameServer
                 Records(Ladder(call, request.RatingType).Where(r =>
                 {
                     var user = call.State.Find(r.UserID);
-                    return user == call.User || (user.Socials.ContainsKey(request.SocialType ?? "") && request.SocialIDs.Contains(user.Socials[request.SocialType]));
+                    return user == call.User || (user.Socials.ContainsKey(request.SocialType) && request.SocialIDs.Contains(user.Socials[request.SocialType]));
                 }), 0));
 
             server.Rpc<MSGeoip.GetGeoDataByIPRequest>("/geoip/GetGeoDataByIP", false, (call, request) => new MSGeoip.GetGeoDataByIPResponse());
@@ -215,7 +212,7 @@ namespace GameServer
             {
                 user.Friends[other.UserID] = (int)FriendState.Friend;
                 other.Friends[user.UserID] = (int)FriendState.Friend;
-                Notify(call, other, user, ChangeStates.CONFIRMFRIENDSHIP);
+                Notify(call, other, ChangeStates.CONFIRMFRIENDSHIP);
                 return;
             }
             if (StateOf(user, other) == (int)FriendState.Friend)
@@ -226,7 +223,7 @@ namespace GameServer
             if (StateOf(other, user) != (int)FriendState.Blocked)
             {
                 other.Friends[user.UserID] = (int)FriendState.Invite;
-                Notify(call, other, user, ChangeStates.APPLYFRIENDSHIP);
+                Notify(call, other, ChangeStates.APPLYFRIENDSHIP);
             }
         }
 
@@ -243,16 +240,16 @@ namespace GameServer
             if (StateOf(other, user) >= 0 && StateOf(other, user) != (int)FriendState.Blocked)
             {
                 other.Friends.Remove(user.UserID);
-                Notify(call, other, user, ChangeStates.REMOVEFRIENDSHIP);
+                Notify(call, other, ChangeStates.REMOVEFRIENDSHIP);
             }
         }
 
         /// <summary>
         /// Keeps a notification for the user and pushes it on their socket.
         /// </summary>
-        private static void Notify(Call call, User user, User from, ChangeStates code)
+        private static void Notify(Call call, User user, ChangeStates code)
         {
-            user.Notes.Add(new Note { ID = call.State.NewId("n"), Code = (int)code, From = from.UserID });
+            user.Notes.Add(new Note { ID = call.State.NewId("n"), Code = (int)code });
             var list = new NotificationsListResponse { Notifications = { new Notification { Code = (int)code } } };
             call.Push(user.UserID, EventType.Etnotifications, list.ToByteString());
             call.Changed = true;
@@ -279,7 +276,7 @@ namespace GameServer
             {
                 call.User.Friends[owner.UserID] = (int)FriendState.Friend;
                 owner.Friends[call.User.UserID] = (int)FriendState.Friend;
-                Notify(call, owner, call.User, ChangeStates.CONFIRMFRIENDSHIP);
+                Notify(call, owner, ChangeStates.CONFIRMFRIENDSHIP);
             }
             Profiles.ChangeBase(call, call.User, new[] { Profiles.FieldInvites });
             Profiles.ChangeBase(call, owner, new[] { Profiles.FieldInvites });
@@ -438,8 +435,8 @@ namespace GameServer
                     Rating = rating,
                     Name = user.Name,
                     Division = division,
-                    Region = user.Region ?? string.Empty,
-                    Lang = user.Lang ?? string.Empty,
+                    Region = user.Region,
+                    Lang = user.Lang,
                     PrevRating = rating,
                     PrevDivision = division,
                 });

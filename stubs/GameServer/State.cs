@@ -17,7 +17,6 @@ namespace GameServer
     {
         public string ID;
         public int Code;
-        public string From;
     }
 
     public class User
@@ -147,7 +146,7 @@ namespace GameServer
 
         public User FindBySocial(string socialType, string socialToken)
         {
-            return Users.FirstOrDefault(u => u.Socials.ContainsKey(socialType ?? "") && u.Socials[socialType] == socialToken);
+            return Users.FirstOrDefault(u => u.Socials.ContainsKey(socialType) && u.Socials[socialType] == socialToken);
         }
     }
 }
