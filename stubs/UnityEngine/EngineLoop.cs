@@ -1,10 +1,9 @@
 // Stands in for the Unity engine's player loop. The start program and the tests drive it:
 //   EngineLoop.RunFrame(deltaTime)  runs one frame: advances Time by deltaTime (scaled by
-//       Time.timeScale for deltaTime/time), sends Start to behaviours that have not started, then
+//       Time.timeScale for deltaTime), sends Start to behaviours that have not started, then
 //       Update, resumes coroutines, sends LateUpdate, and last delivers what Object.Destroy asked.
-//   EngineLoop.SendApplicationPause(bool), SendApplicationFocus(bool), SendApplicationQuit()
-//       send OnApplicationPause/OnApplicationFocus/OnApplicationQuit to every live behaviour;
-//       Application.Quit sends the last once. QuitRequested tells the start that the game quit.
+//   EngineLoop.SendApplicationQuit()  sends OnApplicationQuit to every live behaviour, as a closed
+//       player does; Application.Quit sends it once. QuitRequested tells the start that the game quit.
 //   EngineLoop.Reset()  forgets every object, coroutine and log listener and sets Time back to 0,
 //       so that each test starts from an empty scene.
 //   EngineLoop.FindType(name)  the component or asset type that a name in the asset files names
@@ -41,14 +40,14 @@ namespace UnityEngine
                 if (!b.started && b.onEnabled)
                 {
                     b.started = true;
-                    Send(b, "Start", null);
+                    Send(b, "Start");
                 }
             }
             foreach (MonoBehaviour b in behaviours.ToArray())
             {
                 if (b.started && b.onEnabled)
                 {
-                    Send(b, "Update", null);
+                    Send(b, "Update");
                 }
             }
             foreach (Coroutine c in coroutines.ToArray())
@@ -63,7 +62,7 @@ namespace UnityEngine
             {
                 if (b.started && b.onEnabled)
                 {
-                    Send(b, "LateUpdate", null);
+                    Send(b, "LateUpdate");
                 }
             }
             while (pendingDestroy.Count > 0)
@@ -79,20 +78,16 @@ namespace UnityEngine
             return AssetReader.FindType(name);
         }
 
-        public static void SendApplicationPause(bool paused)
-        {
-            Broadcast("OnApplicationPause", new object[] { paused });
-        }
-
-        public static void SendApplicationFocus(bool focused)
-        {
-            Broadcast("OnApplicationFocus", new object[] { focused });
-        }
-
         public static void SendApplicationQuit()
         {
             QuitRequested = true;
-            Broadcast("OnApplicationQuit", null);
+            foreach (MonoBehaviour b in behaviours.ToArray())
+            {
+                if (b.awoken && !b.destroyed && b.m_GameObject.activeInHierarchy)
+                {
+                    Send(b, "OnApplicationQuit");
+                }
+            }
         }
 
         public static void Reset()
@@ -113,20 +108,9 @@ namespace UnityEngine
             Resources.ClearCache();
         }
 
-        private static void Broadcast(string message, object[] args)
-        {
-            foreach (MonoBehaviour b in behaviours.ToArray())
-            {
-                if (b.awoken && !b.destroyed && b.m_GameObject.activeInHierarchy)
-                {
-                    Send(b, message, args);
-                }
-            }
-        }
-
         // The message's method as the engine finds it: by name on the most derived class that
-        // declares one with these parameters, public or not.
-        private static MethodInfo Find(Type type, string message, int argc)
+        // declares one without parameters, public or not.
+        private static MethodInfo Find(Type type, string message)
         {
             lock (messages)
             {
@@ -138,8 +122,7 @@ namespace UnityEngine
                 {
                     foreach (MethodInfo m in t.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                     {
-                        ParameterInfo[] ps = m.GetParameters();
-                        if (m.Name == message && !m.IsGenericMethodDefinition && ps.Length == argc && (argc == 0 || ps[0].ParameterType == typeof(bool)))
+                        if (m.Name == message && !m.IsGenericMethodDefinition && m.GetParameters().Length == 0)
                         {
                             found = m;
                             break;
@@ -151,16 +134,16 @@ namespace UnityEngine
             }
         }
 
-        internal static void Send(MonoBehaviour b, string message, object[] args)
+        internal static void Send(MonoBehaviour b, string message)
         {
-            MethodInfo m = Find(b.GetType(), message, args?.Length ?? 0);
+            MethodInfo m = Find(b.GetType(), message);
             if (m == null)
             {
                 return;
             }
             try
             {
-                object result = m.Invoke(b, BindingFlags.DoNotWrapExceptions, null, args, null);
+                object result = m.Invoke(b, BindingFlags.DoNotWrapExceptions, null, null, null);
                 if (result is IEnumerator routine)
                 {
                     StartCoroutine(b, routine);
@@ -194,12 +177,12 @@ namespace UnityEngine
             if (!b.awoken)
             {
                 b.awoken = true;
-                Send(b, "Awake", null);
+                Send(b, "Awake");
             }
             if (b.enabledRaw && !b.onEnabled && !b.destroyed && b.m_GameObject.activeInHierarchy)
             {
                 b.onEnabled = true;
-                Send(b, "OnEnable", null);
+                Send(b, "OnEnable");
             }
         }
 
@@ -208,7 +191,7 @@ namespace UnityEngine
             if (b.onEnabled)
             {
                 b.onEnabled = false;
-                Send(b, "OnDisable", null);
+                Send(b, "OnDisable");
             }
         }
 
@@ -243,7 +226,7 @@ namespace UnityEngine
             StopCoroutines(b);
             if (b.awoken)
             {
-                Send(b, "OnDestroy", null);
+                Send(b, "OnDestroy");
             }
             behaviours.RemoveAll(x => ReferenceEquals(x, b));
         }

@@ -1,6 +1,6 @@
 // Stands in for the Unity engine (UnityEngine.CoreModule): MonoBehaviour, the base of the game's
 // scripts. Its messages (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy,
-// OnApplicationPause/Focus/Quit) are found by name, public or not, and sent by EngineLoop.
+// OnApplicationQuit) are found by name, public or not, and sent by EngineLoop.
 using System.Collections;
 
 namespace UnityEngine
