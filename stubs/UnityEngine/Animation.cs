@@ -1,26 +1,27 @@
-// Stands in for the Unity engine (UnityEngine.AnimationModule): no animation plays here. The
-// Animator remembers the state and parameters it was given; no state machine runs.
-using System.Collections.Generic;
-
+// Stands in for the Unity engine (UnityEngine.AnimationModule): no animation plays here. No state
+// machine runs, so the Animator's states and parameters are taken and dropped.
 namespace UnityEngine
 {
     public class Animator : Behaviour
     {
-        private readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
-        private readonly HashSet<string> triggers = new HashSet<string>();
-        private string state;
+        public void Play(string stateName)
+        {
+        }
 
-        public void Play(string stateName) => state = stateName;
-        public void SetBool(string name, bool value) => bools[name] = value;
-        public void SetTrigger(string name) => triggers.Add(name);
-        public void ResetTrigger(string name) => triggers.Remove(name);
+        public void SetBool(string name, bool value)
+        {
+        }
 
-        /// <summary>Back to the default state with no parameters set.</summary>
+        public void SetTrigger(string name)
+        {
+        }
+
+        public void ResetTrigger(string name)
+        {
+        }
+
         public void Rebind()
         {
-            bools.Clear();
-            triggers.Clear();
-            state = null;
         }
     }
 

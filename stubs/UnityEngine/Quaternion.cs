@@ -46,10 +46,6 @@ namespace UnityEngine
                 }
                 return new Vector3(Degrees360(ex), Degrees360(ey), Degrees360(ez));
             }
-            set
-            {
-                this = Euler(value.x, value.y, value.z);
-            }
         }
 
         private static float Degrees360(float radians)

@@ -32,11 +32,7 @@ namespace UnityEngine
             }
         }
 
-        public Material[] materials
-        {
-            get => (Material[])assigned.Clone();
-            set => assigned = (Material[])value.Clone();
-        }
+        public Material[] materials => (Material[])assigned.Clone();
     }
 
     public class MeshRenderer : Renderer
@@ -71,29 +67,12 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Holds the shader properties set by name. A colour never set reads as white, the default of
-    /// a shader's colour properties.
+    /// Holds the colours set by name, the only properties read back. A colour never set reads as
+    /// white, the default of a shader's colour properties.
     /// </summary>
     public class Material : Object
     {
         private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-        private readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-        private readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
-        private readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
-
-        public Material()
-        {
-        }
-
-        /// <summary>A copy of source with its own property values.</summary>
-        public Material(Material source)
-        {
-            shader = source.shader;
-            colors = new Dictionary<string, Color>(source.colors);
-            floats = new Dictionary<string, float>(source.floats);
-            textures = new Dictionary<string, Texture>(source.textures);
-            offsets = new Dictionary<string, Vector2>(source.offsets);
-        }
 
         public Shader shader { get; set; }
 
@@ -106,9 +85,18 @@ namespace UnityEngine
 
         public Color GetColor(string name) => colors.TryGetValue(name, out Color value) ? value : Color.white;
         public void SetColor(string name, Color value) => colors[name] = value;
-        public void SetFloat(string name, float value) => floats[name] = value;
-        public void SetTexture(string name, Texture value) => textures[name] = value;
-        public void SetTextureOffset(string name, Vector2 value) => offsets[name] = value;
+
+        public void SetFloat(string name, float value)
+        {
+        }
+
+        public void SetTexture(string name, Texture value)
+        {
+        }
+
+        public void SetTextureOffset(string name, Vector2 value)
+        {
+        }
     }
 
     public class Sprite : Object

@@ -1,6 +1,6 @@
 // Stands in for the Unity engine (UnityEngine.CoreModule): Time. EngineLoop.RunFrame sets it for
-// each frame from the delta it is given; deltaTime and time are scaled by timeScale, the unscaled
-// values and realtimeSinceStartup are not.
+// each frame from the delta it is given; deltaTime is scaled by timeScale, realtimeSinceStartup is
+// not.
 namespace UnityEngine
 {
     public static class Time
@@ -9,18 +9,6 @@ namespace UnityEngine
         internal static double unscaledNow;
 
         public static float deltaTime { get; private set; }
-
-        public static float unscaledDeltaTime { get; private set; }
-
-        public static float time
-        {
-            get { return (float)now; }
-        }
-
-        public static float unscaledTime
-        {
-            get { return (float)unscaledNow; }
-        }
 
         public static float realtimeSinceStartup
         {
@@ -34,7 +22,6 @@ namespace UnityEngine
         internal static void Advance(float delta)
         {
             frameCount++;
-            unscaledDeltaTime = delta;
             deltaTime = delta * timeScale;
             unscaledNow += delta;
             now += deltaTime;
@@ -43,7 +30,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             now = unscaledNow = 0;
-            deltaTime = unscaledDeltaTime = 0f;
+            deltaTime = 0f;
             frameCount = 0;
             timeScale = 1f;
         }

@@ -33,17 +33,10 @@ namespace UnityEngine.EventSystems
 
     public class BaseEventData
     {
-        public BaseEventData(EventSystem eventSystem)
-        {
-        }
     }
 
     public class PointerEventData : BaseEventData
     {
-        public PointerEventData(EventSystem eventSystem) : base(eventSystem)
-        {
-        }
-
         /// <summary>Screen position of the pointer, in pixels.</summary>
         public Vector2 position { get; set; }
         public GameObject pointerDrag { get; set; }
@@ -70,7 +63,6 @@ namespace UnityEngine.EventSystems
                 }
                 return active;
             }
-            set => active = value;
         }
 
         /// <summary>Fills raycastResults with the UI objects under the pointer: none here.</summary>
@@ -82,44 +74,19 @@ namespace UnityEngine.EventSystems
 
     public enum EventTriggerType
     {
-        PointerDown = 2,
-        PointerUp = 3,
-        PointerClick = 4,
-        Drag = 5
+        PointerDown = 2
     }
 
-    /// <summary>Calls the callback of each entry whose eventID matches the pointer event received.</summary>
-    public class EventTrigger : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerClickHandler, IDragHandler
+    /// <summary>The pointer events a scene wires to callbacks; no entries are wired here.</summary>
+    public class EventTrigger : MonoBehaviour
     {
         [Serializable]
         public class Entry
         {
-            public EventTriggerType eventID = EventTriggerType.PointerClick;
+            public EventTriggerType eventID;
             public UnityEvent<BaseEventData> callback = new UnityEvent<BaseEventData>();
         }
 
-        private List<Entry> entries;
-
-        public List<Entry> triggers
-        {
-            get => entries ??= new List<Entry>();
-            set => entries = value;
-        }
-
-        private void Execute(EventTriggerType id, BaseEventData eventData)
-        {
-            foreach (Entry entry in triggers)
-            {
-                if (entry.eventID == id)
-                {
-                    entry.callback?.Invoke(eventData);
-                }
-            }
-        }
-
-        public virtual void OnPointerDown(PointerEventData eventData) => Execute(EventTriggerType.PointerDown, eventData);
-        public virtual void OnPointerUp(PointerEventData eventData) => Execute(EventTriggerType.PointerUp, eventData);
-        public virtual void OnPointerClick(PointerEventData eventData) => Execute(EventTriggerType.PointerClick, eventData);
-        public virtual void OnDrag(PointerEventData eventData) => Execute(EventTriggerType.Drag, eventData);
+        public List<Entry> triggers { get; } = new List<Entry>();
     }
 }

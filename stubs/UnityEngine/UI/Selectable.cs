@@ -1,8 +1,6 @@
 // Stands in for the Unity engine (UnityEngine.UI): the controls a player touches, as holders of what
 // is set on them. There is no on-screen keyboard here.
-using System;
 using UnityEngine.EventSystems;
-using UnityEngine.Events;
 
 namespace UnityEngine.UI
 {
@@ -18,12 +16,6 @@ namespace UnityEngine.UI
 
     public class Button : Selectable
     {
-        [Serializable]
-        public class ButtonClickedEvent : UnityEvent
-        {
-        }
-
-        public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
     }
 
     public class Toggle : Selectable
