@@ -190,7 +190,7 @@ namespace UnityEngine
                             Set(c, p);
                             set.Add(p.Name);
                         }
-                        Complete(c, 0);
+                        JsonUtility.Complete(c, 0);
                         Serializer.FillBlankReferences(c, 0, set);
                     }
                     return root;
@@ -211,7 +211,7 @@ namespace UnityEngine
                 {
                     Set(asset, p);
                 }
-                Complete(asset, 0);
+                JsonUtility.Complete(asset, 0);
                 return asset;
             }
 
@@ -360,42 +360,6 @@ namespace UnityEngine
                     return at.m_GameObject;
                 }
                 return at.m_GameObject.components.Find(type.IsInstanceOfType) ?? throw Fault("the object " + text + " has no " + type.Name);
-            }
-
-            // Null strings, lists and [Serializable] objects made empty, through nested objects and
-            // lists, to the engine's depth of 10.
-            private static void Complete(object target, int depth)
-            {
-                if (depth > 10)
-                {
-                    return;
-                }
-                foreach (FieldInfo f in Serializer.Fields(target.GetType()))
-                {
-                    if (f.DeclaringType.Assembly == engine || typeof(Object).IsAssignableFrom(f.FieldType))
-                    {
-                        continue;
-                    }
-                    object value = f.GetValue(target);
-                    if (value == null && (value = JsonUtility.Empty(f.FieldType)) != null)
-                    {
-                        f.SetValue(target, value);
-                    }
-                    if (value is IList list)
-                    {
-                        foreach (object item in list)
-                        {
-                            if (item != null && !(item is Object) && Serializer.IsSerializable(item.GetType()) && !item.GetType().IsValueType)
-                            {
-                                Complete(item, depth + 1);
-                            }
-                        }
-                    }
-                    else if (value != null && !value.GetType().IsValueType && Serializer.IsSerializable(value.GetType()))
-                    {
-                        Complete(value, depth + 1);
-                    }
-                }
             }
 
             private InvalidDataException Fault(string message)

@@ -27,7 +27,10 @@ namespace UnityEngine
         public static T FromJson<T>(string json)
         {
             T value = JsonConvert.DeserializeObject<T>(json, settings);
-            Complete(value, 0);
+            if (value != null)
+            {
+                Complete(value, 0);
+            }
             return value;
         }
 
@@ -53,32 +56,40 @@ namespace UnityEngine
             return Serializer.IsSerializable(t) && !t.IsValueType ? Serializer.New(t) : null;
         }
 
-        private static void Complete(object o, int depth)
+        // Null strings, lists and [Serializable] objects made empty, through nested objects and
+        // lists, to the engine's depth of 10 (for the asset files too). Engine object references and
+        // the stand-in's own fields are left as they are.
+        internal static void Complete(object target, int depth)
         {
-            if (o == null || o is string || o.GetType().IsValueType || depth > 10)
+            if (depth > 10)
             {
                 return;
             }
-            if (o is IList list)
+            foreach (FieldInfo f in Serializer.Fields(target.GetType()))
             {
-                foreach (object item in list)
-                {
-                    Complete(item, depth + 1);
-                }
-                return;
-            }
-            foreach (FieldInfo f in Serializer.Fields(o.GetType()))
-            {
-                if (IsReference(f.FieldType))
+                if (f.DeclaringType.Assembly == typeof(Object).Assembly || typeof(Object).IsAssignableFrom(f.FieldType))
                 {
                     continue;
                 }
-                object v = f.GetValue(o);
-                if (v == null && (v = Empty(f.FieldType)) != null)
+                object value = f.GetValue(target);
+                if (value == null && (value = Empty(f.FieldType)) != null)
                 {
-                    f.SetValue(o, v);
+                    f.SetValue(target, value);
                 }
-                Complete(v, depth + 1);
+                if (value is IList list)
+                {
+                    foreach (object item in list)
+                    {
+                        if (item != null && !(item is Object) && Serializer.IsSerializable(item.GetType()) && !item.GetType().IsValueType)
+                        {
+                            Complete(item, depth + 1);
+                        }
+                    }
+                }
+                else if (value != null && !value.GetType().IsValueType && Serializer.IsSerializable(value.GetType()))
+                {
+                    Complete(value, depth + 1);
+                }
             }
         }
 

@@ -9,7 +9,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace UnityEngine
@@ -62,7 +61,7 @@ namespace UnityEngine
             }
             else if (IsArt(type))
             {
-                asset = Placeholder(type);
+                asset = (Object)Serializer.New(type);
             }
             else
             {
@@ -77,18 +76,6 @@ namespace UnityEngine
         {
             return type != typeof(Object) && !type.IsAbstract && !typeof(GameObject).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type)
                 && !typeof(ScriptableObject).IsAssignableFrom(type) && !typeof(TextAsset).IsAssignableFrom(type);
-        }
-
-        private static Object Placeholder(Type type)
-        {
-            try
-            {
-                return (Object)Activator.CreateInstance(type, true);
-            }
-            catch (MissingMethodException)
-            {
-                return (Object)RuntimeHelpers.GetUninitializedObject(type);
-            }
         }
 
         private static string Find(string path)
