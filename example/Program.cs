@@ -130,10 +130,11 @@ namespace Example
                     {
                         continue;
                     }
-                    string fault = Parse(text, file + ":" + (i + 1), out Tap tap);
+                    string where = file + ":" + (i + 1);
+                    string fault = Parse(text, where, out Tap tap);
                     if (fault != null)
                     {
-                        Console.Error.WriteLine(file + ":" + (i + 1) + ": " + fault);
+                        Console.Error.WriteLine(where + ": " + fault);
                         faults = true;
                         continue;
                     }

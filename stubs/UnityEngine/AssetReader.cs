@@ -311,7 +311,7 @@ namespace UnityEngine
                         return Reference((string)token, type);
                     }
                     Type element = type.IsArray ? type.GetElementType()
-                        : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
+                        : Serializer.IsList(type) ? type.GetGenericArguments()[0] : null;
                     if (element != null)
                     {
                         var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(element));

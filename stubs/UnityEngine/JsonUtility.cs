@@ -49,7 +49,7 @@ namespace UnityEngine
             {
                 return Array.CreateInstance(t.GetElementType(), 0);
             }
-            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            if (Serializer.IsList(t))
             {
                 return Activator.CreateInstance(t);
             }

@@ -76,11 +76,16 @@ namespace UnityEngine
             {
                 return t.GetArrayRank() == 1 && CanHold(t.GetElementType(), false);
             }
-            if (collection && t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            if (collection && IsList(t))
             {
                 return CanHold(t.GetGenericArguments()[0], false);
             }
             return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || t.Assembly == engine || IsSerializable(t);
+        }
+
+        internal static bool IsList(Type t)
+        {
+            return t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>);
         }
 
         internal static bool IsSerializable(Type t)
@@ -123,7 +128,7 @@ namespace UnityEngine
                 }
                 return copy;
             }
-            if (value is IList list && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            if (value is IList list && IsList(type))
             {
                 var copy = (IList)Activator.CreateInstance(type);
                 foreach (object item in list)
@@ -223,7 +228,7 @@ namespace UnityEngine
                 {
                     blank = Array.CreateInstance(t.GetElementType(), 0);
                 }
-                else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+                else if (IsList(t))
                 {
                     blank = Activator.CreateInstance(t);
                 }
