@@ -1,11 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using BelvaTro;
 using CookingFriends.Core;
 using CookingFriends.UI;
@@ -36,10 +31,7 @@ namespace CookingFriends.Tests.Arena
 
         public ArenaTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            port = Harness.FreePort();
             var balance = Path.Combine(folder, "balance");
             Directory.CreateDirectory(balance);
             foreach (var file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data")))
@@ -66,13 +58,7 @@ namespace CookingFriends.Tests.Arena
 
         private static void Run(Func<bool> done, double seconds = 30)
         {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(seconds), "timed out");
-                EngineLoop.RunFrame(1f / 30f);
-                Thread.Sleep(5);
-            }
+            Harness.Run(done, seconds);
         }
 
         /// <summary>
@@ -81,9 +67,7 @@ namespace CookingFriends.Tests.Arena
         /// </summary>
         private void Boot()
         {
-            var app = Resources.Load<GameApplication>("Managers/GameApplication");
-            var resolver = typeof(GameApplication).GetField("addressResolver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
-            resolver.GetType().GetField("port", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(resolver, port.ToString());
+            Harness.UseServerPort(port);
             Object.Instantiate(Resources.Load<GameObject>("Bootstrap"));
             // A new player's start goes on into the tutorial's greeting arena, left here for the lobby.
             Run(() => Game.Room?.Level != null && Game.Room.Level.IsLevelStarted);

@@ -32,31 +32,13 @@ namespace CookingFriends.Tests.Network
 
         public void Dispose()
         {
-            Close(gizmo);
+            Harness.Close(gizmo);
             server.Dispose();
-        }
-
-        private static void Close(IGizmo closed)
-        {
-            try
-            {
-                closed.Dispose();
-            }
-            catch (NullReferenceException)
-            {
-                // Dispose expects InitManagers to have run; the transports are closed before that.
-            }
         }
 
         private void Pump(Func<bool> done, IGizmo pumped = null)
         {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "timed out");
-                (pumped ?? gizmo).Update();
-                Thread.Sleep(10);
-            }
+            Harness.Pump(pumped ?? gizmo, done);
         }
 
         [Fact]
@@ -65,7 +47,7 @@ namespace CookingFriends.Tests.Network
             server.Handlers["/auth/authenticate"] = call => (200, new AuthResponse { SessionToken = "session-2", DeviceToken = "device-1", UserID = "user-1" });
             gizmo.StartUp();
             Pump(() => gizmo.IsReady);
-            Close(gizmo);
+            Harness.Close(gizmo);
 
             CoreImpl.CoreInitializer.Init(server.Address);
             IGizmo second = GizmoFactory.CreateGizmo();
@@ -79,7 +61,7 @@ namespace CookingFriends.Tests.Network
             }
             finally
             {
-                Close(second);
+                Harness.Close(second);
             }
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Threading;
 using Google.Protobuf;
@@ -34,11 +33,7 @@ namespace CookingFriends.Tests.Network
 
         public TestServer()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Address = "http://127.0.0.1:" + port;
+            Address = "http://127.0.0.1:" + Harness.FreePort();
             listener.Prefixes.Add(Address + "/");
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using BelteDex;
 using BelvaTro;
 using DradeRix;
@@ -29,10 +25,7 @@ namespace CookingFriends.Tests.Server
 
         public ServerTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            port = Harness.FreePort();
             Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "client"));
             Directory.CreateDirectory(Path.Combine(folder, "client"));
             server = GameServer.Server.Start(new ServerSettings { Port = port, SmtpPort = 0, DataFolder = Path.Combine(folder, "server") });
@@ -40,7 +33,7 @@ namespace CookingFriends.Tests.Server
 
         public void Dispose()
         {
-            CloseClient();
+            Harness.Close(gizmo);
             server.Dispose();
         }
 
@@ -55,27 +48,9 @@ namespace CookingFriends.Tests.Server
             Pump(() => gizmo.IsReady);
         }
 
-        private void CloseClient()
-        {
-            try
-            {
-                gizmo?.Dispose();
-            }
-            catch (NullReferenceException)
-            {
-                // Dispose expects InitManagers to have run; the transports are closed before that.
-            }
-        }
-
         private void Pump(Func<bool> done)
         {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
-                gizmo.Update();
-                Thread.Sleep(10);
-            }
+            Harness.Pump(gizmo, done, 15);
         }
 
         private static uint Gold(PDataGameBase profile)

@@ -1,10 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using BelvaTro;
 using CookingFriends.UI;
 using CookingFriends.UI.Arena;
@@ -28,10 +23,7 @@ namespace CookingFriends.Tests.Start
 
         public StartTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            port = Harness.FreePort();
             Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "client"));
             server = GameServer.Server.Start(new ServerSettings { Port = port, SmtpPort = 0, DataFolder = Path.Combine(folder, "server") });
             EngineLoop.Reset();
@@ -48,10 +40,7 @@ namespace CookingFriends.Tests.Start
         [Fact]
         public void BootstrapReachesTheLobbyAndTakesANewPlayerIntoTheGreetingArena()
         {
-            // The data's address is the server's default port; this server is on another one.
-            var app = Resources.Load<GameApplication>("Managers/GameApplication");
-            var resolver = typeof(GameApplication).GetField("addressResolver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
-            resolver.GetType().GetField("port", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(resolver, port.ToString());
+            Harness.UseServerPort(port);
 
             Object.Instantiate(Resources.Load<GameObject>("Bootstrap"));
             // The start sets the lobby, then the first tutorial step loads the greeting's arena.
@@ -77,13 +66,7 @@ namespace CookingFriends.Tests.Start
 
         private static void Run(Func<bool> done)
         {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out");
-                EngineLoop.RunFrame(1f / 30f);
-                Thread.Sleep(5);
-            }
+            Harness.Run(done);
         }
     }
 }
