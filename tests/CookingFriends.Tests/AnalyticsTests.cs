@@ -1,16 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
-using System.Threading;
-using BelteDex;
 using BelteDex.Impl;
 using BelvaTro;
-using CookingFriends.Tests.Network;
-using EvviVio;
 using Fabric.Crashlytics;
 using Firebase.Analytics;
-using Google.Protobuf;
 using TelteVio;
 using UnityEngine;
 using Xunit;
@@ -22,56 +15,17 @@ namespace CookingFriends.Tests
     /// CFAnalytic and AnalyticManager over the real trackers, with the profile loaded by the real
     /// Gizmo from the test listener; each SDK stand-in keeps what it is given.
     /// </summary>
-    public sealed class AnalyticsTests : IDisposable
+    public sealed class AnalyticsTests : GizmoTests
     {
-        private readonly TestServer server = new TestServer();
-        private readonly IGizmo gizmo;
-
         public AnalyticsTests()
+            : base("analytics")
         {
-            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(Path.GetTempPath(), "cf-analytics-" + Guid.NewGuid().ToString("N")));
-            EngineLoop.Reset();
-            Game.Reset();
-            var profile = new PDataGameBase
-            {
-                Tokens = new Tokens(), Chests = new Chests(), Energy = new TelteVio.Energy { EnergyCount = 4 }, DailyLevels = new TelteVio.DailyLevels(),
-                Kitchens = new KitchenSpace(), Stats = new Stats { Kitchens = new KitchenStats() }, Recipes = new RecipesList(),
-                Inventory = new Inventory(), Quests = new Quests(), Events = new Events(), Achievements = new Achievements()
-            };
+            var profile = EmptyProfile();
+            profile.Energy.EnergyCount = 4;
             profile.Tokens.ActualTokens.Add(new TokenEntry { TokenTypeID = TokenTypeID.Gold, Count = 120 });
             profile.Tokens.ActualTokens.Add(new TokenEntry { TokenTypeID = TokenTypeID.Gem, Count = 15 });
             profile.Tokens.ActualTokens.Add(new TokenEntry { TokenTypeID = TokenTypeID.Ticket, Count = 3 });
-            var shared = new PDataShared { Settings = new Settings { CommonInfo = new CommonInfo { UserID = "user-7" }, NameData = new NameData { Name = "Chef" } } };
-            server.Handlers["/auth/register"] = call => (200, new RegisterResponse { SessionToken = "session-7", DeviceToken = "device-7", UserID = "user-7" });
-            server.Handlers["/cfgl/GetProfile"] = call =>
-            {
-                var response = new DradeRix.GetProfileResponse();
-                response.Profiles.Add((uint)ProfileType.GameBase, new DradeRix.GetProfileResponse.Types.Entry { Version = 1, Payload = profile.ToByteString() });
-                return (200, response);
-            };
-            server.Handlers["/profiles/GetProfile"] = call =>
-            {
-                var response = new BraroVo.GetProfileResponse();
-                response.Profiles.Add((uint)ProfileType.GizmoShared, new BraroVo.GetProfileResponse.Types.Entry { Version = 1, Payload = shared.ToByteString() });
-                return (200, response);
-            };
-            CoreImpl.CoreInitializer.Init(server.Address);
-            gizmo = GizmoFactory.CreateGizmo();
-        }
-
-        public void Dispose()
-        {
-            try
-            {
-                gizmo.Dispose();
-            }
-            catch (NullReferenceException)
-            {
-                // Dispose expects InitManagers to have run.
-            }
-            server.Dispose();
-            Game.Reset();
-            EngineLoop.Reset();
+            ServeProfiles(() => profile, new Settings { CommonInfo = new CommonInfo { UserID = "user-7" }, NameData = new NameData { Name = "Chef" } }, 7);
         }
 
         [Fact]
@@ -122,17 +76,6 @@ namespace CookingFriends.Tests
             lock (received)
             {
                 return received.Contains(entry);
-            }
-        }
-
-        private void Pump(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "timed out");
-                gizmo.Update();
-                Thread.Sleep(10);
             }
         }
     }

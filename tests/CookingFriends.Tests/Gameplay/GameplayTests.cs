@@ -1,16 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
-using System.Threading;
-using BelteDex;
 using BelvaTro;
 using CookingFriends.Configs;
 using CookingFriends.Pools;
-using CookingFriends.Tests.Network;
 using CookingFriends.UI.Arena;
 using CookingFriends.UI.Core;
-using EvviVio;
 using Google.Protobuf;
 using MimeVo;
 using TelteVio;
@@ -27,28 +21,18 @@ namespace CookingFriends.Tests.Gameplay
     /// their assets, the kitchen's prefabs pooled by GameplayPrefabs, the real controllers; each
     /// tick updates the level and runs an engine frame for its views.
     /// </summary>
-    public sealed class GameplayTests : IDisposable
+    public sealed class GameplayTests : GizmoTests
     {
-        private readonly TestServer server = new TestServer();
-        private readonly IGizmo gizmo;
         private readonly Room room;
 
         public GameplayTests()
+            : base("gameplay")
         {
-            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(Path.GetTempPath(), "cf-gameplay-" + Guid.NewGuid().ToString("N")));
-            EngineLoop.Reset();
-            Game.Reset();
-            var profile = new PDataGameBase
-            {
-                Tokens = new Tokens(), Chests = new Chests(), Energy = new TelteVio.Energy(), DailyLevels = new TelteVio.DailyLevels(), Kitchens = new KitchenSpace { ActiveKitchenID = KitchenTypeID.BurgerKitchen },
-                Stats = new Stats { CharacterID = (uint)CharacterViewTypeID.Boy }, Recipes = new RecipesList(), Inventory = new Inventory(), Quests = new Quests(), Events = new Events(), Achievements = new Achievements()
-            };
-            server.Handlers["/auth/register"] = call => (200, new RegisterResponse { SessionToken = "session", DeviceToken = "device", UserID = "user" });
-            server.Handlers["/cfgl/GetProfile"] = call => (200, new DradeRix.GetProfileResponse { Profiles = { { (uint)ProfileType.GameBase, new DradeRix.GetProfileResponse.Types.Entry { Version = 1, Payload = profile.ToByteString() } } } });
-            server.Handlers["/profiles/GetProfile"] = call => (200, new BraroVo.GetProfileResponse { Profiles = { { (uint)ProfileType.GizmoShared, new BraroVo.GetProfileResponse.Types.Entry { Version = 1, Payload = new PDataShared { Settings = new Settings() }.ToByteString() } } } });
+            var profile = EmptyProfile();
+            profile.Kitchens.ActiveKitchenID = KitchenTypeID.BurgerKitchen;
+            profile.Stats.CharacterID = (uint)CharacterViewTypeID.Boy;
+            ServeProfiles(() => profile, new Settings());
             server.Handlers["/config/GetFullConfig"] = call => (200, Balance());
-            CoreImpl.CoreInitializer.Init(server.Address);
-            gizmo = GizmoFactory.CreateGizmo();
             gizmo.StartUp();
             Pump(() => gizmo.IsReady);
             var configs = Resources.Load<ConfigManager>("Configs/ConfigManager");
@@ -91,31 +75,10 @@ namespace CookingFriends.Tests.Gameplay
             };
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            try
-            {
-                gizmo.Dispose();
-            }
-            catch (NullReferenceException)
-            {
-                // Dispose expects InitManagers to have run.
-            }
-            server.Dispose();
             PoolManager.DestroyIfHasInstance();
-            Game.Reset();
-            EngineLoop.Reset();
-        }
-
-        private void Pump(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "timed out");
-                gizmo.Update();
-                Thread.Sleep(10);
-            }
+            base.Dispose();
         }
 
         /// <summary>

@@ -1,24 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Hashing;
-using System.Threading;
-using AlleZo;
-using BelteDex;
 using BelvaTro;
-using CookingFriends.Tests.Network;
 using CookingFriends.Tutorial.Steps;
 using CoreGame.Timing;
 using DradeRix;
-using EvviVio;
 using Google.Protobuf;
 using MimeVo;
 using Newtonsoft.Json;
 using TelteVio;
 using UnityEngine;
 using Xunit;
-using DailyLevels = TelteVio.DailyLevels;
 using Energy = TelteVio.Energy;
 using Kitchen = TelteVio.Kitchen;
 using ZalvoNix;
@@ -29,73 +22,24 @@ namespace CookingFriends.Tests.Meta
     /// The real Gizmo against the test listener, with the real ConfigManager, ProfileFacade,
     /// EnergyController and TutorialManager joined as GameApplication joins them.
     /// </summary>
-    public sealed class MetaTests : IDisposable
+    public sealed class MetaTests : GizmoTests
     {
-        private readonly TestServer server = new TestServer();
-        private readonly string data = Path.Combine(Path.GetTempPath(), "cf-meta-" + Guid.NewGuid().ToString("N"));
-        private readonly IGizmo gizmo;
         private PDataGameBase serverProfile = Profile(KitchenTypeID.BurgerKitchen, 5);
         private ulong serverVersion = 1;
 
         public MetaTests()
+            : base("meta")
         {
-            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", data);
-            EngineLoop.Reset();
-            Game.Reset();
-            server.Handlers["/auth/register"] = call => (200, new RegisterResponse { SessionToken = "session-1", DeviceToken = "device-1", UserID = "user-1" });
-            server.Handlers["/cfgl/GetProfile"] = call =>
-            {
-                var response = new DradeRix.GetProfileResponse();
-                response.Profiles.Add((uint)ProfileType.GameBase, new DradeRix.GetProfileResponse.Types.Entry { Version = serverVersion, Payload = serverProfile.ToByteString() });
-                return (200, response);
-            };
-            server.Handlers["/profiles/GetProfile"] = call =>
-            {
-                var shared = new PDataShared { Settings = new Settings() };
-                var response = new BraroVo.GetProfileResponse();
-                response.Profiles.Add((uint)ProfileType.GizmoShared, new BraroVo.GetProfileResponse.Types.Entry { Version = 1, Payload = shared.ToByteString() });
-                return (200, response);
-            };
-            CoreImpl.CoreInitializer.Init(server.Address);
-            gizmo = GizmoFactory.CreateGizmo();
-        }
-
-        public void Dispose()
-        {
-            try
-            {
-                gizmo.Dispose();
-            }
-            catch (NullReferenceException)
-            {
-                // Dispose expects InitManagers to have run.
-            }
-            server.Dispose();
-            Game.Reset();
-            EngineLoop.Reset();
+            ServeProfiles(() => serverProfile, new Settings(), version: () => serverVersion);
         }
 
         private static PDataGameBase Profile(KitchenTypeID activeKitchen, int energy)
         {
-            var kitchens = new KitchenSpace { ActiveKitchenID = activeKitchen };
-            kitchens.Kitchens.Add(new Kitchen { TypeID = activeKitchen, Form = KitchenFormID.Small });
-            return new PDataGameBase
-            {
-                Chests = new Chests(), Energy = new Energy { EnergyCount = energy }, DailyLevels = new DailyLevels(),
-                Kitchens = kitchens, Stats = new Stats(), Recipes = new RecipesList(), Inventory = new Inventory(),
-                Quests = new Quests(), Events = new Events(), Achievements = new Achievements(), Tokens = new Tokens()
-            };
-        }
-
-        private void Pump(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "timed out");
-                gizmo.Update();
-                Thread.Sleep(10);
-            }
+            var profile = EmptyProfile();
+            profile.Kitchens.ActiveKitchenID = activeKitchen;
+            profile.Kitchens.Kitchens.Add(new Kitchen { TypeID = activeKitchen, Form = KitchenFormID.Small });
+            profile.Energy.EnergyCount = energy;
+            return profile;
         }
 
         private ConfigManager ActualizeBalance(GetFullConfigResponse configs)
@@ -129,21 +73,6 @@ namespace CookingFriends.Tests.Meta
             Game.SetConfigManager(configManager);
             Game.Profile.Initialize();
             gizmo.CfglService.OnPDataGameBaseChanged += Game.Profile.OnCfglDataChanged;
-        }
-
-        private static ByteString Diff(ulong version, PDataGameBase part, params int[] fields)
-        {
-            part.ChangedFields = new ChangedFields();
-            foreach (var field in fields)
-                part.ChangedFields.ChangedFields_.Add((uint)field);
-            var diff = new PDataDiff();
-            diff.Diffs.Add((uint)ProfileType.GameBase, new PDataDiff.Types.ProfileDiff { Version = version, Payload = part.ToByteString() });
-            return diff.ToByteString();
-        }
-
-        private void PushDiff(ulong version, PDataGameBase part, params int[] fields)
-        {
-            server.Push(new AlleZo.Event { Version = 1, Type = EventType.EtcfglPdataDiff, Payload = Diff(version, part, fields) });
         }
 
         [Fact]
