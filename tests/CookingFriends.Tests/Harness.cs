@@ -1,10 +1,12 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using BelteDex;
+using GameServer;
 using UnityEngine;
 using Xunit;
 
@@ -63,6 +65,21 @@ namespace CookingFriends.Tests
                 EngineLoop.RunFrame(1f / 30f);
                 Thread.Sleep(5);
             }
+        }
+
+        /// <summary>
+        /// The server stand-in started with the settings, its data and the game's in the folder; the
+        /// engine and Game reset for the game's start.
+        /// </summary>
+        public static GameServer.Server StartServer(string folder, ServerSettings settings)
+        {
+            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "client"));
+            settings.SmtpPort = 0;
+            settings.DataFolder = Path.Combine(folder, "server");
+            var server = GameServer.Server.Start(settings);
+            EngineLoop.Reset();
+            Game.Reset();
+            return server;
         }
 
         /// <summary>

@@ -43,10 +43,7 @@ namespace CookingFriends.Tests.Arena
             // The special coop level: as short, and its first star earned with no money.
             var special = Path.Combine(balance, "SpecialCoopLevels.json");
             File.WriteAllText(special, File.ReadAllText(special).Replace("\"Timer\": 120", "\"Timer\": " + LevelTimer).Replace("\"StarGoals\": [30,", "\"StarGoals\": [0,"));
-            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "client"));
-            server = GameServer.Server.Start(new ServerSettings { Port = port, SmtpPort = 0, DataFolder = Path.Combine(folder, "server"), BalanceFolder = balance });
-            EngineLoop.Reset();
-            Game.Reset();
+            server = Harness.StartServer(folder, new ServerSettings { Port = port, BalanceFolder = balance });
         }
 
         public void Dispose()

@@ -26,9 +26,8 @@ namespace CookingFriends.Tests.Server
         public ServerTests()
         {
             port = Harness.FreePort();
-            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "client"));
+            server = Harness.StartServer(folder, new ServerSettings { Port = port });
             Directory.CreateDirectory(Path.Combine(folder, "client"));
-            server = GameServer.Server.Start(new ServerSettings { Port = port, SmtpPort = 0, DataFolder = Path.Combine(folder, "server") });
         }
 
         public void Dispose()

@@ -24,10 +24,7 @@ namespace CookingFriends.Tests.Start
         public StartTests()
         {
             port = Harness.FreePort();
-            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "client"));
-            server = GameServer.Server.Start(new ServerSettings { Port = port, SmtpPort = 0, DataFolder = Path.Combine(folder, "server") });
-            EngineLoop.Reset();
-            Game.Reset();
+            server = Harness.StartServer(folder, new ServerSettings { Port = port });
         }
 
         public void Dispose()
