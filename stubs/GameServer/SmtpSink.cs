@@ -1,6 +1,6 @@
 // Game server stand-in: an SMTP sink (stands in for the mail server Mailer sends the player's logs
-// to). It speaks what .NET's SmtpClient uses in Mailer: EHLO, STARTTLS (EnableSsl), AUTH LOGIN or
-// PLAIN (any credentials), MAIL, RCPT, DATA; each message is kept as a .eml file. The TLS
+// to). It speaks what .NET's SmtpClient uses in Mailer: EHLO, STARTTLS (EnableSsl), AUTH LOGIN
+// (any credentials), MAIL, RCPT, DATA; each message is kept as a .eml file. The TLS
 // certificate is self-signed for localhost and kept as smtp.pfx / smtp.crt beside the mail
 // folder: Mailer accepts only a certificate the machine trusts, so smtp.crt has to be trusted.
 using System;
@@ -116,7 +116,7 @@ namespace GameServer
                         switch (verb)
                         {
                             case "EHLO":
-                                await Reply(stream, stream is SslStream ? "250-localhost\r\n250 AUTH LOGIN PLAIN" : "250-localhost\r\n250-STARTTLS\r\n250 AUTH LOGIN PLAIN");
+                                await Reply(stream, stream is SslStream ? "250-localhost\r\n250 AUTH LOGIN" : "250-localhost\r\n250-STARTTLS\r\n250 AUTH LOGIN");
                                 break;
                             case "STARTTLS":
                                 await Reply(stream, "220 Ready to start TLS");
@@ -126,22 +126,13 @@ namespace GameServer
                                 reader = new StreamReader(stream, Encoding.UTF8, false, 1024, true);
                                 break;
                             case "AUTH":
-                                var parts = argument.Split(' ');
-                                if (parts[0].ToUpperInvariant() == "LOGIN")
+                                if (argument.Split(' ').Length < 2)
                                 {
-                                    if (parts.Length < 2)
-                                    {
-                                        await Reply(stream, "334 VXNlcm5hbWU6");
-                                        await reader.ReadLineAsync();
-                                    }
-                                    await Reply(stream, "334 UGFzc3dvcmQ6");
+                                    await Reply(stream, "334 VXNlcm5hbWU6");
                                     await reader.ReadLineAsync();
                                 }
-                                else if (parts.Length < 2)
-                                {
-                                    await Reply(stream, "334 ");
-                                    await reader.ReadLineAsync();
-                                }
+                                await Reply(stream, "334 UGFzc3dvcmQ6");
+                                await reader.ReadLineAsync();
                                 await Reply(stream, "235 Authentication successful");
                                 break;
                             case "MAIL":
