@@ -1,6 +1,7 @@
 // Game server stand-in: the arena. Matchmaking (/cfgl/EnterMatchmake, EnterMatchmakeWithUsers,
 // LeaveMatchmake): a solo or challenge entry gets a room at once; an entry with friends waits
-// until they enter too (or someone leaves, or matchmake_with_friends_waiting runs out); the room
+// until they enter too (or someone leaves, or matchmake_with_friends_waiting runs out); a coop
+// entry without friends waits StrangerWaiting seconds for another one to share its room; the room
 // is pushed to each player as a MatchmakeResult with its UDP connect token, a refusal as a
 // MatchmakeKickNotification. The rooms (ArenaRoom) talk over UDP on 127.0.0.1 and [::1] in the
 // small protocol of the netcode.io client stand-in (stubs/Sdks/NetcodeIO/Client.cs: the connect
@@ -30,6 +31,10 @@ namespace GameServer
         private const int DisconnectPackets = 10;
         private static readonly TimeSpan KeepAlive = TimeSpan.FromSeconds(1);
         private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
+        /// <summary>
+        /// How long a coop entry without friends waits for a second one before it plays alone.
+        /// </summary>
+        private const long StrangerWaiting = 5;
 
         /// <summary>
         /// An entry with friends: who has entered (the owner first, with the address each reached
@@ -41,6 +46,10 @@ namespace GameServer
             public List<KeyValuePair<User, IPAddress>> Members = new List<KeyValuePair<User, IPAddress>>();
             public List<string> Awaited = new List<string>();
             public long Deadline;
+            /// <summary>
+            /// A coop entry without friends: the next one joins it, and at its deadline it opens alone.
+            /// </summary>
+            public bool Strangers;
         }
 
         private readonly Server server;
@@ -92,7 +101,22 @@ namespace GameServer
             Leave(call, call.User);
             var member = new KeyValuePair<User, IPAddress>(call.User, call.Local);
             var group = waiting.FirstOrDefault(g => g.Awaited.Contains(call.User.UserID));
-            if (group != null)
+            var coop = friends.Count == 0 && !entry.IsInvited && entry.MatchType == (uint)MatchTypeID.MatchTypeCoop;
+            var strangers = coop ? waiting.FirstOrDefault(g => g.Strangers) : null;
+            if (strangers != null)
+            {
+                // The first one waiting owns the room.
+                strangers.Members.Add(member);
+                waiting.Remove(strangers);
+                Open(call, strangers);
+            }
+            else if (coop)
+            {
+                group = new Group { Entry = entry, Strangers = true, Deadline = call.Now + StrangerWaiting };
+                group.Members.Add(member);
+                waiting.Add(group);
+            }
+            else if (group != null)
             {
                 group.Awaited.Remove(call.User.UserID);
                 group.Members.Add(member);
@@ -359,7 +383,14 @@ namespace GameServer
             foreach (var group in waiting.Where(g => g.Deadline <= call.Now).ToList())
             {
                 waiting.Remove(group);
-                group.Members.ForEach(m => Kick(call, m.Key, Reason.Time));
+                if (group.Strangers)
+                {
+                    Open(call, group);
+                }
+                else
+                {
+                    group.Members.ForEach(m => Kick(call, m.Key, Reason.Time));
+                }
             }
             foreach (var room in rooms.ToList())
             {

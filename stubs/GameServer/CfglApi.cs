@@ -127,7 +127,7 @@ namespace GameServer
                 {
                     throw new ApiError(400);
                 }
-                var fields = PassLevels(call, kitchenTypeId, progress.LastLevelIndex).Item1;
+                var fields = PassLevels(call, call.User.Base, kitchenTypeId, progress.LastLevelIndex).Item1;
                 if (request.NeedAddChallenge)
                 {
                     var challenge = Profiles.FindOrAdd(call.User.Base.Stats.Challenges, c => c.KitchenTypeID == kitchenTypeId, () => new Challenge { KitchenTypeID = kitchenTypeId });
@@ -217,11 +217,11 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Passes the kitchen's levels up to the given index: each one's reward goes in.
+        /// Passes the kitchen's levels up to the given index: each one's reward goes in. One code
+        /// for the tutorial's levels, the promotion and the arena's won levels.
         /// </summary>
-        private static Tuple<HashSet<uint>, List<Reward>> PassLevels(Call call, KitchenTypeID kitchenTypeId, uint lastIndex)
+        public static Tuple<HashSet<uint>, List<Reward>> PassLevels(Call call, PDataGameBase pdata, KitchenTypeID kitchenTypeId, uint lastIndex)
         {
-            var pdata = call.User.Base;
             var progress = Profiles.FindProgress(pdata, kitchenTypeId);
             var levels = Levels(call.Balance, kitchenTypeId);
             var fields = new HashSet<uint> { Profiles.FieldStats };
@@ -247,7 +247,7 @@ namespace GameServer
             {
                 throw new ApiError(400);
             }
-            var passed = PassLevels(call, kitchenTypeId, (uint)index);
+            var passed = PassLevels(call, call.User.Base, kitchenTypeId, (uint)index);
             return new CompleteTutorialLevelsResponse { Rewards = Profiles.Rewards(passed.Item2.ToArray()), PDataDiff = Change(call, passed.Item1) };
         }
 

@@ -125,6 +125,17 @@ namespace CookingFriends.Core
             Game.Windows.SetWindow<StoryWindow>();
         }
 
+        /// <summary>
+        /// The player gives up the wait: the server is told to stop waiting, and the lobby comes back.
+        /// </summary>
+        public void Leave()
+        {
+            Unsubscribe();
+            TrackMatchmaking(LEAction.end_cancel);
+            Game.Gizmo.MatchmakeService.LeaveMatchmake(response => { });
+            Game.Windows.SetWindow<StoryWindow>();
+        }
+
         private void Unsubscribe()
         {
             Game.Gizmo.MatchmakeService.OnMatchmakeResult -= OnMatchmakeResult;
