@@ -461,11 +461,13 @@ public class RestaurantView : MonoBehaviour
     }
 
     /// <summary>
-    /// A tap on a free cell in the editor moves the selected single device there.
+    /// A tap on a free cell in the editor moves the selected single device there, by the drag's
+    /// rule (GridPreview.GetNearestCell): customer seats in row 0 only, other devices in rows 2 and up.
     /// </summary>
     private void OnCellClick(CellPreview cell)
     {
         if (selectedDevice == null || selectedDevice.ComplexDevice != null || selectedDevice.IsLocked || cell.HasDevice
+            || (selectedDevice.DeviceType == DeviceTypeID.CustomerSeat) != (cell.coord.y == 0) || cell.coord.y == 1
             || !Game.Windows.IsOpenedWindow<CookingFriends.UI.EditKitchenWindow>())
         {
             return;

@@ -326,11 +326,8 @@ namespace GameServer
                 }
                 case InGamePurchaseContentType.Kitchen:
                 {
-                    var item = content.Kitchens.FirstOrDefault(k => (uint)k.KitchenTypeID == extra.ContentTypeID);
-                    if (item == null || Profiles.FindKitchen(pdata, extra.ContentTypeID) != null)
-                    {
-                        throw new ApiError(400);
-                    }
+                    // BuyKitchenWindow names the kitchen by KitchenTypeID alone.
+                    var item = KitchenOnSale(call, extra.KitchenTypeID);
                     fields = Profiles.Pay(pdata, item.Price);
                     kitchenTypeId = item.KitchenTypeID;
                     Profiles.AddKitchen(call.Balance, pdata, kitchenTypeId, call.Now);
@@ -602,19 +599,29 @@ namespace GameServer
         }
 
         /// <summary>
+        /// The shop's kitchen not owned yet, once its required kitchen level is reached.
+        /// </summary>
+        private static ShopKitchen KitchenOnSale(Call call, uint kitchenTypeId)
+        {
+            var pdata = call.User.Base;
+            var item = call.Balance.ShopContent.Kitchens.FirstOrDefault(k => (uint)k.KitchenTypeID == kitchenTypeId);
+            var required = item == null ? null : item.RequiredParams;
+            var progress = required == null ? null : Profiles.FindProgress(pdata, required.KitchenTypeID);
+            if (item == null || Profiles.FindKitchen(pdata, kitchenTypeId) != null
+                || (required != null && required.KitchenTypeID != KitchenTypeID.KitchenNone && (progress == null || progress.LastLevelIndex < required.KitchenLevel)))
+            {
+                throw new ApiError(400);
+            }
+            return item;
+        }
+
+        /// <summary>
         /// Opens a kitchen without payment once the shop's required kitchen level is reached.
         /// </summary>
         private static IMessage UnlockKitchen(Call call, UnlockKitchenRequest request)
         {
             var pdata = call.User.Base;
-            var item = call.Balance.ShopContent.Kitchens.FirstOrDefault(k => (uint)k.KitchenTypeID == request.KitchenID);
-            var required = item == null ? null : item.RequiredParams;
-            var progress = required == null ? null : Profiles.FindProgress(pdata, required.KitchenTypeID);
-            if (item == null || Profiles.FindKitchen(pdata, request.KitchenID) != null
-                || (required != null && required.KitchenTypeID != KitchenTypeID.KitchenNone && (progress == null || progress.LastLevelIndex < required.KitchenLevel)))
-            {
-                throw new ApiError(400);
-            }
+            var item = KitchenOnSale(call, request.KitchenID);
             Profiles.AddKitchen(call.Balance, pdata, item.KitchenTypeID, call.Now);
             RefreshDailyLevels(call.Balance, pdata, call.Now);
             return new UnlockKitchenResponse { PDataDiff = Change(call, Profiles.FieldKitchens, Profiles.FieldStats, Profiles.FieldInventory, Profiles.FieldDailyLevels) };
