@@ -1,5 +1,6 @@
 // Game server stand-in: the auth calls (register, authenticate, social links), the shared
 // profile (/profiles/*), the ads calls and the balance (/config/GetFullConfig).
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using BraroVo;
@@ -62,11 +63,28 @@ namespace GameServer
                 user.LinkToken = State.NewToken();
             }
             user.Shared = Profiles.NewShared(user.UserID);
-            user.Base = Profiles.NewBase(call.Balance, user.UserID.ToUpperInvariant(), call.Now);
+            user.Base = Profiles.NewBase(call.Balance, InviteCode(call.State.LastId, call.Balance.Referrals.InviteCodeLength), call.Now);
             CfglApi.Refresh(call, user.Base);
             call.State.Users.Add(user);
             call.Changed = true;
             return new RegisterResponse { UserID = user.UserID, DeviceToken = user.DeviceToken, LinkToken = user.LinkToken, SessionToken = call.State.NewSession(user) };
+        }
+
+        /// <summary>
+        /// The invite code of the user of that number: the number times a prime to 36, modulo
+        /// 36^length, in that many letters and digits; one to one for the numbers below 36^length.
+        /// </summary>
+        public static string InviteCode(long number, uint length)
+        {
+            const string digits = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+            var value = number * 1234567891 % (long)Math.Pow(digits.Length, length);
+            var code = new char[length];
+            for (var i = code.Length - 1; i >= 0; i--)
+            {
+                code[i] = digits[(int)(value % digits.Length)];
+                value /= digits.Length;
+            }
+            return new string(code);
         }
 
         /// <summary>
@@ -160,22 +178,22 @@ namespace GameServer
                     throw new ApiError(400);
                 }
                 call.User.Shared.Settings.NameData.Name = request.Name.Trim();
-                return new ChangeNameResponse { PDataDiff = Profiles.ChangeShared(call, call.User) };
+                return new ChangeNameResponse { PDataDiff = Profiles.ChangeShared(call, call.User, false) };
             });
             server.Rpc<ChangeLanguageRequest>("/profiles/ChangeLanguage", true, (call, request) =>
             {
                 call.User.Lang = request.Lang;
-                return new ChangeLanguageResponse { PDataDiff = Profiles.ChangeShared(call, call.User) };
+                return new ChangeLanguageResponse { PDataDiff = Profiles.ChangeShared(call, call.User, false) };
             });
             server.Rpc<ChangeRegionRequest>("/profiles/ChangeRegion", true, (call, request) =>
             {
                 call.User.Region = request.Region;
-                return new ChangeRegionResponse { PDataDiff = Profiles.ChangeShared(call, call.User) };
+                return new ChangeRegionResponse { PDataDiff = Profiles.ChangeShared(call, call.User, false) };
             });
             server.Rpc<SetRatingRequest>("/profiles/SetRating", true, (call, request) =>
             {
                 call.User.StoreRating = request.Rating;
-                return new SetRatingResponse { PDataDiff = Profiles.ChangeShared(call, call.User) };
+                return new SetRatingResponse { PDataDiff = Profiles.ChangeShared(call, call.User, false) };
             });
             server.Rpc<GetUsersSettingsRequest>("/profiles/GetUsersSettings", true, (call, request) =>
             {

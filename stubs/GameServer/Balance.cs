@@ -1,7 +1,7 @@
 // Game server stand-in: the game balance. One file per ConfigDataID in the data folder (named
 // after the id, e.g. Devices.json), in protobuf JSON of the message that config's entity parses
-// (ProtobuffConfigContainer); /config/GetFullConfig sends each as protobuf bytes. Two files are
-// the server's own: Ladder.json (the rating divisions) and NewProfile.json.
+// (ProtobuffConfigContainer); /config/GetFullConfig sends each as protobuf bytes. Three files are
+// the server's own: Ladder.json (the rating divisions), NewProfile.json and ReferralReward.json.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,7 +15,8 @@ namespace GameServer
     {
         /// <summary>
         /// The message type of each config, as the client's entities parse it. Ladder is the
-        /// server's own: it splits the ratings into divisions.
+        /// server's own: it splits the ratings into divisions. Global (the referral settings: the
+        /// invite code's length) has no entity in the client, which skips it.
         /// </summary>
         private static readonly Dictionary<ConfigDataID, MessageDescriptor> Types = new Dictionary<ConfigDataID, MessageDescriptor>
         {
@@ -52,12 +53,19 @@ namespace GameServer
             { ConfigDataID.UnlockItems, ConfigUnlockItems.Descriptor },
             { ConfigDataID.Consumables, ConfigConsumables.Descriptor },
             { ConfigDataID.Ladder, ZalvoNix.ConfigLadderDivisions.Descriptor },
+            { ConfigDataID.Global, ConfigGlobal.Descriptor },
         };
 
         /// <summary>
         /// The server's own NewProfile.json: what a new profile starts with (its tokens).
         /// </summary>
         public Reward NewProfile { get; private set; } = new Reward();
+
+        /// <summary>
+        /// The server's own ReferralReward.json: what a referrer gets for a player who activated
+        /// their invite code.
+        /// </summary>
+        public Reward ReferralReward { get; private set; } = new Reward();
 
         private readonly Dictionary<ConfigDataID, IMessage> configs = new Dictionary<ConfigDataID, IMessage>();
         private readonly Dictionary<uint, ByteString> bytes = new Dictionary<uint, ByteString>();
@@ -74,6 +82,11 @@ namespace GameServer
                 if (name == "NewProfile")
                 {
                     balance.NewProfile = parser.Parse<Reward>(File.ReadAllText(file));
+                    continue;
+                }
+                if (name == "ReferralReward")
+                {
+                    balance.ReferralReward = parser.Parse<Reward>(File.ReadAllText(file));
                     continue;
                 }
                 if (!Enum.TryParse(name, out id) || !Types.ContainsKey(id))
@@ -122,5 +135,6 @@ namespace GameServer
         public ConfigGameSettings Settings { get { return Get<ConfigGameSettings>(ConfigDataID.GameSettings); } }
         public ConfigShopContent ShopContent { get { return Get<ConfigShopContent>(ConfigDataID.ShopContent); } }
         public ConfigLevels Levels { get { return Get<ConfigLevels>(ConfigDataID.Levels); } }
+        public Referrals Referrals { get { return Get<ConfigGlobal>(ConfigDataID.Global).Referrals; } }
     }
 }

@@ -1,6 +1,6 @@
 // Game server stand-in: the /cfgl calls on the PDataGameBase profile. Each change is made by the
-// balance (prices out of the tokens, rewards in), answered with the PDataDiff the response
-// carries, and pushed on the socket. The matchmaking calls are the arena's (Arena.cs).
+// balance (prices out of the tokens, rewards in) and answered with the PDataDiff the response
+// carries (not pushed on the socket too). The matchmaking calls are the arena's (Arena.cs).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -99,7 +99,7 @@ namespace GameServer
             server.Rpc<ReloadProfileRequest>("/cfgl/ReloadProfile", true, (call, request) =>
             {
                 Refresh(call, call.User.Base);
-                return new ReloadProfileResponse { PDataDiff = Profiles.ChangeBase(call, call.User, Profiles.AllFields()) };
+                return new ReloadProfileResponse { PDataDiff = Profiles.ChangeBase(call, call.User, Profiles.AllFields(), false) };
             });
             server.Rpc<ResetSlotTimersRequest>("/cfgl/ResetSlotTimers", true, (call, request) =>
             {
@@ -177,7 +177,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Sends the changed fields (and the achievements when their progress moved with them).
+        /// The diff of the changed fields (and the achievements when their progress moved with
+        /// them) for the response.
         /// </summary>
         private static ByteString Change(Call call, params uint[] fields)
         {
@@ -191,7 +192,7 @@ namespace GameServer
             {
                 all.Add(Profiles.FieldAchievements);
             }
-            return Profiles.ChangeBase(call, call.User, all);
+            return Profiles.ChangeBase(call, call.User, all, false);
         }
 
         private static Kitchen OwnedKitchen(Call call, uint kitchenTypeId)
@@ -581,21 +582,22 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The recipe's next level of RecipeUpgrades: its price (tokens and cards of the recipe)
-        /// goes out, its reward comes in.
+        /// The recipe's level of RecipeUpgrades (as the client reads it: LevelID is the level the
+        /// upgrade starts from): its price (tokens and cards of the recipe) goes out, its reward
+        /// comes in, and the recipe goes one level up.
         /// </summary>
         private static IMessage UpgradeRecipe(Call call, UpgradeRecipeRequest request)
         {
             var pdata = call.User.Base;
             var recipe = Profiles.FindRecipe(pdata, (RecipeTypeID)request.RecipeTypeID);
             var upgrade = call.Balance.Get<ConfigRecipeUpgrades>(ConfigDataID.RecipeUpgrades).RecipeUpgrades.FirstOrDefault(u => (uint)u.RecipeTypeID == request.RecipeTypeID);
-            var level = recipe == null || upgrade == null ? null : upgrade.Levels.FirstOrDefault(l => l.LevelID == recipe.Level + 1);
+            var level = recipe == null || upgrade == null ? null : upgrade.Levels.FirstOrDefault(l => l.LevelID == recipe.Level);
             if (level == null)
             {
                 throw new ApiError(400);
             }
             var fields = Profiles.Pay(pdata, level.Price);
-            recipe.Level = level.LevelID;
+            recipe.Level = level.LevelID + 1;
             fields.UnionWith(Profiles.Grant(pdata, level.Reward, pdata.Kitchens.ActiveKitchenID));
             fields.Add(Profiles.FieldRecipes);
             return new UpgradeRecipeResponse { PDataDiff = Change(call, fields) };

@@ -1,8 +1,8 @@
 // Game server stand-in: the users' profiles. A new profile is built from the balance (the
 // InitialParams kitchen and its devices placed by the UnitLocationMap, energy_max of the game
 // settings, and NewProfile.json: the tokens a new player starts with); every change bumps the
-// profile's version and goes out as a PDataDiff of the changed fields, in the response and as an
-// event on the user's socket.
+// profile's version and goes out once as a PDataDiff of the changed fields: in the response that
+// answers the user's request, else as an event on the user's socket.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -335,9 +335,9 @@ namespace GameServer
 
         /// <summary>
         /// Next version of the user's PDataGameBase: a diff carrying the named fields, pushed as an
-        /// ETCfglPDataDiff event; returns the PDataDiff for the response.
+        /// ETCfglPDataDiff event unless the response carries it; returns the PDataDiff.
         /// </summary>
-        public static ByteString ChangeBase(Call call, User user, IEnumerable<uint> fields)
+        public static ByteString ChangeBase(Call call, User user, IEnumerable<uint> fields, bool push = true)
         {
             user.BaseVersion++;
             user.Base.Version = new Version { Ver = user.BaseVersion };
@@ -348,26 +348,29 @@ namespace GameServer
                 field.Accessor.SetValue(diff, field.Accessor.GetValue(user.Base));
                 diff.ChangedFields.ChangedFields_.Add(number);
             }
-            return Push(call, user, ProfileType.GameBase, user.BaseVersion, diff.ToByteString(), EventType.EtcfglPdataDiff);
+            return Push(call, user, ProfileType.GameBase, user.BaseVersion, diff.ToByteString(), push ? EventType.EtcfglPdataDiff : (EventType?)null);
         }
 
         /// <summary>
         /// Next version of the user's PDataShared (only its settings change), pushed as an
-        /// ETProfilesPDataDiff event; returns the PDataDiff for the response.
+        /// ETProfilesPDataDiff event unless the response carries it; returns the PDataDiff.
         /// </summary>
-        public static ByteString ChangeShared(Call call, User user)
+        public static ByteString ChangeShared(Call call, User user, bool push = true)
         {
             user.SharedVersion++;
             var diff = new PDataShared { ChangedFields = new ChangedFields { ChangedFields_ = { FieldSettings } }, Settings = user.Shared.Settings };
-            return Push(call, user, ProfileType.GizmoShared, user.SharedVersion, diff.ToByteString(), EventType.EtprofilesPdataDiff);
+            return Push(call, user, ProfileType.GizmoShared, user.SharedVersion, diff.ToByteString(), push ? EventType.EtprofilesPdataDiff : (EventType?)null);
         }
 
-        private static ByteString Push(Call call, User user, ProfileType type, ulong version, ByteString payload, EventType eventType)
+        private static ByteString Push(Call call, User user, ProfileType type, ulong version, ByteString payload, EventType? eventType)
         {
             var diff = new PDataDiff();
             diff.Diffs.Add((uint)type, new PDataDiff.Types.ProfileDiff { ProfileID = (uint)type, Version = version, Payload = payload, OwnerID = user.UserID });
             var bytes = diff.ToByteString();
-            call.Push(user.UserID, eventType, bytes);
+            if (eventType != null)
+            {
+                call.Push(user.UserID, eventType.Value, bytes);
+            }
             call.Changed = true;
             return bytes;
         }

@@ -88,8 +88,7 @@ namespace GameServer
                 {
                     throw new ApiError(400);
                 }
-                invites.ReferrerRewardGotten = true;
-                Profiles.ChangeBase(call, call.User, new[] { Profiles.FieldInvites });
+                RewardReferrer(call, call.User);
                 return new GetReferralRewardResponse();
             });
 
@@ -257,7 +256,7 @@ namespace GameServer
 
         /// <summary>
         /// An invite code names its owner: the caller becomes their referral (and friend, when
-        /// asked); both invite profiles change.
+        /// asked), and the owner gets the referral reward; both invite profiles change.
         /// </summary>
         private static IMessage ActivateInviteCode(Call call, ActivateInviteCodeRequest request)
         {
@@ -278,9 +277,22 @@ namespace GameServer
                 owner.Friends[call.User.UserID] = (int)FriendState.Friend;
                 Notify(call, owner, ChangeStates.CONFIRMFRIENDSHIP);
             }
-            Profiles.ChangeBase(call, call.User, new[] { Profiles.FieldInvites });
-            Profiles.ChangeBase(call, owner, new[] { Profiles.FieldInvites });
+            RewardReferrer(call, call.User);
             return new ActivateInviteCodeResponse();
+        }
+
+        /// <summary>
+        /// The balance's referral reward goes into the referrer's profile, once for each referral;
+        /// neither response carries a diff, so both changes go out on the sockets.
+        /// </summary>
+        private static void RewardReferrer(Call call, User referral)
+        {
+            var referrer = call.State.Find(referral.Base.Invites.ReferrerID);
+            referral.Base.Invites.ReferrerRewardGotten = true;
+            var fields = Profiles.Grant(referrer.Base, call.Balance.ReferralReward, referrer.Base.Kitchens.ActiveKitchenID);
+            fields.Add(Profiles.FieldInvites);
+            Profiles.ChangeBase(call, referral, new[] { Profiles.FieldInvites });
+            Profiles.ChangeBase(call, referrer, fields);
         }
 
         private static UserPresence Presence(User user)
