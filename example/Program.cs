@@ -14,7 +14,8 @@
 //                     (a level's grid cell: Cell_X_Y); ARGS are plain literals separated by commas:
 //                     numbers, true/false, "strings" (\" and \\ inside), enum values by name,
 //                     null for an object (the PointerEventData of a pointer handler).
-//                     Blank lines and lines starting with # are skipped.
+//                     "SECONDS Input.Tap(X, Y)" taps the screen at pixel X, Y (from the lower left
+//                     corner) for one frame. Blank lines and lines starting with # are skipped.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -99,6 +100,7 @@ namespace Example
         private sealed class Tap
         {
             private static readonly Regex Line = new Regex(@"^\s*(\d+(?:\.\d+)?)\s+(?:([^\s/]+)/)?([\w.]+)\.(\w+)\((.*)\)\s*$");
+            private static readonly Regex ScreenLine = new Regex(@"^\s*(\d+(?:\.\d+)?)\s+Input\.Tap\(\s*(\d+(?:\.\d+)?)\s*,\s*(\d+(?:\.\d+)?)\s*\)\s*$");
             private static readonly Regex Literal = new Regex(@"\G\s*(?:""((?:[^""\\]|\\.)*)""|(true|false)\b|(-?\d+(?:\.\d+)?)|([A-Za-z_][\w.]*))\s*(,|$)");
 
             public double At;
@@ -107,6 +109,7 @@ namespace Example
             private Type component;
             private MethodInfo method;
             private object[] args;
+            private Vector2? screen;
 
             // The taps in time order, or null after printing each fault of the file.
             public static List<Tap> ReadFile(string file)
@@ -148,10 +151,20 @@ namespace Example
             private static string Parse(string text, string where, out Tap tap)
             {
                 tap = null;
+                Match s = ScreenLine.Match(text);
+                if (s.Success)
+                {
+                    tap = new Tap
+                    {
+                        At = double.Parse(s.Groups[1].Value, CultureInfo.InvariantCulture),
+                        screen = new Vector2(float.Parse(s.Groups[2].Value, CultureInfo.InvariantCulture), float.Parse(s.Groups[3].Value, CultureInfo.InvariantCulture))
+                    };
+                    return null;
+                }
                 Match m = Line.Match(text);
                 if (!m.Success)
                 {
-                    return "not SECONDS [OBJECT/]Component.Method(ARGS)";
+                    return "not SECONDS [OBJECT/]Component.Method(ARGS) or SECONDS Input.Tap(X, Y)";
                 }
                 Type type = EngineLoop.FindType(m.Groups[3].Value);
                 if (type == null || !typeof(Component).IsAssignableFrom(type))
@@ -243,6 +256,11 @@ namespace Example
             // Called before the frame that starts at or after the tap's time.
             public void Deliver()
             {
+                if (screen is Vector2 at)
+                {
+                    Input.Tap(at.x, at.y);
+                    return;
+                }
                 GameObject named = holder == null ? null : GameObject.Find(holder);
                 Object target = holder == null ? Object.FindObjectOfType(component)
                     : named?.transform.GetComponentsInChildren<Component>().FirstOrDefault(c => c.gameObject == named && component.IsInstanceOfType(c));

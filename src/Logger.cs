@@ -59,8 +59,24 @@ public class Logger : SingletonMonoBehaviour<Logger>
         return null;
     }
 
+    /// <summary>
+    /// A tap in a corner of the screen (a fifth of its width square) counts as its id: lower left
+    /// 1, lower right 2, upper left 3, upper right 4.
+    /// </summary>
     private void Update()
     {
+        if (!Input.GetMouseButtonDown(0))
+            return;
+
+        float side = Screen.width / 5f;
+        lowerLeft = new Rect(0, 0, side, side);
+        lowerRight = new Rect(Screen.width - side, 0, side, side);
+        upperLeft = new Rect(0, Screen.height - side, side, side);
+        upperRight = new Rect(Screen.width - side, Screen.height - side, side, side);
+
+        int corner = Array.FindIndex(new[] { lowerLeft, lowerRight, upperLeft, upperRight }, c => c.Contains(Input.mousePosition));
+        if (corner >= 0)
+            AddTap(corner + 1);
     }
 
     /// <summary>

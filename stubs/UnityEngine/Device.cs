@@ -1,6 +1,6 @@
 // Stands in for the Unity engine (UnityEngine.CoreModule, InputLegacyModule, PhysicsModule): what a
 // device reports. This machine is taken as a portrait phone screen of fixed size with plenty of
-// memory, no touch keyboard, no pointer pressed and no colliders.
+// memory, no touch keyboard, a pointer pressed only by Input.Tap and no colliders.
 namespace UnityEngine
 {
     public static class Screen
@@ -28,8 +28,23 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static Vector3 mousePosition => new Vector3(0f, 0f, 0f);
-        public static bool GetMouseButtonDown(int button) => false;
+        private static int tapFrame = -1;
+
+        /// <summary>In pixels from the screen's lower left corner: where the last tap was.</summary>
+        public static Vector3 mousePosition { get; private set; }
+
+        /// <summary>True for the primary button in the one frame a tap is pressed.</summary>
+        public static bool GetMouseButtonDown(int button) => button == 0 && tapFrame == Time.frameCount;
+
+        /// <summary>
+        /// A tap at a screen position (pixels from the lower left corner), pressed for the next frame
+        /// only, as a finger would (the start's taps file: "SECONDS Input.Tap(X, Y)").
+        /// </summary>
+        public static void Tap(float x, float y)
+        {
+            mousePosition = new Vector3(x, y, 0f);
+            tapFrame = Time.frameCount + 1;
+        }
     }
 
     public static class Physics

@@ -20,5 +20,8 @@ namespace UnityEngine
         public float height { get; set; }
 
         public Vector2 size => new Vector2(width, height);
+
+        /// <summary>Inside, or on the lower or left edge.</summary>
+        public bool Contains(Vector2 point) => point.x >= x && point.x < x + width && point.y >= y && point.y < y + height;
     }
 }
