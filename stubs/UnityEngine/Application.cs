@@ -1,7 +1,8 @@
 // Stands in for the Unity engine (UnityEngine.CoreModule): Application, RuntimePlatform and
 // PlayerPrefs. persistentDataPath is the folder the environment variable COOKINGFRIENDS_DATA names
 // (default: CookingFriends under the user's local data folder), created on first use. The
-// platform is a desktop player, not a phone. Quit sends OnApplicationQuit and sets
+// platform is a desktop player, not a phone. Quit asks EngineLoop to send OnApplicationQuit at
+// the end of the frame (the frame runs to its end, as the engine's does), which sets
 // EngineLoop.QuitRequested.
 using System;
 using System.IO;
@@ -51,10 +52,7 @@ namespace UnityEngine
 
         public static void Quit()
         {
-            if (!EngineLoop.QuitRequested)
-            {
-                EngineLoop.SendApplicationQuit();
-            }
+            EngineLoop.quitAtFrameEnd = true;
         }
 
         internal static void RaiseLog(string condition, string stackTrace, LogType type)

@@ -1,9 +1,10 @@
 // Stands in for the Unity engine's player loop. The start program and the tests drive it:
 //   EngineLoop.RunFrame(deltaTime)  runs one frame: advances Time by deltaTime (scaled by
 //       Time.timeScale for deltaTime), sends Start to behaviours that have not started, then
-//       Update, resumes coroutines, sends LateUpdate, and last delivers what Object.Destroy asked.
+//       Update, resumes coroutines, sends LateUpdate, delivers what Object.Destroy asked, and
+//       last sends OnApplicationQuit if Application.Quit was called in the frame.
 //   EngineLoop.SendApplicationQuit()  sends OnApplicationQuit to every live behaviour, as a closed
-//       player does; Application.Quit sends it once. QuitRequested tells the start that the game quit.
+//       player does. QuitRequested tells the start that the game quit.
 //   EngineLoop.Reset()  forgets every object, coroutine and log listener and sets Time back to 0,
 //       so that each test starts from an empty scene.
 //   EngineLoop.FindType(name)  the component or asset type that a name in the asset files names
@@ -26,6 +27,7 @@ namespace UnityEngine
         private static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
         internal static int mainThread = Environment.CurrentManagedThreadId;
+        internal static bool quitAtFrameEnd;
 
         public static bool QuitRequested { get; private set; }
 
@@ -71,6 +73,10 @@ namespace UnityEngine
                 pendingDestroy.Clear();
                 Array.ForEach(list, Object.DestroyImmediate);
             }
+            if (quitAtFrameEnd && !QuitRequested)
+            {
+                SendApplicationQuit();
+            }
         }
 
         public static Type FindType(string name)
@@ -102,7 +108,7 @@ namespace UnityEngine
             behaviours.Clear();
             coroutines.Clear();
             pendingDestroy.Clear();
-            QuitRequested = false;
+            QuitRequested = quitAtFrameEnd = false;
             Time.Reset();
             Application.ClearLogListeners();
             Resources.ClearCache();
