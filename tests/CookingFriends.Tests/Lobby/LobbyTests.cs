@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using BelvaTro;
 using CookingFriends.UI;
 using GameServer;
 using Newtonsoft.Json.Linq;
+using TelteVio;
 using UnityEngine;
+using ZalvoNix;
 using Xunit;
 using Object = UnityEngine.Object;
 
@@ -66,6 +69,98 @@ namespace CookingFriends.Tests.Lobby
             Run(() => Game.Room?.Level != null && Game.Room.Level.IsLevelStarted);
             GameApplication.RoomRunner.ExitLevel();
             Run(() => Game.Room == null);
+        }
+
+        /// <summary>
+        /// The kitchen's next levels passed, as the console's level cheat passes them.
+        /// </summary>
+        private void PassLevels(uint count)
+        {
+            var index = Game.Profile.Stats.GetLevelIndex(KitchenTypeID.BurgerKitchen);
+            for (var i = 0; i < count; i++)
+            {
+                Game.Gizmo.CfglService.LevelPromotionCheat((uint)KitchenTypeID.BurgerKitchen, (code, response) => { });
+                Run(() => Game.Profile.Stats.GetLevelIndex(KitchenTypeID.BurgerKitchen) == index + i + 1);
+            }
+        }
+
+        private static uint Cards(IEnumerable<Recipe> recipes)
+        {
+            return (uint)recipes.Sum(r => r.Count);
+        }
+
+        [Fact]
+        public void FooterOpensTheBookOfANewChestWhichIsOpenedOnTheServerAndItsCardsLandInTheProfile()
+        {
+            Boot();
+            var cards = Cards(Game.Profile.Recipes.Recipes);
+            // The chest the console's cheat adds; the footer panel sees it in the profile.
+            Game.Gizmo.CfglService.AddChestsCheat(1, 1, (code, response) => { });
+            Run(() => Game.Windows.IsOpenedPopUp<OpenBookWindow>());
+            Run(() => Player.Base.Chests.Chests_.Single(c => c.ChestID == 1).Count == 0);
+            Run(() => Cards(Game.Profile.Recipes.Recipes) == Cards(Player.Base.Recipes.Recipes));
+            Assert.True(Cards(Game.Profile.Recipes.Recipes) > cards);
+            Assert.Equal(1u, Player.Base.Stats.OpenChest);
+        }
+
+        [Fact]
+        public void RecipeInfoWindowUpgradesARecipeWithEnoughCardsAndGold()
+        {
+            Boot();
+            var info = Game.Windows.GetPopUp<RecipeInfoWindow>();
+            info.Init(KitchenTypeID.BurgerKitchen, RecipeTypeID.Burger, KitchenTypeID.BurgerKitchen);
+            Game.Windows.ShowPopUp<RecipeInfoWindow>();
+            // The window's own cheat gives the cards the upgrade asks for.
+            info.GetCards(4);
+            Run(() => Game.Profile.Recipes.GetRecipeData(RecipeTypeID.Burger)?.Count == 4);
+            var gold = Game.Profile.Gold.Value;
+            info.Init(KitchenTypeID.BurgerKitchen, RecipeTypeID.Burger, KitchenTypeID.BurgerKitchen);
+
+            info.Upgrade();
+            Run(() => Game.Profile.Recipes.GetRecipeData(RecipeTypeID.Burger).Level == 2);
+            var recipe = Game.Profile.Recipes.GetRecipeData(RecipeTypeID.Burger);
+            Assert.Equal(2u, Player.Base.Recipes.Recipes.Single(r => r.ID == RecipeTypeID.Burger).Level);
+            Assert.True(recipe.Count < 4);
+            Run(() => Game.Profile.Gold.Value < gold);
+        }
+
+        [Fact]
+        public void QuestItemTakesTheRewardOfItsCompletedQuest()
+        {
+            Boot();
+            PassLevels(4);
+            // Nothing on the server stand-in completes a quest yet: the first slot's quest is done here.
+            var quest = Player.Base.Quests.Slots.Single(s => s.SlotID == 1).CurrentActiveQuests.Single();
+            quest.IsCompleted = true;
+            var reward = server.Balance.Get<ConfigQuestTypes>(ConfigDataID.QuestTypes).QuestTypes.Single(q => q.QuestID == quest.QuestID).Reward;
+            var reloaded = false;
+            Game.Gizmo.CfglService.ReloadProfile((code, response) => reloaded = true);
+            Run(() => reloaded);
+            var gold = Game.Profile.Gold.Value;
+
+            Game.Windows.GetPanel<FooterPanel>().OpenTasks();
+            var item = Game.Windows.GetWindow<QuestsWindow>().GetComponentsInChildren<QuestItem>().Single(i => i.Data.SlotID == 1);
+            item.GetReward();
+            Run(() => Game.Profile.Gold.Value == gold + reward.Tokens.Single().Count);
+            Assert.True(quest.IsRewardReceived);
+        }
+
+        [Fact]
+        public void AchievementItemTakesTheRewardOfACompletedRankAndShowsTheNextRank()
+        {
+            Boot();
+            // Three levels passed complete the first rank of the levels achievement.
+            PassLevels(4);
+            var type = server.Balance.Get<ConfigAchievementTypes>(ConfigDataID.AchievementTypes).AchievementTypes.Single(t => t.TypeID == BelvaTro.AchievementType.PassKitchenLevels);
+            Run(() => Game.Profile.Achievements.Progress.Any(p => p.AchievementTypeID == type.BaseAchievementID * 10000 && p.IsCompleted));
+            var gems = Game.Profile.Gems.Value;
+
+            Game.Windows.GetPanel<FooterPanel>().OpenTasks();
+            Game.Windows.GetWindow<QuestsWindow>().GetComponentsInChildren<UiArchievementsTab>().Single().OnPointerClick(null);
+            var item = Game.Windows.GetWindow<QuestsWindow>().GetComponentsInChildren<AchievementItem>().Single(i => i.Data.AchievementTypeID == type.BaseAchievementID * 10000);
+            item.OnGet();
+            Run(() => Game.Profile.Gems.Value == gems + type.Ranks[0].Reward.Tokens.Single().Count);
+            Run(() => Game.Profile.Achievements.Progress.Any(p => p.AchievementTypeID == type.BaseAchievementID * 10000 + 1));
         }
 
         [Fact]
