@@ -47,6 +47,18 @@ namespace CookingFriends.Tests.Server
             Pump(() => gizmo.IsReady);
         }
 
+        /// <summary>
+        /// Closes the client and starts another on a data folder of its own: a second device.
+        /// </summary>
+        private void StartOtherClient(string name)
+        {
+            Harness.Close(gizmo);
+            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, name));
+            UnityEngine.EngineLoop.Reset();
+            Game.Reset();
+            StartClient();
+        }
+
         private void Pump(Func<bool> done)
         {
             Harness.Pump(gizmo, done, 15);
@@ -140,6 +152,69 @@ namespace CookingFriends.Tests.Server
             Assert.Null(bought);
             Assert.Equal(gold, Gold(gizmo.CfglService.PDataGameBase));
             Assert.Empty(gizmo.CfglService.PDataGameBase.Inventory.Storage.Units);
+        }
+
+        [Fact]
+        public void InviteCodeTypedOnAnotherDeviceMakesFriendsAndRewardsTheReferrer()
+        {
+            StartClient();
+            var referrer = server.State.Find(gizmo.SessionService.UserID);
+            var code = gizmo.CfglService.PDataGameBase.Invites.InviteCode;
+            Assert.Matches("^[0-9A-Z]{6}$", code);
+            var gems = Profiles.TokenCount(referrer.Base, TokenTypeID.Gem);
+
+            StartOtherClient("client-b");
+            var invites = gizmo.InvitesService;
+            var results = new List<int>();
+            invites.ActivateInviteCode("ZZZZZZ", true, (result, response) => results.Add(result));
+            Pump(() => results.Count == 1);
+            invites.ActivateInviteCode(gizmo.CfglService.PDataGameBase.Invites.InviteCode, true, (result, response) => results.Add(result));
+            Pump(() => results.Count == 2);
+            invites.ActivateInviteCode(code, true, (result, response) => results.Add(result));
+            Pump(() => results.Count == 3 && gizmo.CfglService.PDataGameBase.Invites.ReferrerID != string.Empty);
+
+            Assert.Equal(new[] { 620, 400, 200 }, results);
+            Assert.Equal(referrer.UserID, gizmo.CfglService.PDataGameBase.Invites.ReferrerID);
+            var referral = server.State.Find(gizmo.SessionService.UserID);
+            Assert.Equal((int)MSFriends.FriendState.Friend, referrer.Friends[referral.UserID]);
+            Assert.Equal((int)MSFriends.FriendState.Friend, referral.Friends[referrer.UserID]);
+            Assert.Equal(1u, referrer.Base.Invites.InviteCodeActivationsCount);
+            Assert.Equal(gems + server.Balance.ReferralReward.Tokens.Single(t => t.TokenTypeID == TokenTypeID.Gem).Count, Profiles.TokenCount(referrer.Base, TokenTypeID.Gem));
+        }
+
+        [Fact]
+        public void RecipeUpgradeTakesThePriceOfTheLevelTheCardIsAt()
+        {
+            StartClient();
+            var cfgl = gizmo.CfglService;
+            var upgrades = server.Balance.Get<ConfigRecipeUpgrades>(ConfigDataID.RecipeUpgrades).RecipeUpgrades;
+            var price = upgrades.Single(u => u.RecipeTypeID == RecipeTypeID.Burger).Levels.Single(l => l.LevelID == 1).Price;
+            var cards = price.Recipes.Single().Count;
+            var granted = new List<int>();
+            cfgl.ChangeResourceRecipeCheat((int)cards, (int)RecipeTypeID.Burger, (code, response) => granted.Add(code));
+            Pump(() => granted.Count == 1);
+            cfgl.ChangeResourceRecipeCheat((int)cards - 1, (int)RecipeTypeID.ColaRecipe, (code, response) => granted.Add(code));
+            Pump(() => granted.Count == 2);
+            var gold = Gold(cfgl.PDataGameBase);
+            var diffs = new List<PDataGameBase>();
+            cfgl.OnPDataGameBaseChanged += (pdata, diff) => diffs.Add(diff);
+
+            // The card at level 1 goes up; at level 2 there is no upgrade; too few cards are refused.
+            var recipes = new[] { RecipeTypeID.Burger, RecipeTypeID.Burger, RecipeTypeID.ColaRecipe };
+            var results = new List<int>();
+            for (var i = 0; i < recipes.Length; i++)
+            {
+                cfgl.RecipeUpgrade((uint)recipes[i], (code, response) => results.Add(code));
+                Pump(() => results.Count == i + 1);
+            }
+
+            Assert.Equal(new[] { 200, 400, 400 }, results);
+            Assert.NotNull(Assert.Single(diffs));
+            var burger = cfgl.PDataGameBase.Recipes.Recipes.Single(r => r.ID == RecipeTypeID.Burger);
+            Assert.Equal(2u, burger.Level);
+            Assert.Equal(0u, burger.Count);
+            Assert.Equal(gold - Gold(price), Gold(cfgl.PDataGameBase));
+            Assert.Equal(1u, cfgl.PDataGameBase.Recipes.Recipes.Single(r => r.ID == RecipeTypeID.ColaRecipe).Level);
         }
     }
 }
