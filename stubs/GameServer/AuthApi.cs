@@ -178,22 +178,22 @@ namespace GameServer
                     throw new ApiError(400);
                 }
                 call.User.Shared.Settings.NameData.Name = request.Name.Trim();
-                return new ChangeNameResponse { PDataDiff = Profiles.ChangeShared(call, call.User, false) };
+                return new ChangeNameResponse { PDataDiff = Profiles.ChangeShared(call, call.User, push: false) };
             });
             server.Rpc<ChangeLanguageRequest>("/profiles/ChangeLanguage", true, (call, request) =>
             {
                 call.User.Lang = request.Lang;
-                return new ChangeLanguageResponse { PDataDiff = Profiles.ChangeShared(call, call.User, false) };
+                return new ChangeLanguageResponse { PDataDiff = Profiles.ChangeShared(call, call.User, push: false) };
             });
             server.Rpc<ChangeRegionRequest>("/profiles/ChangeRegion", true, (call, request) =>
             {
                 call.User.Region = request.Region;
-                return new ChangeRegionResponse { PDataDiff = Profiles.ChangeShared(call, call.User, false) };
+                return new ChangeRegionResponse { PDataDiff = Profiles.ChangeShared(call, call.User, push: false) };
             });
             server.Rpc<SetRatingRequest>("/profiles/SetRating", true, (call, request) =>
             {
                 call.User.StoreRating = request.Rating;
-                return new SetRatingResponse { PDataDiff = Profiles.ChangeShared(call, call.User, false) };
+                return new SetRatingResponse { PDataDiff = Profiles.ChangeShared(call, call.User, push: false) };
             });
             server.Rpc<GetUsersSettingsRequest>("/profiles/GetUsersSettings", true, (call, request) =>
             {

@@ -99,7 +99,7 @@ namespace GameServer
             server.Rpc<ReloadProfileRequest>("/cfgl/ReloadProfile", true, (call, request) =>
             {
                 Refresh(call, call.User.Base);
-                return new ReloadProfileResponse { PDataDiff = Profiles.ChangeBase(call, call.User, Profiles.AllFields(), false) };
+                return new ReloadProfileResponse { PDataDiff = Profiles.ChangeBase(call, call.User, Profiles.AllFields(), push: false) };
             });
             server.Rpc<ResetSlotTimersRequest>("/cfgl/ResetSlotTimers", true, (call, request) =>
             {
@@ -192,7 +192,7 @@ namespace GameServer
             {
                 all.Add(Profiles.FieldAchievements);
             }
-            return Profiles.ChangeBase(call, call.User, all, false);
+            return Profiles.ChangeBase(call, call.User, all, push: false);
         }
 
         private static Kitchen OwnedKitchen(Call call, uint kitchenTypeId)
