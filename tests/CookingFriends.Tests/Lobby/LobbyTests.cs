@@ -84,6 +84,14 @@ namespace CookingFriends.Tests.Lobby
             }
         }
 
+        /// <summary>
+        /// The tokens of the profile the client holds (the header's counts stay locked after a level).
+        /// </summary>
+        private static uint Tokens(TokenTypeID type)
+        {
+            return Profiles.TokenCount(Game.Gizmo.CfglService.PDataGameBase, type);
+        }
+
         private static uint Cards(IEnumerable<Recipe> recipes)
         {
             return (uint)recipes.Sum(r => r.Count);
@@ -97,9 +105,9 @@ namespace CookingFriends.Tests.Lobby
             // The chest the console's cheat adds; the footer panel sees it in the profile.
             Game.Gizmo.CfglService.AddChestsCheat(1, 1, (code, response) => { });
             Run(() => Game.Windows.IsOpenedPopUp<OpenBookWindow>());
-            Run(() => Player.Base.Chests.Chests_.Single(c => c.ChestID == 1).Count == 0);
-            Run(() => Cards(Game.Profile.Recipes.Recipes) == Cards(Player.Base.Recipes.Recipes));
-            Assert.True(Cards(Game.Profile.Recipes.Recipes) > cards);
+            Run(() => Cards(Game.Profile.Recipes.Recipes) > cards);
+            Assert.Equal(Cards(Player.Base.Recipes.Recipes), Cards(Game.Profile.Recipes.Recipes));
+            Assert.Equal(0u, Game.Profile.Chests.Value.Chests_.Single(c => c.ChestID == 1).Count);
             Assert.Equal(1u, Player.Base.Stats.OpenChest);
         }
 
@@ -113,7 +121,7 @@ namespace CookingFriends.Tests.Lobby
             // The window's own cheat gives the cards the upgrade asks for.
             info.GetCards(4);
             Run(() => Game.Profile.Recipes.GetRecipeData(RecipeTypeID.Burger)?.Count == 4);
-            var gold = Game.Profile.Gold.Value;
+            var gold = Tokens(TokenTypeID.Gold);
             info.Init(KitchenTypeID.BurgerKitchen, RecipeTypeID.Burger, KitchenTypeID.BurgerKitchen);
 
             info.Upgrade();
@@ -121,7 +129,7 @@ namespace CookingFriends.Tests.Lobby
             var recipe = Game.Profile.Recipes.GetRecipeData(RecipeTypeID.Burger);
             Assert.Equal(2u, Player.Base.Recipes.Recipes.Single(r => r.ID == RecipeTypeID.Burger).Level);
             Assert.True(recipe.Count < 4);
-            Run(() => Game.Profile.Gold.Value < gold);
+            Run(() => Tokens(TokenTypeID.Gold) < gold);
         }
 
         [Fact]
@@ -136,12 +144,12 @@ namespace CookingFriends.Tests.Lobby
             var reloaded = false;
             Game.Gizmo.CfglService.ReloadProfile((code, response) => reloaded = true);
             Run(() => reloaded);
-            var gold = Game.Profile.Gold.Value;
+            var gold = Tokens(TokenTypeID.Gold);
 
             Game.Windows.GetPanel<FooterPanel>().OpenTasks();
             var item = Game.Windows.GetWindow<QuestsWindow>().GetComponentsInChildren<QuestItem>().Single(i => i.Data.SlotID == 1);
             item.GetReward();
-            Run(() => Game.Profile.Gold.Value == gold + reward.Tokens.Single().Count);
+            Run(() => Tokens(TokenTypeID.Gold) == gold + reward.Tokens.Single().Count);
             Assert.True(quest.IsRewardReceived);
         }
 
@@ -153,13 +161,13 @@ namespace CookingFriends.Tests.Lobby
             PassLevels(4);
             var type = server.Balance.Get<ConfigAchievementTypes>(ConfigDataID.AchievementTypes).AchievementTypes.Single(t => t.TypeID == BelvaTro.AchievementType.PassKitchenLevels);
             Run(() => Game.Profile.Achievements.Progress.Any(p => p.AchievementTypeID == type.BaseAchievementID * 10000 && p.IsCompleted));
-            var gems = Game.Profile.Gems.Value;
+            var gems = Tokens(TokenTypeID.Gem);
 
             Game.Windows.GetPanel<FooterPanel>().OpenTasks();
             Game.Windows.GetWindow<QuestsWindow>().GetComponentsInChildren<UiArchievementsTab>().Single().OnPointerClick(null);
             var item = Game.Windows.GetWindow<QuestsWindow>().GetComponentsInChildren<AchievementItem>().Single(i => i.Data.AchievementTypeID == type.BaseAchievementID * 10000);
             item.OnGet();
-            Run(() => Game.Profile.Gems.Value == gems + type.Ranks[0].Reward.Tokens.Single().Count);
+            Run(() => Tokens(TokenTypeID.Gem) == gems + type.Ranks[0].Reward.Tokens.Single().Count);
             Run(() => Game.Profile.Achievements.Progress.Any(p => p.AchievementTypeID == type.BaseAchievementID * 10000 + 1));
         }
 
