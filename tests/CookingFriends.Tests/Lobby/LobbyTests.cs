@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using BelvaTro;
+using CoreGame.Timing;
 using CookingFriends.UI;
 using GameServer;
 using Newtonsoft.Json.Linq;
@@ -169,6 +170,22 @@ namespace CookingFriends.Tests.Lobby
             item.OnGet();
             Run(() => Tokens(TokenTypeID.Gem) == gems + type.Ranks[0].Reward.Tokens.Single().Count);
             Run(() => Game.Profile.Achievements.Progress.Any(p => p.AchievementTypeID == type.BaseAchievementID * 10000 + 1));
+        }
+
+        [Fact]
+        public void TimeManagerTakesTheServersClockAtTheStartAndAgainAMinuteLater()
+        {
+            Boot();
+            var now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Assert.InRange(TimeManager.ServerUnixTime, now - 5, now + 5);
+
+            // A clock an hour behind (as after a pause): the game's minute later asks the server again.
+            TimeData.UpdateServerTime((uint)now - 3600);
+            for (var i = 0; i < 61; i++)
+            {
+                EngineLoop.RunFrame(1);
+            }
+            Run(() => TimeManager.ServerUnixTime >= now);
         }
 
         [Fact]
