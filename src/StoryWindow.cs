@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Linq;
+using BelvaTro;
 using CookingFriends;
 using CookingFriends.UI;
 using JetBrains.Annotations;
@@ -27,6 +29,7 @@ public class StoryWindow : BaseWindow
     {
         base.OnOpen();
         UpdateWindow();
+        StartCoroutine(ShowArenaRewards());
     }
 
     public override void OnClose()
@@ -43,6 +46,85 @@ public class StoryWindow : BaseWindow
         // The index is zero-based and shown one-based.
         levelText.text = "Level " + (levelIndex + 1);
         kitchenText.text = LocalizationManager.Instance.GetString(kitchenTypeId.ToString()).ToUpper();
+    }
+
+    /// <summary>
+    /// Flies the last level's rewards into the header once and unlocks the counts the level locked
+    /// (a special level's rewards are shown by its events list). The header opens after the window
+    /// (WindowManager.SetWindow), so this waits a frame.
+    /// </summary>
+    private IEnumerator ShowArenaRewards()
+    {
+        yield return null;
+
+        var data = Game.Profile.Session.LastArenaData;
+        if (data == null || data.ArenaRewardShowed || data.LevelType == ArenaLevelType.Special)
+        {
+            yield break;
+        }
+
+        data.ArenaRewardShowed = true;
+        Game.Profile.DailyLevels.Unlock();
+
+        var headerPanel = Game.Windows.GetPanel<HeaderPanel>();
+        var anchor = playButton.transform;
+        var delay = 0.5f;
+        // As in SpecialCoopWindow: the first animation starts at once, each later one 0.5 s on.
+        var value = -1;
+
+        if (data.RewardLivesCount > 0)
+        {
+            value++;
+            headerPanel.ShowNewRewardAnimation(anchor, anchor, data.NeedShowFakeLive ? RewardTypeId.FakeLive : RewardTypeId.Live, data.RewardLivesCount, false, value * delay, Game.Profile.Energy.Unlock);
+        }
+        else
+        {
+            Game.Profile.Energy.Unlock();
+        }
+
+        if (data.RewardTicketsCount > 0)
+        {
+            value++;
+            headerPanel.ShowNewRewardAnimation(anchor, anchor, RewardTypeId.Ticket, (int) data.RewardTicketsCount, false, value * delay, Game.Profile.Tickets.Unlock);
+        }
+        else
+        {
+            Game.Profile.Tickets.Unlock();
+        }
+
+        if (data.RewardGemsCount > 0)
+        {
+            value++;
+            headerPanel.ShowNewRewardAnimation(anchor, anchor, RewardTypeId.Gem, (int) data.RewardGemsCount, false, value * delay, Game.Profile.Gems.Unlock);
+        }
+        else
+        {
+            Game.Profile.Gems.Unlock();
+        }
+
+        if (data.RewardGoldCount > 0)
+        {
+            value++;
+            headerPanel.ShowNewRewardAnimation(anchor, anchor, RewardTypeId.Gold, (int) data.RewardGoldCount, false, value * delay, Game.Profile.Gold.Unlock);
+        }
+        else
+        {
+            Game.Profile.Gold.Unlock();
+        }
+    }
+
+    /// <summary>
+    /// Opens the special coop events list once events are unlocked.
+    /// </summary>
+    [UsedImplicitly]
+    public void OpenEvents()
+    {
+        if (!Game.Configs.Get<UnlockItemsTypeConfigEntity>().IsUnlocked(UnlockItemType.UnlockEvents))
+        {
+            return;
+        }
+
+        Game.Windows.ShowPopUp<SpecialCoopWindow>();
     }
 
     public void OnServerReachabilityChanged(bool isReachable)
@@ -65,7 +147,8 @@ public class StoryWindow : BaseWindow
 
     /// <summary>
     /// Opens the start popup on the active kitchen's current level; a level the kitchen's challenge
-    /// list names opens as a challenge. Past the last level the last one is offered again.
+    /// list names opens as a challenge. Past the last level today's daily level is offered while
+    /// one is left, else the last level again.
     /// </summary>
     [UsedImplicitly]
     public void Play()
@@ -77,14 +160,18 @@ public class StoryWindow : BaseWindow
 
         var kitchenTypeId = Game.Profile.KitchenSpace.ActiveKitchenId;
         var levels = Game.Configs.Get<LevelConfigEntity>().GetLevels(kitchenTypeId);
-        var levelIndex = Mathf.Min(Game.Profile.Stats.GetLevelIndex(kitchenTypeId), levels.Count - 1);
+        var levelIndex = Game.Profile.Stats.GetLevelIndex(kitchenTypeId);
+        var dailySlot = levelIndex >= levels.Count && Game.Profile.DailyLevels.GetActiveDailyLevels(kitchenTypeId) != null
+            ? Game.Profile.DailyLevels.GetDailyLevelSlot(kitchenTypeId)
+            : null;
+        levelIndex = Mathf.Min(levelIndex, levels.Count - 1);
 
         var challenge = Game.Profile.Stats.Value.Challenges.FirstOrDefault(i => i.KitchenTypeID == kitchenTypeId);
-        var state = challenge != null && challenge.LevelIndexes.Contains((uint) levelIndex)
-            ? StartGameState.Challenge
+        var state = dailySlot != null ? StartGameState.Daily
+            : challenge != null && challenge.LevelIndexes.Contains((uint) levelIndex) ? StartGameState.Challenge
             : StartGameState.Normal;
 
-        Game.Windows.GetPopUp<StartGameWindow>().Init(levels[levelIndex].Id, state);
+        Game.Windows.GetPopUp<StartGameWindow>().Init(dailySlot != null ? dailySlot.LevelID : levels[levelIndex].Id, state);
         Game.Windows.ShowPopUp<StartGameWindow>();
 
         OnPlayEvent?.Invoke();

@@ -65,8 +65,9 @@ namespace GameServer
 
         /// <summary>
         /// The room of an entry: the special coop level it names (MatchType 3), else the owner's
-        /// kitchen with its challenge level (IsChallenge) or its next level. Null when the
-        /// balance or the profile has no such level or kitchen.
+        /// kitchen with its challenge level (IsChallenge), today's open daily level once the
+        /// kitchen's last level is passed, or its next level. Null when the balance or the profile
+        /// has no such level or kitchen.
         /// </summary>
         public static ArenaRoom Create(Call call, string id, MatchmakeEntry entry, List<User> users, Action<ArenaPlayer, GameMessage> send)
         {
@@ -101,17 +102,18 @@ namespace GameServer
                 }
                 var progress = Profiles.FindProgress(owner, kitchen.TypeID);
                 var index = (int)(progress == null ? 0 : progress.LastLevelIndex);
+                var daily = entry.IsChallenge || index < levels.Count ? null : CfglApi.DailyLevel(call.Balance, owner, kitchen.TypeID);
                 if (entry.IsChallenge)
                 {
                     var challenge = owner.Stats.Challenges.FirstOrDefault(c => c.KitchenTypeID == kitchen.TypeID && c.LevelIndexes.Count > 0);
                     index = challenge != null ? (int)challenge.LevelIndexes.Last() : index - 1;
                 }
-                var level = levels[Math.Max(0, Math.Min(index, levels.Count - 1))];
+                var level = daily ?? levels[Math.Max(0, Math.Min(index, levels.Count - 1))];
                 units = kitchen.PositionalUnits.ToList();
                 layout.Improvements.AddRange(owner.Inventory.Improvements.Select(i => new AlleZo.Improvement { ImprovementID = i.ImprovementID, Count = i.Count }));
                 room.load.KitchenTypeId = kitchen.TypeID;
                 room.load.KitchenFormId = kitchen.Form;
-                room.load.ArenaLevelType = entry.IsChallenge ? ArenaLevelType.Challenge : ArenaLevelType.Normal;
+                room.load.ArenaLevelType = entry.IsChallenge ? ArenaLevelType.Challenge : daily != null ? ArenaLevelType.DailyLevel : ArenaLevelType.Normal;
                 room.load.Id = (int)level.Id;
                 room.Level(level.Timer, level.Customers, level.Reward);
             }

@@ -707,8 +707,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Each owned kitchen holds today's daily levels of the DailySchedule; a new day brings the
-        /// new day's levels.
+        /// Each owned kitchen past its last level holds today's daily levels of the DailySchedule; a
+        /// new day brings the new day's levels.
         /// </summary>
         private static bool RefreshDailyLevels(Balance balance, PDataGameBase pdata, long now)
         {
@@ -721,7 +721,8 @@ namespace GameServer
                 changed = true;
             }
             var weekDay = (WeekDay)(int)DateTimeOffset.FromUnixTimeSeconds(now).UtcDateTime.DayOfWeek;
-            foreach (var kitchen in pdata.Kitchens.Kitchens.Where(k => !daily.DailySlots.Any(d => d.KitchenTypeID == k.TypeID)))
+            foreach (var kitchen in pdata.Kitchens.Kitchens.Where(k => !daily.DailySlots.Any(d => d.KitchenTypeID == k.TypeID)
+                && Profiles.FindProgress(pdata, k.TypeID) != null && Profiles.FindProgress(pdata, k.TypeID).LastLevelIndex >= Levels(balance, k.TypeID).Count))
             {
                 var schedule = balance.Get<ConfigDailySchedule>(ConfigDataID.DailySchedule).Schedule.FirstOrDefault(s => s.KitchenTypeID == kitchen.TypeID);
                 var today = schedule == null ? null : schedule.DailyLevels.FirstOrDefault(d => d.WeekDay == weekDay);
@@ -734,6 +735,17 @@ namespace GameServer
                 changed = true;
             }
             return changed;
+        }
+
+        /// <summary>
+        /// The daily level of the kitchen's first open slot today; null when none is left.
+        /// </summary>
+        public static LevelConfig DailyLevel(Balance balance, PDataGameBase pdata, KitchenTypeID kitchenTypeId)
+        {
+            var slots = pdata.DailyLevels.DailySlots.FirstOrDefault(d => d.KitchenTypeID == kitchenTypeId);
+            var slot = slots == null ? null : slots.KitchenSlots.FirstOrDefault(s => !s.IsCompleted);
+            var levels = slot == null ? null : balance.Get<ConfigDailyLevels>(ConfigDataID.Daily).LevelData.FirstOrDefault(k => k.KitchenID == kitchenTypeId);
+            return levels == null ? null : levels.Levels.FirstOrDefault(l => l.Id == slot.LevelID);
         }
 
         /// <summary>

@@ -196,7 +196,7 @@ namespace CookingFriends.UI
         /// Only the Active state starts a match. Session event data must be set before the start
         /// window is initialised.
         /// </summary>
-        private void OnClick()
+        public void OnClick()
         {
             if (currentState.State == SpecialCoopItemState.Waiting)
             {
