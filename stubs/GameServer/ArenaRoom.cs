@@ -519,8 +519,9 @@ namespace GameServer
         /// goal (a daily level counts its goal type instead), and no failed defeat condition of the
         /// level (a customer gone unserved, one not happy). Money left on the seats is taken first.
         /// A win passes the owner's level (its reward, and a trophy when every customer left happy)
-        /// and gives a helper a life; a loss costs the owner min_energy_match_value. Each player's
-        /// quests move on, and each gets GameFinish with what it was given.
+        /// and gives a helper a life (up to energy_max); a loss costs the owner
+        /// min_energy_match_value. Each player's quests move on, and each gets GameFinish with what
+        /// it was given.
         /// </summary>
         private void Finish(Call call)
         {
@@ -539,6 +540,7 @@ namespace GameServer
                 failed.Add(AdditionalDefeatCondition.MissedSmile);
             }
             Won = count >= goal && !failed.Any(conditions.Contains);
+            Console.WriteLine("Arena {0}: level {1} {2}, {3} of goal {4}, customers happy {5}, cool {6}, gone {7}", Id, load.Id, Won ? "won" : "lost", count, goal, happy, cool, missed);
             var kitchenTypeId = load.KitchenTypeId;
             for (var i = 0; i < Players.Count; i++)
             {
@@ -567,7 +569,7 @@ namespace GameServer
                 }
                 else if (Won || i == 0)
                 {
-                    var energy = Won ? 1 : -Math.Min(call.Balance.Settings.MinEnergyMatchValue, pdata.Energy.EnergyCount);
+                    var energy = Won ? Math.Min(1, Math.Max(0, call.Balance.Settings.EnergyMax - pdata.Energy.EnergyCount)) : -Math.Min(call.Balance.Settings.MinEnergyMatchValue, pdata.Energy.EnergyCount);
                     if (energy != 0)
                     {
                         if (pdata.Energy.EnergyCount >= call.Balance.Settings.EnergyMax)

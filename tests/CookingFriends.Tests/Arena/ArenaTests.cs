@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using BelvaTro;
@@ -12,6 +13,7 @@ using DradeRix;
 using GameServer;
 using UnityEngine;
 using Xunit;
+using ZalvoNix;
 using Object = UnityEngine.Object;
 
 namespace CookingFriends.Tests.Arena
@@ -19,11 +21,12 @@ namespace CookingFriends.Tests.Arena
     /// <summary>
     /// The online level: the game started from its bootstrap on the engine stand-in, matched and
     /// played through the real Matchmaker, RoomRunner and NetLayer against the server stand-in's
-    /// arena, started here on a free port with the balance's level timers cut to a few seconds.
+    /// arena, started here on a free port with the balance's level timers cut to a few seconds
+    /// (enough for the first customer to be seated, served and pay).
     /// </summary>
     public sealed class ArenaTests : IDisposable
     {
-        private const uint LevelTimer = 5;
+        private const uint LevelTimer = 20;
 
         private readonly string folder = Path.Combine(Path.GetTempPath(), "cf-arena-" + Guid.NewGuid().ToString("N"));
         private readonly GameServer.Server server;
@@ -127,44 +130,88 @@ namespace CookingFriends.Tests.Arena
             Assert.Equal(ArenaLevelType.Tutorial, Game.Profile.Session.LastArenaData.LevelType);
         }
 
-        [Fact]
-        public void SoloEntryLoadsStartsEchoesInputSpawnsACustomerAndFinishesWithTheLevelReward()
+        /// <summary>
+        /// A solo entry, the entry StartGameWindowNormalState.Play makes, loaded and started.
+        /// </summary>
+        private LevelConfig StartSolo()
         {
-            Boot();
-
             var kitchen = Game.Profile.KitchenSpace.ActiveKitchenId;
-            var level = server.Balance.Levels.LevelData.Single(k => k.KitchenID == kitchen).Levels[0];
-            var gold = Profiles.TokenCount(Game.Gizmo.CfglService.PDataGameBase, TokenTypeID.Gold);
-            // The entry StartGameWindowNormalState.Play makes.
             var entry = new MatchmakeEntry { IsOwner = true, KitchenTypeID = (uint)kitchen, MatchType = (uint)MatchTypeID.MatchTypeSingle };
             GameApplication.RoomRunner.Matchmaker.Start(entry, GameMode.Master, null, Matchmaker.LoadingType.LoadingScreen, null, null);
-
             // GameLoadRoom builds the level; GameStart, after this client's GameReady, starts it.
             Run(() => Game.Room?.Level != null && Game.Room.Level.IsLevelStarted);
+            return server.Balance.Levels.LevelData.Single(k => k.KitchenID == kitchen).Levels[0];
+        }
+
+        private static uint Gold => Profiles.TokenCount(Game.Gizmo.CfglService.PDataGameBase, TokenTypeID.Gold);
+
+        private static TelteVio.LevelsProgress Progress => Profiles.FindProgress(Game.Gizmo.CfglService.PDataGameBase, Game.Profile.KitchenSpace.ActiveKitchenId);
+
+        [Fact]
+        public void SoloEntryEchoesInputSeatsItsCustomerAndIsLostWithNoRewardWhenTheTimerEndsFirst()
+        {
+            Boot();
+            var gold = Gold;
+            var energy = Game.Gizmo.CfglService.PDataGameBase.Energy.EnergyCount;
+            var level = StartSolo();
             Assert.Equal(level.Id, Game.Profile.Session.ArenaLevelId);
             Assert.True(Game.GameStateManager.IsState(GameState.Arena));
             var player = Game.Room.Level.CharacterController.GetCharacter(Game.Room.Level.GameInput.PlayerId);
             Assert.Equal(CharacterViewTypeID.Girl, Game.Room.NetEntityManager.GetView<CharacterView>(player.Uid).ViewTypeId);
 
-            // Online a tap goes to the server; the character walks only on its echo.
+            // Online a tap goes to the server; the character walks only on its echo. The customer
+            // is seated by the server.
             var target = new Coord(3, 3);
             Game.Room.LevelView.GridView.GetCell(target).Click(null);
             Customer customer = null;
-            Run(() => (customer = customer ?? Game.Room.Level.CustomerController.AllCustomers.FirstOrDefault()) != null && player.PathFollower.Cell.coord == target);
+            Run(() => (customer = customer ?? Game.Room.Level.CustomerController.AllCustomers.FirstOrDefault()) != null && player.PathFollower.Cell.coord == target && customer.Seat != null);
             Assert.Equal(16000, customer.Uid);
 
-            // The level's timer ends on the server: GameFinish with the level's reward.
+            // Nobody serves it: the level's timer ends on the server, lost.
             Run(() => Game.Windows.IsOpenedPopUp<FinishGameWindow>(), LevelTimer + 30);
-            var data = Game.Profile.Session.LastArenaData;
-            Assert.Equal(level.Reward, Assert.Single(data.Rewards));
-            Assert.Equal(level.Reward.Tokens.Single(t => t.TokenTypeID == TokenTypeID.Gold).Count, data.RewardGoldCount);
+            Assert.Equal(GameResultState.Lose, Game.Windows.GetPopUp<FinishGameWindow>().GetComponentsInChildren<FinishGameNormalState>().Single().Result);
+            Assert.Empty(Game.Profile.Session.LastArenaData.Rewards);
             Assert.True(Game.GameStateManager.IsState(GameState.Lobby));
-            Run(() => Profiles.TokenCount(Game.Gizmo.CfglService.PDataGameBase, TokenTypeID.Gold) == gold + data.RewardGoldCount);
+            // The loss costs the energy the config says; no reward, no level passed.
+            Run(() => Game.Gizmo.CfglService.PDataGameBase.Energy.EnergyCount == energy - server.Balance.Settings.MinEnergyMatchValue);
+            Assert.Equal(gold, Gold);
+            Assert.Equal(0u, Progress.LastLevelIndex);
 
             Game.Windows.GetPopUp<FinishGameWindow>().Exit();
             Run(() => Game.Room == null);
             Assert.Null(Game.Net);
             Assert.True(Game.Windows.IsOpenedWindow<StoryWindow>());
+        }
+
+        [Fact]
+        public void ARoomWhoseCustomerIsServedToTheGoalIsWonAndPassesTheLevel()
+        {
+            Boot();
+            var gold = Gold;
+            var level = StartSolo();
+            // The frames here run faster than the server's clock: the order is made on the
+            // server once the customer has walked to its seat and thought.
+            var started = Stopwatch.StartNew();
+            var config = server.Balance.Get<ConfigCustomers>(ConfigDataID.Customers).Customers.Single(c => c.Id == level.Customers[0].CustomerId);
+            var ordered = level.Customers[0].TimeSpawn + config.SeatArriveTime + config.ThinkTime;
+            Customer customer = null;
+            Run(() => (customer = Game.Room.Level.CustomerController.AllCustomers.FirstOrDefault()) != null && customer.Seat != null && started.Elapsed.TotalSeconds > ordered);
+            var seat = Game.Room.LevelView.GridView.GetCell(customer.Seat.Cell.coord);
+
+            // The character's input on the seat serves the order once it can be there: the
+            // customer pays and leaves; the next input takes its money.
+            seat.Click(null);
+            Run(() => customer.RecipeStates.All(r => r.isDone));
+            seat.Click(null);
+            Run(() => Game.Windows.IsOpenedPopUp<FinishGameWindow>(), LevelTimer + 30);
+            Assert.True(Game.Room.Bank.Cheque + Game.Room.Bank.Tips >= level.Goal);
+            Assert.Equal(GameResultState.Win, Game.Windows.GetPopUp<FinishGameWindow>().GetComponentsInChildren<FinishGameNormalState>().Single().Result);
+            Assert.Equal(level.Reward, Assert.Single(Game.Profile.Session.LastArenaData.Rewards));
+
+            // The level passed, its reward in, a trophy for its one happy customer.
+            Run(() => Progress.LastLevelIndex == 1);
+            Assert.Equal(gold + level.Reward.Tokens.Single(t => t.TokenTypeID == TokenTypeID.Gold).Count, Gold);
+            Assert.Equal(1u, Progress.Trophies);
         }
 
         [Fact]
