@@ -586,6 +586,10 @@ namespace GameServer
                 {
                     fields.Add(Profiles.FieldQuests);
                 }
+                if (fields.Count > 0 && CfglApi.UpdateAchievements(call.Balance, pdata))
+                {
+                    fields.Add(Profiles.FieldAchievements);
+                }
                 var result = new GameMessage { Type = GameMessageType.GameFinish, RewardList = new RewardList() };
                 result.RewardList.Rewards.AddRange(Won ? rewards : new List<Reward>());
                 result.AdditionalDefeatConditions.AddRange(failed);
