@@ -215,6 +215,28 @@ namespace CookingFriends.Tests.Arena
         }
 
         [Fact]
+        public void ACoopWaitLeftByTheMatchmakingWindowsCancelGetsNoRoom()
+        {
+            Boot();
+            // The entry PickFriendWindow.Play makes with no friend picked: it waits for a stranger.
+            var entry = new MatchmakeEntry { IsOwner = true, KitchenTypeID = (uint)Game.Profile.KitchenSpace.ActiveKitchenId, MatchType = (uint)MatchTypeID.MatchTypeCoop };
+            var entered = false;
+            AlleZo.MatchmakeResult result = null;
+            Game.Gizmo.MatchmakeService.OnMatchmakeResult += r => result = r;
+            GameApplication.RoomRunner.Matchmaker.Start(entry, GameMode.Master, null, Matchmaker.LoadingType.MatchmakingWindow, null, () => entered = true);
+            Run(() => entered);
+            Assert.True(Game.Windows.IsOpenedWindow<MatchmakingWindow>());
+
+            Game.Windows.GetWindow<MatchmakingWindow>().Cancel();
+            Assert.True(Game.Windows.IsOpenedWindow<StoryWindow>());
+            // Past the stranger's wait the server opens no room for it.
+            var watch = Stopwatch.StartNew();
+            Run(() => watch.Elapsed > TimeSpan.FromSeconds(8));
+            Assert.Null(result);
+            Assert.Null(Game.Room);
+        }
+
+        [Fact]
         public void SpecialCoopEntryLoadsTheSpecialLevelAndFinishesInTheSpecialStateWithTheLevelReward()
         {
             Boot();
