@@ -2,11 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using BelteDex;
 using BelvaTro;
+using BraroVo;
 using CoreGame.Timing;
 using CookingFriends.UI;
 using GameServer;
+using MSFriends;
 using Newtonsoft.Json.Linq;
+using PelvoLix;
+using TalreNia;
 using TelteVio;
 using UnityEngine;
 using ZalvoNix;
@@ -24,6 +29,7 @@ namespace CookingFriends.Tests.Lobby
         private readonly string folder = Path.Combine(Path.GetTempPath(), "cf-lobby-" + Guid.NewGuid().ToString("N"));
         private readonly GameServer.Server server;
         private readonly int port;
+        private readonly List<IGizmo> others = new List<IGizmo>();
 
         public LobbyTests()
         {
@@ -44,19 +50,45 @@ namespace CookingFriends.Tests.Lobby
 
         public void Dispose()
         {
+            others.ForEach(Harness.Close);
             EngineLoop.SendApplicationQuit();
             EngineLoop.Reset();
             server.Dispose();
         }
 
-        private static void Run(Func<bool> done, double seconds = 30)
+        /// <summary>
+        /// Runs engine frames (the game's Gizmo updates in them) and the other players' Gizmos.
+        /// </summary>
+        private void Run(Func<bool> done, double seconds = 30)
         {
-            Harness.Run(done, seconds);
+            Harness.Run(() =>
+            {
+                others.ForEach(o => o.Update());
+                return done();
+            }, seconds);
         }
 
         private User Player
         {
-            get { return server.State.Users.Single(); }
+            get { return server.State.Find(Game.Profile.SharedSettings.UserId); }
+        }
+
+        /// <summary>
+        /// Another player on a device of its own: the client started with its own storage, its
+        /// managers initialized as the game initializes them.
+        /// </summary>
+        private IGizmo Other()
+        {
+            var game = Environment.GetEnvironmentVariable("COOKINGFRIENDS_DATA");
+            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", Path.Combine(folder, "other" + others.Count));
+            global::Core.App.AppSinglePoint.Create(new CoreImpl.App.AppData(), new CoreImpl.App.AppStorage(), new CoreImpl.App.AppNetworkFactory("http://127.0.0.1:" + port));
+            var other = GizmoFactory.CreateGizmo();
+            Environment.SetEnvironmentVariable("COOKINGFRIENDS_DATA", game);
+            others.Add(other);
+            other.StartUp();
+            Run(() => other.IsReady);
+            other.InitManagers();
+            return other;
         }
 
         /// <summary>
@@ -186,6 +218,111 @@ namespace CookingFriends.Tests.Lobby
                 EngineLoop.RunFrame(1);
             }
             Run(() => TimeManager.ServerUnixTime >= now);
+        }
+
+        [Fact]
+        public void FriendRequestNotifiedWhileOnlineIsAcceptedFromItsItemThenRemovedAndBothListsFollow()
+        {
+            Boot();
+            var other = Other();
+            var otherId = other.SessionService.UserID;
+            var id = Game.Profile.SharedSettings.UserId;
+            var notified = new List<PelvoLix.Notification>();
+            var applies = new List<PelvoLix.Notification>();
+            Game.Gizmo.NotificationsManager.OnNewNotification += notified.Add;
+            Game.Gizmo.NotificationsManager.RegisterNotificationListener((int)ChangeStates.APPLYFRIENDSHIP, applies.Add);
+
+            // The other player asks, as PlayerInfoWindow's add does; the request is pushed to this one.
+            other.FriendsManager.FriendsAdd(new List<string> { id });
+            Run(() => Game.Gizmo.FriendsManager.Friends.Any(f => f.UserID == otherId));
+            Assert.Equal((int)ChangeStates.APPLYFRIENDSHIP, Assert.Single(notified).Code);
+            Assert.Single(applies);
+            Assert.Equal((uint)FriendState.Invite, Game.Gizmo.FriendsManager.Friends.Single().State);
+
+            // Accepted from its item in the social window's messages.
+            Game.Windows.GetPanel<FooterPanel>().OpenSocial();
+            var social = Game.Windows.GetWindow<SocialWindow>();
+            social.GetComponentsInChildren<UiMessagesTab>().Single().OnPointerClick(null);
+            social.GetComponentsInChildren<FriendRequestItem>().Single(i => i.Data.UserID == otherId).Accept();
+            Run(() => Game.Gizmo.FriendsManager.Friends.Single().State == (uint)FriendState.Friend
+                && other.FriendsManager.Friends.Any(f => f.UserID == id && f.State == (uint)FriendState.Friend));
+
+            // Removed from the player's info, through its confirmation.
+            var info = Game.Windows.GetPopUp<PlayerInfoWindow>();
+            info.Init(Game.Gizmo.FriendsManager.Friends.Single());
+            Game.Windows.ShowPopUp<PlayerInfoWindow>();
+            info.RemoveFromFriends();
+            Game.Windows.GetPopUp<RemoveFriendWindow>().RemoveFriend();
+            Run(() => Game.Gizmo.FriendsManager.Friends.Count == 0 && other.FriendsManager.Friends.Count == 0);
+            Run(() => !Game.Windows.IsOpenedPopUp<RemoveFriendWindow>());
+        }
+
+        [Fact]
+        public void TopChefsTabListsThePlayersDivisionByTrophiesWithThePlayersOwnPlace()
+        {
+            Boot();
+            // Five players: the ladder's divisions take one, two and two of them.
+            var trophies = new uint[] { 50, 40, 30, 20 };
+            var players = trophies.Select(t => Other()).ToList();
+            for (var i = 0; i < players.Count; i++)
+            {
+                server.State.Find(players[i].SessionService.UserID).Base.Stats.Kitchens.Levels[0].Trophies = trophies[i];
+            }
+            Player.Base.Stats.Kitchens.Levels[0].Trophies = 10;
+
+            Game.Windows.GetPanel<FooterPanel>().OpenSocial();
+            var tab = Game.Windows.GetWindow<SocialWindow>().GetComponentsInChildren<UiTopChefsTab>().Single();
+            tab.OnPointerClick(null);
+            // The lobby's start loaded the ladder of one player; the tab's open loads it again.
+            var division = new[] { players[3].SessionService.UserID, Game.Profile.SharedSettings.UserId };
+            Func<IEnumerable<TopChefsItem>> rows = () => tab.GetComponentsInChildren<TopChefsItem>().Where(i => !string.IsNullOrEmpty(i.UserId));
+            Run(() => rows().Select(i => i.UserId).SequenceEqual(division));
+            Assert.Equal(new[] { 1, 2 }, rows().Select(i => i.ChefPlace));
+            // The player's own row, pinned.
+            var pinned = tab.GetComponentsInChildren<TopChefsItem>().Single(i => string.IsNullOrEmpty(i.UserId));
+            Assert.Equal(Game.Profile.SharedSettings.UserId, pinned.Data.UserID);
+            Assert.Equal(2, pinned.ChefPlace);
+        }
+
+        [Fact]
+        public void TopicsJoinedByTwoPlayersCarryAMessageToTheOtherAndAreLeft()
+        {
+            Boot();
+            var other = Other();
+            var topics = Game.Gizmo.TopicsService;
+            var received = new List<TopicMessage>();
+            other.TopicsService.OnNewTopicMessage += received.Add;
+
+            // A direct topic: joined by both, one topic.
+            TopicsJoinResponse joined = null;
+            topics.TopicsJoin(string.Empty, other.SessionService.UserID, string.Empty, (code, response) => joined = response);
+            Run(() => joined != null);
+            var topicId = joined.Topics.Single().TopicID;
+            TopicsJoinResponse otherJoined = null;
+            other.TopicsService.TopicsJoin(string.Empty, Game.Profile.SharedSettings.UserId, string.Empty, (code, response) => otherJoined = response);
+            Run(() => otherJoined != null);
+            Assert.Equal(topicId, otherJoined.Topics.Single().TopicID);
+
+            TopicMessageSendResponse sent = null;
+            topics.TopicMessageSend(topicId, "hello", (code, response) => sent = response);
+            Run(() => sent != null && received.Count > 0);
+            Assert.Equal("hello", received.Single().Data);
+            TopicMessagesListResponse messages = null;
+            other.TopicsService.TopicMessagesList(topicId, (code, response) => messages = response);
+            Run(() => messages != null);
+            Assert.Equal("hello", messages.Messages.Single().Data);
+
+            TopicsListResponse listed = null;
+            topics.TopicsList((code, response) => listed = response);
+            Run(() => listed != null);
+            Assert.Equal(topicId, listed.Topics.Single().TopicID);
+            TopicsLeaveResponse left = null;
+            topics.TopicsLeave(topicId, (code, response) => left = response);
+            Run(() => left != null);
+            listed = null;
+            topics.TopicsList((code, response) => listed = response);
+            Run(() => listed != null);
+            Assert.Empty(listed.Topics);
         }
 
         [Fact]
