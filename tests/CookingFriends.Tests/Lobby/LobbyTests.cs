@@ -224,6 +224,8 @@ namespace CookingFriends.Tests.Lobby
         public void FriendRequestNotifiedWhileOnlineIsAcceptedFromItsItemThenRemovedAndBothListsFollow()
         {
             Boot();
+            // The social window opens its tabs from level 4.
+            PassLevels(4);
             var other = Other();
             var otherId = other.SessionService.UserID;
             var id = Game.Profile.SharedSettings.UserId;
@@ -261,6 +263,7 @@ namespace CookingFriends.Tests.Lobby
         public void TopChefsTabListsThePlayersDivisionByTrophiesWithThePlayersOwnPlace()
         {
             Boot();
+            PassLevels(4);
             // Five players: the ladder's divisions take one, two and two of them.
             var trophies = new uint[] { 50, 40, 30, 20 };
             var players = trophies.Select(t => Other()).ToList();
