@@ -520,7 +520,8 @@ namespace GameServer
         /// The result, as the client's results window reckons it: the money against the level's
         /// goal (a daily level counts its goal type instead), and no failed defeat condition of the
         /// level (a customer gone unserved, one not happy). Money left on the seats is taken first.
-        /// A win passes the owner's level (its reward, and a trophy when every customer left happy)
+        /// A win passes the owner's level (its reward, and a trophy when every customer left happy;
+        /// a daily level completes today's open slot)
         /// and gives a helper a life (up to energy_max); a loss costs the owner
         /// min_energy_match_value. Each player's quests move on, and each gets GameFinish with what
         /// it was given.
@@ -562,6 +563,13 @@ namespace GameServer
                     {
                         fields.UnionWith(Profiles.Grant(pdata, reward, kitchenTypeId));
                         rewards.Add(reward);
+                    }
+                    var daily = load.ArenaLevelType == ArenaLevelType.DailyLevel ? pdata.DailyLevels.DailySlots.FirstOrDefault(d => d.KitchenTypeID == kitchenTypeId) : null;
+                    var slot = daily == null ? null : daily.KitchenSlots.FirstOrDefault(s => !s.IsCompleted);
+                    if (slot != null)
+                    {
+                        slot.IsCompleted = true;
+                        fields.Add(Profiles.FieldDailyLevels);
                     }
                     if (progress != null && happy == customers.Count)
                     {
