@@ -92,7 +92,7 @@ namespace CookingFriends.Tests.Lobby
             Assert.Equal(before, Game.Profile.Gems.Value);
 
             Game.Windows.GetPopUp<FinishGameWindow>().Exit();
-            var label = Game.Windows.GetPanel<HeaderPanel>().transform.Find("Gems").GetComponent<Text>();
+            var label = Game.Windows.GetPanel<HeaderPanel>().transform.Find("Gems/Label").GetComponent<Text>();
             Harness.Run(() => label.text == (before + reward).ToString());
             Assert.True(Game.Profile.Session.LastArenaData.ArenaRewardShowed);
 

@@ -358,7 +358,7 @@ namespace CookingFriends.Tests.Lobby
             var view = Game.Metagame.Restaurant.RestaurantView;
             Game.Windows.SetWindow<EditKitchenWindow>();
             var device = view.CurrentKitchen.Devices.First(d => d.DeviceType == DeviceTypeID.TrashBox);
-            var free = view.CurrentKitchen.CurrentForm.GridMeta.cells.First(c => !c.HasDevice);
+            var free = view.CurrentKitchen.CurrentForm.GridMeta.cells.First(c => !c.HasDevice && c.coord.y > 1);
             // A press picks the device up; a tap on a free cell puts it there.
             device.Click();
             device.MouseUp();
