@@ -116,11 +116,7 @@ namespace GameServer
         private int cool;
         private int missed;
         private int recipesGiven;
-
-        /// <summary>
-        /// The room's result, once finished.
-        /// </summary>
-        public bool Won { get; private set; }
+        private bool won;
 
         private ArenaRoom(string id, Action<ArenaPlayer, GameMessage> send)
         {
@@ -347,14 +343,14 @@ namespace GameServer
             else
             {
                 queue.Add(customer);
-                customer.Leave = clock + config.QueueArriveTime + config.QueueTime;
+                customer.Leave = clock + config.QueueArriveTime + config.QueueTime + Improvement(ImprovementTypeID.CustomerQueueWaitingTime);
                 State(customer, CustomerBehaviour.FromEnteranceToQueue);
             }
         }
 
         /// <summary>
         /// The customer walks to the seat, thinks, orders and waits its wait time (by its number of
-        /// recipes, as the client's Customer.Init picks it).
+        /// recipes, as the client's Customer.Init picks it, and the improvements').
         /// </summary>
         private void Sit(RoomCustomer customer, Seat seat, CustomerBehaviour behaviour)
         {
@@ -368,10 +364,21 @@ namespace GameServer
             State(customer, behaviour);
         }
 
-        private static uint WaitTime(RoomCustomer customer)
+        private long WaitTime(RoomCustomer customer)
         {
             var count = customer.Level.Recipes.Count;
-            return count == 1 ? customer.Config.Wait1Time : count == 2 ? customer.Config.Wait2Time : 0;
+            return (count == 1 ? customer.Config.Wait1Time : count == 2 ? customer.Config.Wait2Time : 0) + Improvement(ImprovementTypeID.CustomerWaitingTime);
+        }
+
+        /// <summary>
+        /// What the room's restaurant improvements (the owner's, as GameLoadRoom sends them) add
+        /// to a customer's value of the type, as the client's GetImprovementValue sums them.
+        /// </summary>
+        private int Improvement(ImprovementTypeID type)
+        {
+            var configs = balance.Get<ConfigImprovement>(ConfigDataID.Improvements).Improvements;
+            return load.Kitchen.Improvements.Select(i => configs.FirstOrDefault(c => c.ImprovementID == i.ImprovementID))
+                .Where(c => c != null && c.ImprovementTypeID == type).Sum(c => (int)c.Value);
         }
 
         /// <summary>
@@ -477,7 +484,8 @@ namespace GameServer
                 customer.Leave = customer.WaitStart + WaitTime(customer);
                 return;
             }
-            var tip = clock - customer.WaitStart < config.CustomerTipsBarSecondsGreen ? (int)config.Tip : 0;
+            var green = config.CustomerTipsBarSecondsGreen + Improvement(ImprovementTypeID.TipsTime);
+            var tip = clock - customer.WaitStart < green ? (int)config.Tip + Improvement(ImprovementTypeID.CustomerTips) : 0;
             var owner = Players[0].User.Base;
             var prices = balance.Get<ConfigRecipeParams>(ConfigDataID.RecipeParams).RecipeParams;
             seat.Cheque = 0;
@@ -539,15 +547,15 @@ namespace GameServer
             {
                 failed.Add(AdditionalDefeatCondition.MissedSmile);
             }
-            Won = count >= goal && !failed.Any(conditions.Contains);
-            Console.WriteLine("Arena {0}: level {1} {2}, {3} of goal {4}, customers happy {5}, cool {6}, gone {7}", Id, load.Id, Won ? "won" : "lost", count, goal, happy, cool, missed);
+            won = count >= goal && !failed.Any(conditions.Contains);
+            Console.WriteLine("Arena {0}: level {1} {2}, {3} of goal {4}, customers happy {5}, cool {6}, gone {7}", Id, load.Id, won ? "won" : "lost", count, goal, happy, cool, missed);
             var kitchenTypeId = load.KitchenTypeId;
             for (var i = 0; i < Players.Count; i++)
             {
                 var pdata = Players[i].User.Base;
                 var fields = new HashSet<uint>();
                 var rewards = new List<Reward>();
-                if (Won && i == 0)
+                if (won && i == 0)
                 {
                     var progress = Profiles.FindProgress(pdata, kitchenTypeId);
                     if (levelIndex >= 0 && progress != null && progress.LastLevelIndex == levelIndex)
@@ -567,9 +575,9 @@ namespace GameServer
                         fields.Add(Profiles.FieldStats);
                     }
                 }
-                else if (Won || i == 0)
+                else if (won || i == 0)
                 {
-                    var energy = Won ? Math.Min(1, Math.Max(0, call.Balance.Settings.EnergyMax - pdata.Energy.EnergyCount)) : -Math.Min(call.Balance.Settings.MinEnergyMatchValue, pdata.Energy.EnergyCount);
+                    var energy = won ? Math.Min(1, Math.Max(0, call.Balance.Settings.EnergyMax - pdata.Energy.EnergyCount)) : -Math.Min(call.Balance.Settings.MinEnergyMatchValue, pdata.Energy.EnergyCount);
                     if (energy != 0)
                     {
                         if (pdata.Energy.EnergyCount >= call.Balance.Settings.EnergyMax)
@@ -591,7 +599,7 @@ namespace GameServer
                     fields.Add(Profiles.FieldAchievements);
                 }
                 var result = new GameMessage { Type = GameMessageType.GameFinish, RewardList = new RewardList() };
-                result.RewardList.Rewards.AddRange(Won ? rewards : new List<Reward>());
+                result.RewardList.Rewards.AddRange(won ? rewards : new List<Reward>());
                 result.AdditionalDefeatConditions.AddRange(failed);
                 send(Players[i], result);
                 if (fields.Count > 0)
@@ -622,11 +630,11 @@ namespace GameServer
                 {
                     add = happy;
                 }
-                else if (type.GoalTypeID == QuestGoalTypeID.QuestTypeCoopWin && Won && Players.Count > 1)
+                else if (type.GoalTypeID == QuestGoalTypeID.QuestTypeCoopWin && won && Players.Count > 1)
                 {
                     add = 1;
                 }
-                else if (type.GoalTypeID == QuestGoalTypeID.QuestTypeHelp && Won && !master)
+                else if (type.GoalTypeID == QuestGoalTypeID.QuestTypeHelp && won && !master)
                 {
                     add = 1;
                 }
