@@ -6,6 +6,7 @@
 // FindObjectOfType finds a component on an active object of the scene.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace UnityEngine
@@ -171,21 +172,13 @@ namespace UnityEngine
 
         public static Object FindObjectOfType(Type type)
         {
-            foreach (GameObject go in EngineLoop.gameObjects)
-            {
-                if (!go.activeInHierarchy)
-                {
-                    continue;
-                }
-                foreach (Component c in go.components)
-                {
-                    if (type.IsInstanceOfType(c))
-                    {
-                        return c;
-                    }
-                }
-            }
-            return null;
+            return FindObjectsOfType(type).FirstOrDefault();
+        }
+
+        // Every component of that type on an active object of the scene, in the scene's order.
+        public static Object[] FindObjectsOfType(Type type)
+        {
+            return EngineLoop.gameObjects.Where(go => go.activeInHierarchy).SelectMany(go => go.components).Where(type.IsInstanceOfType).ToArray();
         }
 
         public static void Destroy(Object obj)

@@ -32,8 +32,9 @@ namespace CookingFriends.UI
 		{
 			lazeInitialize = false;
 			// The first and last ScrolledItem set the span; 1 is the top item and 0 the bottom,
-			// e.g. 100 units down in 400 gives 0.75. A single item divides by zero.
-			var scrolledItems = expandedScrollRect.content.GetComponentsInChildren<ScrolledItem>();
+			// e.g. 100 units down in 400 gives 0.75. A single item divides by zero. The items of a
+			// hidden window count too: its collections are rebuilt while it is closed.
+			var scrolledItems = expandedScrollRect.content.GetComponentsInChildren<ScrolledItem>(true);
 			float top = scrolledItems[0].transform.position.y;
 			float bottom = scrolledItems[scrolledItems.Length-1].transform.position.y;
 			float height = Mathf.Abs(bottom - top);
