@@ -117,6 +117,44 @@ namespace CookingFriends.Tests.Server
             Assert.Equal(item.DeviceTypeID, RewardList.Parser.ParseFrom(bought.Rewards).Rewards.Single().Units.Single().UnitTypeID);
         }
 
+        /// <summary>
+        /// BuyKitchenWindow names the kitchen by KitchenTypeID alone; the burger kitchen's required
+        /// level comes first.
+        /// </summary>
+        [Fact]
+        public void KitchenPurchaseAsTheClientSendsItUnlocksTheKitchenOnceItsLevelIsReached()
+        {
+            StartClient();
+            var hotdog = server.Balance.ShopContent.Kitchens.Single(k => k.KitchenTypeID == KitchenTypeID.HotdogKitchen);
+            var extra = new MakeInGamePurchaseRequest.Types.ExtraParams
+            {
+                RestaurantTypeID = 1u,
+                KitchenTypeID = (uint)KitchenTypeID.HotdogKitchen,
+                ContentType = 4u,
+                ContentIndex = 1u
+            };
+            Func<int> buy = () =>
+            {
+                int result = 0;
+                gizmo.CfglService.MakeInGamePurchase(string.Empty, extra, 0, (code, response) => result = code);
+                Pump(() => result != 0);
+                return result;
+            };
+            var gold = Gold(gizmo.CfglService.PDataGameBase);
+
+            Assert.Equal(400, buy());
+            lock (server.State)
+            {
+                Profiles.FindProgress(server.State.Users.Single().Base, hotdog.RequiredParams.KitchenTypeID).LastLevelIndex = hotdog.RequiredParams.KitchenLevel;
+            }
+            Assert.Equal(200, buy());
+
+            var profile = gizmo.CfglService.PDataGameBase;
+            Assert.Equal(gold - Gold(hotdog.Price), Gold(profile));
+            Assert.NotEmpty(profile.Kitchens.Kitchens.Single(k => k.TypeID == KitchenTypeID.HotdogKitchen).PositionalUnits);
+            Assert.Equal(400, buy());
+        }
+
         [Fact]
         public void PurchaseTheProfileCannotPayIsRefused()
         {
