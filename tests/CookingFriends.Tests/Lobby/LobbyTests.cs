@@ -131,6 +131,50 @@ namespace CookingFriends.Tests.Lobby
         }
 
         [Fact]
+        public void SwitchKitchenWindowMakesTheOtherKitchenActiveThenRunsTheWaitingActionOnce()
+        {
+            Boot();
+            Game.Gizmo.CfglService.UnlockKitchen((uint)KitchenTypeID.HotdogKitchen, (code, response) => { });
+            Run(() => Game.Profile.KitchenSpace.IsKitchenUnlocked(KitchenTypeID.HotdogKitchen));
+            Assert.Equal(KitchenTypeID.BurgerKitchen, Game.Profile.KitchenSpace.ActiveKitchenId);
+
+            var window = Game.Windows.GetPopUp<SwitchKitchenWindow>();
+            var actions = 0;
+            window.Initialize(KitchenTypeID.HotdogKitchen, () => actions++);
+            Game.Windows.ShowPopUp<SwitchKitchenWindow>();
+            window.Switch();
+            // A second tap while the switch is on its way sends nothing more.
+            window.Switch();
+            Run(() => actions > 0);
+            Run(() => !Game.Windows.IsOpenedPopUp<SwitchKitchenWindow>());
+
+            Assert.Equal(1, actions);
+            Assert.Equal(KitchenTypeID.HotdogKitchen, Game.Profile.KitchenSpace.ActiveKitchenId);
+            Assert.Equal(KitchenTypeID.HotdogKitchen, Player.Base.Kitchens.ActiveKitchenID);
+        }
+
+        [Fact]
+        public void EditKitchenWindowDoneSendsTheDeviceMovedToAFreeCell()
+        {
+            Boot();
+            var view = Game.Metagame.Restaurant.RestaurantView;
+            Game.Windows.SetWindow<EditKitchenWindow>();
+            var device = view.CurrentKitchen.Devices.First(d => d.DeviceType == DeviceTypeID.TrashBox);
+            var free = view.CurrentKitchen.CurrentForm.GridMeta.cells.First(c => !c.HasDevice);
+            // A press picks the device up; a tap on a free cell puts it there.
+            device.Click();
+            device.MouseUp();
+            free.Click(null);
+            Assert.Same(free, device.Cell);
+
+            Game.Windows.GetWindow<EditKitchenWindow>().OnDoneClick();
+            var unit = Player.Base.Kitchens.Kitchens.Single(k => k.TypeID == KitchenTypeID.BurgerKitchen).PositionalUnits.Single(u => u.InventoryID == device.InventoryId);
+            Run(() => unit.Position.X == free.coord.x && unit.Position.Y == free.coord.y);
+            Run(() => Game.Profile.KitchenSpace.GetKitchen(KitchenTypeID.BurgerKitchen).PositionalUnits.Single(u => u.InventoryID == device.InventoryId).Position.ToCoord() == free.coord);
+            Assert.True(Game.Windows.IsOpenedWindow<StoryWindow>());
+        }
+
+        [Fact]
         public void FooterOpensTheBookOfANewChestWhichIsOpenedOnTheServerAndItsCardsLandInTheProfile()
         {
             Boot();
@@ -326,50 +370,6 @@ namespace CookingFriends.Tests.Lobby
             topics.TopicsList((code, response) => listed = response);
             Run(() => listed != null);
             Assert.Empty(listed.Topics);
-        }
-
-        [Fact]
-        public void SwitchKitchenWindowMakesTheOtherKitchenActiveThenRunsTheWaitingActionOnce()
-        {
-            Boot();
-            Game.Gizmo.CfglService.UnlockKitchen((uint)KitchenTypeID.HotdogKitchen, (code, response) => { });
-            Run(() => Game.Profile.KitchenSpace.IsKitchenUnlocked(KitchenTypeID.HotdogKitchen));
-            Assert.Equal(KitchenTypeID.BurgerKitchen, Game.Profile.KitchenSpace.ActiveKitchenId);
-
-            var window = Game.Windows.GetPopUp<SwitchKitchenWindow>();
-            var actions = 0;
-            window.Initialize(KitchenTypeID.HotdogKitchen, () => actions++);
-            Game.Windows.ShowPopUp<SwitchKitchenWindow>();
-            window.Switch();
-            // A second tap while the switch is on its way sends nothing more.
-            window.Switch();
-            Run(() => actions > 0);
-            Run(() => !Game.Windows.IsOpenedPopUp<SwitchKitchenWindow>());
-
-            Assert.Equal(1, actions);
-            Assert.Equal(KitchenTypeID.HotdogKitchen, Game.Profile.KitchenSpace.ActiveKitchenId);
-            Assert.Equal(KitchenTypeID.HotdogKitchen, Player.Base.Kitchens.ActiveKitchenID);
-        }
-
-        [Fact]
-        public void EditKitchenWindowDoneSendsTheDeviceMovedToAFreeCell()
-        {
-            Boot();
-            var view = Game.Metagame.Restaurant.RestaurantView;
-            Game.Windows.SetWindow<EditKitchenWindow>();
-            var device = view.CurrentKitchen.Devices.First(d => d.DeviceType == DeviceTypeID.TrashBox);
-            var free = view.CurrentKitchen.CurrentForm.GridMeta.cells.First(c => !c.HasDevice);
-            // A press picks the device up; a tap on a free cell puts it there.
-            device.Click();
-            device.MouseUp();
-            free.Click(null);
-            Assert.Same(free, device.Cell);
-
-            Game.Windows.GetWindow<EditKitchenWindow>().OnDoneClick();
-            var unit = Player.Base.Kitchens.Kitchens.Single(k => k.TypeID == KitchenTypeID.BurgerKitchen).PositionalUnits.Single(u => u.InventoryID == device.InventoryId);
-            Run(() => unit.Position.X == free.coord.x && unit.Position.Y == free.coord.y);
-            Run(() => Game.Profile.KitchenSpace.GetKitchen(KitchenTypeID.BurgerKitchen).PositionalUnits.Single(u => u.InventoryID == device.InventoryId).Position.ToCoord() == free.coord);
-            Assert.True(Game.Windows.IsOpenedWindow<StoryWindow>());
         }
     }
 }
