@@ -160,8 +160,8 @@ namespace CookingFriends.Tests.Lobby
             var view = Game.Metagame.Restaurant.RestaurantView;
             Game.Windows.SetWindow<EditKitchenWindow>();
             var device = view.CurrentKitchen.Devices.First(d => d.DeviceType == DeviceTypeID.TrashBox);
-            var free = view.CurrentKitchen.CurrentForm.GridMeta.cells.First(c => !c.HasDevice);
-            // A press picks the device up; a tap on a free cell puts it there.
+            var free = view.CurrentKitchen.CurrentForm.GridMeta.cells.First(c => !c.HasDevice && c.coord.y >= 2);
+            // A press picks the device up; a tap on a free cell of the device rows (from row 2) puts it there.
             device.Click();
             device.MouseUp();
             free.Click(null);
