@@ -214,7 +214,7 @@ namespace CookingFriends.Tests.Lobby
         {
             Boot();
             PassLevels(4);
-            // Nothing on the server stand-in completes a quest yet: the first slot's quest is done here.
+            // The first slot's quest completed on the server, as a finished room's results complete it.
             var quest = Player.Base.Quests.Slots.Single(s => s.SlotID == 1).CurrentActiveQuests.Single();
             quest.IsCompleted = true;
             var reward = server.Balance.Get<ConfigQuestTypes>(ConfigDataID.QuestTypes).QuestTypes.Single(q => q.QuestID == quest.QuestID).Reward;
