@@ -131,6 +131,50 @@ namespace CookingFriends.Tests.Lobby
         }
 
         [Fact]
+        public void SwitchKitchenWindowMakesTheOtherKitchenActiveThenRunsTheWaitingActionOnce()
+        {
+            Boot();
+            Game.Gizmo.CfglService.UnlockKitchen((uint)KitchenTypeID.HotdogKitchen, (code, response) => { });
+            Run(() => Game.Profile.KitchenSpace.IsKitchenUnlocked(KitchenTypeID.HotdogKitchen));
+            Assert.Equal(KitchenTypeID.BurgerKitchen, Game.Profile.KitchenSpace.ActiveKitchenId);
+
+            var window = Game.Windows.GetPopUp<SwitchKitchenWindow>();
+            var actions = 0;
+            window.Initialize(KitchenTypeID.HotdogKitchen, () => actions++);
+            Game.Windows.ShowPopUp<SwitchKitchenWindow>();
+            window.Switch();
+            // A second tap while the switch is on its way sends nothing more.
+            window.Switch();
+            Run(() => actions > 0);
+            Run(() => !Game.Windows.IsOpenedPopUp<SwitchKitchenWindow>());
+
+            Assert.Equal(1, actions);
+            Assert.Equal(KitchenTypeID.HotdogKitchen, Game.Profile.KitchenSpace.ActiveKitchenId);
+            Assert.Equal(KitchenTypeID.HotdogKitchen, Player.Base.Kitchens.ActiveKitchenID);
+        }
+
+        [Fact]
+        public void EditKitchenWindowDoneSendsTheDeviceMovedToAFreeCell()
+        {
+            Boot();
+            var view = Game.Metagame.Restaurant.RestaurantView;
+            Game.Windows.SetWindow<EditKitchenWindow>();
+            var device = view.CurrentKitchen.Devices.First(d => d.DeviceType == DeviceTypeID.TrashBox);
+            var free = view.CurrentKitchen.CurrentForm.GridMeta.cells.First(c => !c.HasDevice && c.coord.y >= 2);
+            // A press picks the device up; a tap on a free cell of the device rows (from row 2) puts it there.
+            device.Click();
+            device.MouseUp();
+            free.Click(null);
+            Assert.Same(free, device.Cell);
+
+            Game.Windows.GetWindow<EditKitchenWindow>().OnDoneClick();
+            var unit = Player.Base.Kitchens.Kitchens.Single(k => k.TypeID == KitchenTypeID.BurgerKitchen).PositionalUnits.Single(u => u.InventoryID == device.InventoryId);
+            Run(() => unit.Position.X == free.coord.x && unit.Position.Y == free.coord.y);
+            Run(() => Game.Profile.KitchenSpace.GetKitchen(KitchenTypeID.BurgerKitchen).PositionalUnits.Single(u => u.InventoryID == device.InventoryId).Position.ToCoord() == free.coord);
+            Assert.True(Game.Windows.IsOpenedWindow<StoryWindow>());
+        }
+
+        [Fact]
         public void FooterOpensTheBookOfANewChestWhichIsOpenedOnTheServerAndItsCardsLandInTheProfile()
         {
             Boot();
@@ -170,7 +214,7 @@ namespace CookingFriends.Tests.Lobby
         {
             Boot();
             PassLevels(4);
-            // Nothing on the server stand-in completes a quest yet: the first slot's quest is done here.
+            // The first slot's quest completed on the server, as a finished room's results complete it.
             var quest = Player.Base.Quests.Slots.Single(s => s.SlotID == 1).CurrentActiveQuests.Single();
             quest.IsCompleted = true;
             var reward = server.Balance.Get<ConfigQuestTypes>(ConfigDataID.QuestTypes).QuestTypes.Single(q => q.QuestID == quest.QuestID).Reward;
@@ -326,50 +370,6 @@ namespace CookingFriends.Tests.Lobby
             topics.TopicsList((code, response) => listed = response);
             Run(() => listed != null);
             Assert.Empty(listed.Topics);
-        }
-
-        [Fact]
-        public void SwitchKitchenWindowMakesTheOtherKitchenActiveThenRunsTheWaitingActionOnce()
-        {
-            Boot();
-            Game.Gizmo.CfglService.UnlockKitchen((uint)KitchenTypeID.HotdogKitchen, (code, response) => { });
-            Run(() => Game.Profile.KitchenSpace.IsKitchenUnlocked(KitchenTypeID.HotdogKitchen));
-            Assert.Equal(KitchenTypeID.BurgerKitchen, Game.Profile.KitchenSpace.ActiveKitchenId);
-
-            var window = Game.Windows.GetPopUp<SwitchKitchenWindow>();
-            var actions = 0;
-            window.Initialize(KitchenTypeID.HotdogKitchen, () => actions++);
-            Game.Windows.ShowPopUp<SwitchKitchenWindow>();
-            window.Switch();
-            // A second tap while the switch is on its way sends nothing more.
-            window.Switch();
-            Run(() => actions > 0);
-            Run(() => !Game.Windows.IsOpenedPopUp<SwitchKitchenWindow>());
-
-            Assert.Equal(1, actions);
-            Assert.Equal(KitchenTypeID.HotdogKitchen, Game.Profile.KitchenSpace.ActiveKitchenId);
-            Assert.Equal(KitchenTypeID.HotdogKitchen, Player.Base.Kitchens.ActiveKitchenID);
-        }
-
-        [Fact]
-        public void EditKitchenWindowDoneSendsTheDeviceMovedToAFreeCell()
-        {
-            Boot();
-            var view = Game.Metagame.Restaurant.RestaurantView;
-            Game.Windows.SetWindow<EditKitchenWindow>();
-            var device = view.CurrentKitchen.Devices.First(d => d.DeviceType == DeviceTypeID.TrashBox);
-            var free = view.CurrentKitchen.CurrentForm.GridMeta.cells.First(c => !c.HasDevice && c.coord.y > 1);
-            // A press picks the device up; a tap on a free cell puts it there.
-            device.Click();
-            device.MouseUp();
-            free.Click(null);
-            Assert.Same(free, device.Cell);
-
-            Game.Windows.GetWindow<EditKitchenWindow>().OnDoneClick();
-            var unit = Player.Base.Kitchens.Kitchens.Single(k => k.TypeID == KitchenTypeID.BurgerKitchen).PositionalUnits.Single(u => u.InventoryID == device.InventoryId);
-            Run(() => unit.Position.X == free.coord.x && unit.Position.Y == free.coord.y);
-            Run(() => Game.Profile.KitchenSpace.GetKitchen(KitchenTypeID.BurgerKitchen).PositionalUnits.Single(u => u.InventoryID == device.InventoryId).Position.ToCoord() == free.coord);
-            Assert.True(Game.Windows.IsOpenedWindow<StoryWindow>());
         }
     }
 }
