@@ -243,9 +243,8 @@ namespace Example
             // Called before the frame that starts at or after the tap's time.
             public void Deliver()
             {
-                GameObject named = holder == null ? null : GameObject.Find(holder);
                 Object target = holder == null ? Object.FindObjectOfType(component)
-                    : named?.transform.GetComponentsInChildren<Component>().FirstOrDefault(c => c.gameObject == named && component.IsInstanceOfType(c));
+                    : Object.FindObjectsOfType(component).FirstOrDefault(c => c.name == holder);
                 if (target == null)
                 {
                     Console.Error.WriteLine(where + ": no active object " + (holder ?? "") + " holds a " + component.Name + " at " + At + " s");

@@ -518,6 +518,8 @@ public class RoomRunner
 		SingletonMonoBehaviour<PoolManager>.Instance.Release(room.LevelView);
 		
 		ClearData();
+		// Back in the lobby, the tutorial goes on with the table once the cola level is won.
+		Game.Profile.Tutorial.TryExecuteStep(TutorialStepType.BuyTableStep);
 	}
 	/// <summary>
 	/// Used when a match ends before or during loading; without a level there are no subscriptions

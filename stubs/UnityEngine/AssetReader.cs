@@ -2,10 +2,11 @@
 // them): reads the engine assets Resources.Load finds in the project's data folder, one JSON file
 // per asset, with only what a job needs (no art):
 //   Path/Name.prefab  a prefab. The root is named after the file:
-//       {"active": true, "ui": false, "position": {"x": 0, "y": 0, "z": 0},
+//       {"active": true, "ui": false, "layer": "Default", "position": {"x": 0, "y": 0, "z": 0},
 //        "components": {"TypeName": {"field": value, ...}, ...},
 //        "children": [{"name": "Child", ...the same keys...}, ...]}
-//       every key may be left out; "ui" gives an object a RectTransform (children inherit it).
+//       every key may be left out; "ui" gives an object a RectTransform (children inherit it);
+//       "layer" is a layer's name in ProjectSettings/Layers.json (Physics.cs).
 //   Path/Name.asset   a ScriptableObject: {"TypeName": {"field": value, ...}}
 // A type is named by its full name or, where that is unique, its bare name (EngineLoop.FindType).
 // A field is named as the code declares it (public or [SerializeField]); a property the engine
@@ -157,7 +158,7 @@ namespace UnityEngine
 
         private sealed class Reading
         {
-            private static readonly HashSet<string> objectKeys = new HashSet<string> { "name", "active", "ui", "position", "components", "children" };
+            private static readonly HashSet<string> objectKeys = new HashSet<string> { "name", "active", "ui", "layer", "position", "components", "children" };
             private readonly string file;
             private readonly List<(Component, JObject)> components = new List<(Component, JObject)>();
             internal GameObject root;
@@ -238,6 +239,14 @@ namespace UnityEngine
                     go.transform.SetParentRaw(parent);
                 }
                 go.activeSelfRaw = (bool?)node["active"] ?? true;
+                if (node["layer"] != null)
+                {
+                    go.layer = LayerMask.NameToLayer((string)node["layer"]);
+                    if (go.layer < 0)
+                    {
+                        throw Fault("no layer " + node["layer"] + " in ProjectSettings/Layers");
+                    }
+                }
                 if (node["position"] != null)
                 {
                     go.transform.localPosition = node["position"].ToObject<Vector3>();

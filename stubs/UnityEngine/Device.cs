@@ -1,6 +1,6 @@
-// Stands in for the Unity engine (UnityEngine.CoreModule, InputLegacyModule, PhysicsModule): what a
-// device reports. This machine is taken as a portrait phone screen of fixed size with plenty of
-// memory, no touch keyboard, no pointer pressed and no colliders.
+// Stands in for the Unity engine (UnityEngine.CoreModule, InputLegacyModule): what a device
+// reports. This machine is taken as a portrait phone screen of fixed size with plenty of memory, no
+// touch keyboard and no pointer pressed.
 namespace UnityEngine
 {
     public static class Screen
@@ -30,33 +30,6 @@ namespace UnityEngine
     {
         public static Vector3 mousePosition => new Vector3(0f, 0f, 0f);
         public static bool GetMouseButtonDown(int button) => false;
-    }
-
-    public static class Physics
-    {
-        /// <summary>There are no colliders, so nothing is hit.</summary>
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
-        {
-            hitInfo = default(RaycastHit);
-            return false;
-        }
-    }
-
-    public struct LayerMask
-    {
-        /// <summary>Only the engine's built-in layers exist; any other name gives -1.</summary>
-        public static int NameToLayer(string layerName)
-        {
-            switch (layerName)
-            {
-                case "Default": return 0;
-                case "TransparentFX": return 1;
-                case "Ignore Raycast": return 2;
-                case "Water": return 4;
-                case "UI": return 5;
-                default: return -1;
-            }
-        }
     }
 
     public class TouchScreenKeyboard

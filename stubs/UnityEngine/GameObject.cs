@@ -13,6 +13,9 @@ namespace UnityEngine
         internal bool activeSelfRaw = true;
         // The root of a prefab asset.
         internal bool asset;
+        // The order the objects were made in.
+        private static long made;
+        internal readonly long order = ++made;
 
         public GameObject(string name) : this(name, false)
         {
@@ -35,20 +38,8 @@ namespace UnityEngine
             get { return this; }
         }
 
-        /// <summary>
-        /// An active object of the scene of that name, or null (the example's taps name cells so).
-        /// </summary>
-        public static GameObject Find(string name)
-        {
-            foreach (GameObject go in EngineLoop.gameObjects)
-            {
-                if (go.name == name && go.activeInHierarchy)
-                {
-                    return go;
-                }
-            }
-            return null;
-        }
+        /// <summary>The project's layer number (LayerMask.NameToLayer), which Physics.Raycast's mask picks.</summary>
+        public int layer { get; set; }
 
         public bool activeSelf
         {

@@ -6,6 +6,7 @@
 // FindObjectOfType finds a component on an active object of the scene.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace UnityEngine
@@ -140,6 +141,7 @@ namespace UnityEngine
         {
             var copy = new GameObject(source.name, source.transform is RectTransform);
             copy.activeSelfRaw = source.activeSelf;
+            copy.layer = source.layer;
             map[source] = copy;
             map[source.transform] = copy.transform;
             source.transform.CopyPoseTo(copy.transform);
@@ -186,6 +188,21 @@ namespace UnityEngine
                 }
             }
             return null;
+        }
+
+        // Every component of that type on the active objects of the scene, in the order the objects
+        // were made (the example's taps pick one by its object's name).
+        public static Object[] FindObjectsOfType(Type type)
+        {
+            var found = new List<Component>();
+            foreach (GameObject go in EngineLoop.gameObjects)
+            {
+                if (go.activeInHierarchy)
+                {
+                    found.AddRange(go.components.FindAll(type.IsInstanceOfType));
+                }
+            }
+            return found.OrderBy(c => c.m_GameObject.order).ToArray();
         }
 
         public static void Destroy(Object obj)

@@ -21,7 +21,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>What a physics ray struck. Nothing is ever struck here (there are no colliders).</summary>
+    /// <summary>What a physics ray struck.</summary>
     public struct RaycastHit
     {
         public Vector3 point { get; set; }

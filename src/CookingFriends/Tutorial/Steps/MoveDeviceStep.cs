@@ -131,6 +131,8 @@ namespace CookingFriends.Tutorial.Steps
             targetDevice = devices[0];
             targetDevice.DeviceCellChangedEvent += OnDeviceCellChanged;
             
+            // The reload keeps the cells, so the old copy would stay on its cell beside the new one.
+            restaurantView.DestoroyPreview(fakeDevice);
             fakeDevice = Game.Metagame.Restaurant.RestaurantView.CreateFakeDevicePreview(DeviceTypeID.ColaMachine, 
                                                                 targetDevice.Cell.coord, 0, 0, null);
 
@@ -154,6 +156,8 @@ namespace CookingFriends.Tutorial.Steps
             // the device is moved.
             Game.Metagame.Restaurant.RestaurantView.OnReloaded -= OnRestaurantViewReloaded;
             Game.Profile.Tutorial.AddStepToCompleted(TutorialStepType.MoveDeviceStep);
+            // The level's start follows at once, as NewColaDeviceStep starts this step.
+            Game.Profile.Tutorial.TryExecuteStep(TutorialStepType.StartLevelStep);
         }
 
         private void OnDeviceCellChanged(CellPreview obj)
