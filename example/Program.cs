@@ -261,7 +261,8 @@ namespace Example
                     Input.Tap(at.x, at.y);
                     return;
                 }
-                Object target = Object.FindObjectsOfType(component).FirstOrDefault(c => holder == null || ((Component)c).gameObject.name == holder);
+                Object target = holder == null ? Object.FindObjectOfType(component)
+                    : Object.FindObjectsOfType(component).FirstOrDefault(c => c.name == holder);
                 if (target == null)
                 {
                     Console.Error.WriteLine(where + ": no active object " + (holder ?? "") + " holds a " + component.Name + " at " + At + " s");

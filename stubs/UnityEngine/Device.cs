@@ -1,6 +1,6 @@
-// Stands in for the Unity engine (UnityEngine.CoreModule, InputLegacyModule, PhysicsModule): what a
-// device reports. This machine is taken as a portrait phone screen of fixed size with plenty of
-// memory, no touch keyboard, a pointer pressed only by Input.Tap and no colliders.
+// Stands in for the Unity engine (UnityEngine.CoreModule, InputLegacyModule): what a device
+// reports. This machine is taken as a portrait phone screen of fixed size with plenty of memory, no
+// touch keyboard and a pointer pressed only by Input.Tap.
 namespace UnityEngine
 {
     public static class Screen
@@ -44,33 +44,6 @@ namespace UnityEngine
         {
             mousePosition = new Vector3(x, y, 0f);
             tapFrame = Time.frameCount + 1;
-        }
-    }
-
-    public static class Physics
-    {
-        /// <summary>There are no colliders, so nothing is hit.</summary>
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
-        {
-            hitInfo = default(RaycastHit);
-            return false;
-        }
-    }
-
-    public struct LayerMask
-    {
-        /// <summary>Only the engine's built-in layers exist; any other name gives -1.</summary>
-        public static int NameToLayer(string layerName)
-        {
-            switch (layerName)
-            {
-                case "Default": return 0;
-                case "TransparentFX": return 1;
-                case "Ignore Raycast": return 2;
-                case "Water": return 4;
-                case "UI": return 5;
-                default: return -1;
-            }
         }
     }
 
