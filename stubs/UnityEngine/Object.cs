@@ -3,7 +3,7 @@
 // copies a GameObject with its children and components, or any other object alone, their fields
 // as the engine's serializer would copy them (references into the original point into the copy).
 // Destroy takes effect at the end of the frame (EngineLoop.RunFrame); DestroyImmediate at once.
-// FindObjectOfType finds a component on an active object of the scene.
+// FindObjectOfType finds a component on an active object of the scene, FindObjectsOfType every one.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -172,7 +172,21 @@ namespace UnityEngine
 
         public static Object FindObjectOfType(Type type)
         {
-            return FindObjectsOfType(type).FirstOrDefault();
+            foreach (GameObject go in EngineLoop.gameObjects)
+            {
+                if (!go.activeInHierarchy)
+                {
+                    continue;
+                }
+                foreach (Component c in go.components)
+                {
+                    if (type.IsInstanceOfType(c))
+                    {
+                        return c;
+                    }
+                }
+            }
+            return null;
         }
 
         // Every component of that type on an active object of the scene, in the scene's order.
