@@ -18,7 +18,7 @@ public class Bootstrap : MonoBehaviour
     private static readonly TutorialStepType[] TutorialEntrySteps =
     {
         TutorialStepType.GreetingStep, TutorialStepType.CharacterSelectionStep, TutorialStepType.CustomerServedStep,
-        TutorialStepType.PreparedMeatStep, TutorialStepType.StartLevelStep, TutorialStepType.MakeColaStep,
+        TutorialStepType.PreparedMeatStep, TutorialStepType.MoveDeviceStep, TutorialStepType.StartLevelStep, TutorialStepType.MakeColaStep,
         TutorialStepType.BuyTableStep, TutorialStepType.CuttingSaladStep
     };
 
