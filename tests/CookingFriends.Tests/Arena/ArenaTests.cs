@@ -105,7 +105,7 @@ namespace CookingFriends.Tests.Arena
             Boot();
             var tutorial = Game.Profile.Tutorial;
             var levels = server.Balance.Levels.LevelData.Single(k => k.KitchenID == KitchenTypeID.BurgerKitchen).Levels;
-            // The first tutorial level won, and the kitchen editor's step done (its physics is inert here).
+            // The first tutorial level won, and the kitchen editor's step done (its own test moves the machine).
             Game.Gizmo.CfglService.CompleteTutorialLevel(KitchenTypeID.BurgerKitchen, levels[0].Id, (code, response) => { });
             Run(() => Game.Profile.Stats.GetLevelIndex(KitchenTypeID.BurgerKitchen) == 1);
             tutorial.AddStepToCompleted(TutorialStepType.MoveDeviceStep);
