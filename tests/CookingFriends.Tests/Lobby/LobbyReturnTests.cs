@@ -35,7 +35,7 @@ namespace CookingFriends.Tests.Lobby
             }
             // The daily level as short, and won with nothing served.
             var daily = Path.Combine(balance, "Daily.json");
-            File.WriteAllText(daily, File.ReadAllText(daily).Replace("\"goal\": 80", "\"goal\": 0").Replace("\"timer\": 90", "\"timer\": " + LevelTimer));
+            File.WriteAllText(daily, File.ReadAllText(daily).Replace("\"goal\": 40", "\"goal\": 0").Replace("\"timer\": 90", "\"timer\": " + LevelTimer));
             server = Harness.StartServer(folder, new ServerSettings { Port = port, BalanceFolder = balance });
         }
 
