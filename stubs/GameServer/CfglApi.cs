@@ -234,6 +234,11 @@ namespace GameServer
                 progress.LastLevelIndex = index + 1;
             }
             progress.UpdateTime = call.Now;
+            // Past the kitchen's last level its daily levels enter the profile.
+            if (RefreshDailyLevels(call.Balance, pdata, call.Now))
+            {
+                fields.Add(Profiles.FieldDailyLevels);
+            }
             return Tuple.Create(fields, rewards);
         }
 
