@@ -72,7 +72,7 @@ namespace CookingFriends.Tests.Lobby
                 Game.Gizmo.CfglService.LevelPromotionCheat((uint)kitchen, (code, response) => { });
                 Harness.Run(() => Game.Profile.Stats.GetLevelIndex(kitchen) == index + 1);
             }
-            Game.Gizmo.CfglService.ReloadProfile((code, response) => { });
+            // The last level's pass brings today's daily levels with it.
             Harness.Run(() => Game.Profile.DailyLevels.GetActiveDailyLevels(kitchen) != null);
         }
 
