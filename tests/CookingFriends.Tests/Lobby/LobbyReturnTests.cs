@@ -35,7 +35,7 @@ namespace CookingFriends.Tests.Lobby
             }
             // The daily level as short, and won with nothing served.
             var daily = Path.Combine(balance, "Daily.json");
-            File.WriteAllText(daily, File.ReadAllText(daily).Replace("\"goal\": 80", "\"goal\": 0").Replace("\"timer\": 90", "\"timer\": " + LevelTimer));
+            File.WriteAllText(daily, File.ReadAllText(daily).Replace("\"goal\": 40", "\"goal\": 0").Replace("\"timer\": 90", "\"timer\": " + LevelTimer));
             server = Harness.StartServer(folder, new ServerSettings { Port = port, BalanceFolder = balance });
         }
 
@@ -72,7 +72,7 @@ namespace CookingFriends.Tests.Lobby
                 Game.Gizmo.CfglService.LevelPromotionCheat((uint)kitchen, (code, response) => { });
                 Harness.Run(() => Game.Profile.Stats.GetLevelIndex(kitchen) == index + 1);
             }
-            Game.Gizmo.CfglService.ReloadProfile((code, response) => { });
+            // The last level's pass brings today's daily levels with it.
             Harness.Run(() => Game.Profile.DailyLevels.GetActiveDailyLevels(kitchen) != null);
         }
 
