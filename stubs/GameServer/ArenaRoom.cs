@@ -46,7 +46,8 @@ namespace GameServer
         private const int FirstCustomerId = 16000;
         /// <summary>
         /// Seconds after a character's estimated arrival at a seat before the server serves it,
-        /// so that the dish in its hands is handed over first.
+        /// so that the dish in its hands is handed over first, and after a customer's order, so
+        /// that the client (whose frames run behind the server's clock) has shown it.
         /// </summary>
         private const double ServeDelay = 0.5;
 
@@ -471,7 +472,7 @@ namespace GameServer
                 }
                 return;
             }
-            if (customer == null || clock < customer.Ready || customer.Served >= customer.Level.Recipes.Count)
+            if (customer == null || clock < customer.Ready + ServeDelay || customer.Served >= customer.Level.Recipes.Count)
             {
                 return;
             }
