@@ -72,45 +72,23 @@ public class StoryWindow : BaseWindow
         // As in SpecialCoopWindow: the first animation starts at once, each later one 0.5 s on.
         var value = -1;
 
-        if (data.RewardLivesCount > 0)
+        void Fly(long count, RewardTypeId type, Action unlock)
         {
-            value++;
-            headerPanel.ShowNewRewardAnimation(anchor, anchor, data.NeedShowFakeLive ? RewardTypeId.FakeLive : RewardTypeId.Live, data.RewardLivesCount, false, value * delay, Game.Profile.Energy.Unlock);
-        }
-        else
-        {
-            Game.Profile.Energy.Unlock();
-        }
-
-        if (data.RewardTicketsCount > 0)
-        {
-            value++;
-            headerPanel.ShowNewRewardAnimation(anchor, anchor, RewardTypeId.Ticket, (int) data.RewardTicketsCount, false, value * delay, Game.Profile.Tickets.Unlock);
-        }
-        else
-        {
-            Game.Profile.Tickets.Unlock();
+            if (count > 0)
+            {
+                value++;
+                headerPanel.ShowNewRewardAnimation(anchor, anchor, type, (int) count, false, value * delay, unlock);
+            }
+            else
+            {
+                unlock();
+            }
         }
 
-        if (data.RewardGemsCount > 0)
-        {
-            value++;
-            headerPanel.ShowNewRewardAnimation(anchor, anchor, RewardTypeId.Gem, (int) data.RewardGemsCount, false, value * delay, Game.Profile.Gems.Unlock);
-        }
-        else
-        {
-            Game.Profile.Gems.Unlock();
-        }
-
-        if (data.RewardGoldCount > 0)
-        {
-            value++;
-            headerPanel.ShowNewRewardAnimation(anchor, anchor, RewardTypeId.Gold, (int) data.RewardGoldCount, false, value * delay, Game.Profile.Gold.Unlock);
-        }
-        else
-        {
-            Game.Profile.Gold.Unlock();
-        }
+        Fly(data.RewardLivesCount, data.NeedShowFakeLive ? RewardTypeId.FakeLive : RewardTypeId.Live, Game.Profile.Energy.Unlock);
+        Fly(data.RewardTicketsCount, RewardTypeId.Ticket, Game.Profile.Tickets.Unlock);
+        Fly(data.RewardGemsCount, RewardTypeId.Gem, Game.Profile.Gems.Unlock);
+        Fly(data.RewardGoldCount, RewardTypeId.Gold, Game.Profile.Gold.Unlock);
     }
 
     /// <summary>

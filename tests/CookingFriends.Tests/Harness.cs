@@ -83,6 +83,20 @@ namespace CookingFriends.Tests
         }
 
         /// <summary>
+        /// A copy of the server stand-in's balance in the folder, for a test to change.
+        /// </summary>
+        public static string CopyBalance(string folder)
+        {
+            var balance = Path.Combine(folder, "balance");
+            Directory.CreateDirectory(balance);
+            foreach (var file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data")))
+            {
+                File.Copy(file, Path.Combine(balance, Path.GetFileName(file)));
+            }
+            return balance;
+        }
+
+        /// <summary>
         /// The data's address is the server's default port; the game started next reaches this one.
         /// </summary>
         public static void UseServerPort(int port)

@@ -35,12 +35,7 @@ namespace CookingFriends.Tests.Arena
         public ArenaTests()
         {
             port = Harness.FreePort();
-            var balance = Path.Combine(folder, "balance");
-            Directory.CreateDirectory(balance);
-            foreach (var file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data")))
-            {
-                File.Copy(file, Path.Combine(balance, Path.GetFileName(file)));
-            }
+            var balance = Harness.CopyBalance(folder);
             var levels = Path.Combine(balance, "Levels.json");
             File.WriteAllText(levels, File.ReadAllText(levels).Replace("\"timer\": 180", "\"timer\": " + LevelTimer));
             // The special coop level: as short, and its first star earned with no money.

@@ -27,12 +27,7 @@ namespace CookingFriends.Tests.Lobby
         public LobbyReturnTests()
         {
             port = Harness.FreePort();
-            var balance = Path.Combine(folder, "balance");
-            Directory.CreateDirectory(balance);
-            foreach (var file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data")))
-            {
-                File.Copy(file, Path.Combine(balance, Path.GetFileName(file)));
-            }
+            var balance = Harness.CopyBalance(folder);
             // The daily level as short, and won with nothing served.
             var daily = Path.Combine(balance, "Daily.json");
             File.WriteAllText(daily, File.ReadAllText(daily).Replace("\"goal\": 40", "\"goal\": 0").Replace("\"timer\": 90", "\"timer\": " + LevelTimer));

@@ -34,12 +34,7 @@ namespace CookingFriends.Tests.Lobby
         public LobbyTests()
         {
             port = Harness.FreePort();
-            var balance = Path.Combine(folder, "balance");
-            Directory.CreateDirectory(balance);
-            foreach (var file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data")))
-            {
-                File.Copy(file, Path.Combine(balance, Path.GetFileName(file)));
-            }
+            var balance = Harness.CopyBalance(folder);
             // A second kitchen the shop opens from the start.
             var shopFile = Path.Combine(balance, "ShopContent.json");
             var shop = JObject.Parse(File.ReadAllText(shopFile));
