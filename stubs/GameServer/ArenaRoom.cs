@@ -50,6 +50,12 @@ namespace GameServer
         /// that the client (whose frames run behind the server's clock) has shown it.
         /// </summary>
         private const double ServeDelay = 0.5;
+        /// <summary>
+        /// Seconds from GameStart until the client starts its level: it shows the level's goal
+        /// card first (LevelGoalWindow's fade, 0.3 + 1.5 + 0.3 s), and its customers stand until
+        /// the level has started.
+        /// </summary>
+        public const double GoalCardTime = 2.1;
 
         public readonly string Id;
         public readonly List<ArenaPlayer> Players = new List<ArenaPlayer>();
@@ -352,15 +358,16 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The customer walks to the seat, thinks, orders and waits its wait time (by its number of
-        /// recipes, as the client's Customer.Init picks it, and the improvements').
+        /// The customer walks to the seat (once the client's level has started), thinks, orders and
+        /// waits its wait time (by its number of recipes, as the client's Customer.Init picks it,
+        /// and the improvements').
         /// </summary>
         private void Sit(RoomCustomer customer, Seat seat, CustomerBehaviour behaviour)
         {
             var config = customer.Config;
             seat.Customer = customer;
             customer.Seat = seat;
-            customer.Ready = clock + config.SeatArriveTime + config.ThinkTime;
+            customer.Ready = Math.Max(clock, GoalCardTime) + config.SeatArriveTime + config.ThinkTime;
             customer.WaitStart = customer.Ready;
             customer.Leave = customer.Ready + WaitTime(customer);
             SendAll(new GameMessage { Type = GameMessageType.SetCustomerSeat, KeeperId = customer.Id, Id = seat.Uid, ThinkTime = config.ThinkTime });
@@ -532,8 +539,9 @@ namespace GameServer
         /// A win passes the owner's level (its reward, and a trophy when every customer left happy;
         /// a daily level completes today's open slot)
         /// and gives a helper a life (up to energy_max); a loss costs the owner
-        /// min_energy_match_value. Each player's quests move on, and each gets GameFinish with what
-        /// it was given.
+        /// min_energy_match_value (the energy first recovered to now, as at login). Outside special
+        /// levels each player gets the money made as gold, won or lost. Each player's quests move
+        /// on, and each gets GameFinish with what it was given (on a loss, but the life).
         /// </summary>
         private void Finish(Call call)
         {
@@ -588,6 +596,10 @@ namespace GameServer
                 }
                 else if (won || i == 0)
                 {
+                    if (Profiles.RecoverEnergy(call.Balance, pdata, call.Now))
+                    {
+                        fields.Add(Profiles.FieldEnergy);
+                    }
                     var energy = won ? Math.Min(1, Math.Max(0, call.Balance.Settings.EnergyMax - pdata.Energy.EnergyCount)) : -Math.Min(call.Balance.Settings.MinEnergyMatchValue, pdata.Energy.EnergyCount);
                     if (energy != 0)
                     {
@@ -601,6 +613,14 @@ namespace GameServer
                         rewards.Add(life);
                     }
                 }
+                if (load.ArenaLevelType != ArenaLevelType.Special)
+                {
+                    // What the customers paid is the gold of every player, won or lost, as the
+                    // results window shows it.
+                    var earned = new Reward { Tokens = { new Token { TokenTypeID = TokenTypeID.Gold, Count = (uint)money } } };
+                    fields.UnionWith(Profiles.Grant(pdata, earned, kitchenTypeId));
+                    rewards.Add(earned);
+                }
                 if (Quests(call.Balance, pdata, i == 0))
                 {
                     fields.Add(Profiles.FieldQuests);
@@ -610,7 +630,7 @@ namespace GameServer
                     fields.Add(Profiles.FieldAchievements);
                 }
                 var result = new GameMessage { Type = GameMessageType.GameFinish, RewardList = new RewardList() };
-                result.RewardList.Rewards.AddRange(won ? rewards : new List<Reward>());
+                result.RewardList.Rewards.AddRange(won ? rewards : rewards.Where(r => r.Energy == null));
                 result.AdditionalDefeatConditions.AddRange(failed);
                 send(Players[i], result);
                 if (fields.Count > 0)

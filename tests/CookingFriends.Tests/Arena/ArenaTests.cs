@@ -37,7 +37,7 @@ namespace CookingFriends.Tests.Arena
             port = Harness.FreePort();
             var balance = Harness.CopyBalance(folder);
             var levels = Path.Combine(balance, "Levels.json");
-            File.WriteAllText(levels, File.ReadAllText(levels).Replace("\"timer\": 180", "\"timer\": " + LevelTimer));
+            File.WriteAllText(levels, File.ReadAllText(levels).Replace("\"timer\": 180", "\"timer\": " + LevelTimer).Replace("\"timer\": 120", "\"timer\": " + LevelTimer));
             // The special coop level: as short, and its first star earned with no money.
             var special = Path.Combine(balance, "SpecialCoopLevels.json");
             File.WriteAllText(special, File.ReadAllText(special).Replace("\"Timer\": 120", "\"Timer\": " + LevelTimer).Replace("\"StarGoals\": [30,", "\"StarGoals\": [0,"));
@@ -135,7 +135,30 @@ namespace CookingFriends.Tests.Arena
             GameApplication.RoomRunner.Matchmaker.Start(entry, GameMode.Master, null, Matchmaker.LoadingType.LoadingScreen, null, null);
             // GameLoadRoom builds the level; GameStart, after this client's GameReady, starts it.
             Run(() => Game.Room?.Level != null && Game.Room.Level.IsLevelStarted);
-            return server.Balance.Levels.LevelData.Single(k => k.KitchenID == kitchen).Levels[0];
+            return server.Balance.Levels.LevelData.Single(k => k.KitchenID == kitchen).Levels.Single(l => l.Id == Game.Profile.Session.ArenaLevelId);
+        }
+
+        /// <summary>
+        /// The level's first customer served by an input on its seat once it has ordered; the next
+        /// input takes its money.
+        /// </summary>
+        private void ServeFirstCustomer(LevelConfig level)
+        {
+            // The frames here run faster than the server's clock: the order is made on the
+            // server once the client's goal card is shown and the customer has walked to its seat
+            // and thought.
+            var started = Stopwatch.StartNew();
+            var config = server.Balance.Get<ConfigCustomers>(ConfigDataID.Customers).Customers.Single(c => c.Id == level.Customers[0].CustomerId);
+            var ordered = Math.Max(level.Customers[0].TimeSpawn, ArenaRoom.GoalCardTime) + config.SeatArriveTime + config.ThinkTime;
+            Customer customer = null;
+            Run(() => (customer = Game.Room.Level.CustomerController.AllCustomers.FirstOrDefault()) != null && customer.Seat != null && started.Elapsed.TotalSeconds > ordered);
+            var seat = Game.Room.LevelView.GridView.GetCell(customer.Seat.Cell.coord);
+
+            // The character's input on the seat serves the order once it can be there: the
+            // customer pays and leaves; the next input takes its money.
+            seat.Click(null);
+            Run(() => customer.RecipeStates.All(r => r.isDone));
+            seat.Click(null);
         }
 
         private static uint Gold => Profiles.TokenCount(Game.Gizmo.CfglService.PDataGameBase, TokenTypeID.Gold);
@@ -143,11 +166,19 @@ namespace CookingFriends.Tests.Arena
         private static TelteVio.LevelsProgress Progress => Profiles.FindProgress(Game.Gizmo.CfglService.PDataGameBase, Game.Profile.KitchenSpace.ActiveKitchenId);
 
         [Fact]
-        public void SoloEntryEchoesInputSeatsItsCustomerAndIsLostWithNoRewardWhenTheTimerEndsFirst()
+        public void SoloEntryEchoesInputSeatsItsCustomerAndIsLostShortOfItsGoalWithTheMoneyMadeAndARegainedLifeSpent()
         {
             Boot();
             var gold = Gold;
-            var energy = Game.Gizmo.CfglService.PDataGameBase.Energy.EnergyCount;
+            var user = server.State.Find(Game.Profile.SharedSettings.UserId).Base;
+            lock (server.State)
+            {
+                // Past the tutorial, at the first level played online; no life stored, one regained
+                // on the server's time.
+                Profiles.FindProgress(user, Game.Profile.KitchenSpace.ActiveKitchenId).LastLevelIndex = 3;
+                user.Energy.EnergyCount = 0;
+                user.Energy.LastUpdate = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - server.Balance.Settings.EnergyRecoveryTime;
+            }
             var level = StartSolo();
             Assert.Equal(level.Id, Game.Profile.Session.ArenaLevelId);
             Assert.True(Game.GameStateManager.IsState(GameState.Arena));
@@ -162,15 +193,24 @@ namespace CookingFriends.Tests.Arena
             Run(() => (customer = customer ?? Game.Room.Level.CustomerController.AllCustomers.FirstOrDefault()) != null && player.PathFollower.Cell.coord == target && customer.Seat != null);
             Assert.Equal(16000, customer.Uid);
 
-            // Nobody serves it: the level's timer ends on the server, lost.
+            // The first customer served, the next one not: the level's timer ends on the server
+            // short of the goal, lost.
+            ServeFirstCustomer(level);
             Run(() => Game.Windows.IsOpenedPopUp<FinishGameWindow>(), LevelTimer + 30);
             Assert.Equal(GameResultState.Lose, Game.Windows.GetPopUp<FinishGameWindow>().GetComponentsInChildren<FinishGameNormalState>().Single().Result);
-            Assert.Empty(Game.Profile.Session.LastArenaData.Rewards);
+            var money = (uint)(Game.Room.Bank.Cheque + Game.Room.Bank.Tips);
+            Assert.InRange(money, 1u, level.Goal - 1);
+            Assert.Equal(money, Game.Profile.Session.LastArenaData.RewardGoldCount);
             Assert.True(Game.GameStateManager.IsState(GameState.Lobby));
-            // The loss costs the energy the config says; no reward, no level passed.
-            Run(() => Game.Gizmo.CfglService.PDataGameBase.Energy.EnergyCount == energy - server.Balance.Settings.MinEnergyMatchValue);
-            Assert.Equal(gold, Gold);
-            Assert.Equal(0u, Progress.LastLevelIndex);
+            // The money made is the gold; the regained life is spent, so a login brings none back;
+            // no level passed.
+            Run(() => Gold == gold + money);
+            lock (server.State)
+            {
+                Assert.Equal(0, user.Energy.EnergyCount);
+                Assert.False(Profiles.RecoverEnergy(server.Balance, user, DateTimeOffset.UtcNow.ToUnixTimeSeconds()));
+                Assert.Equal(3u, Profiles.FindProgress(user, Game.Profile.KitchenSpace.ActiveKitchenId).LastLevelIndex);
+            }
 
             Game.Windows.GetPopUp<FinishGameWindow>().Exit();
             Run(() => Game.Room == null);
@@ -184,28 +224,18 @@ namespace CookingFriends.Tests.Arena
             Boot();
             var gold = Gold;
             var level = StartSolo();
-            // The frames here run faster than the server's clock: the order is made on the
-            // server once the customer has walked to its seat and thought.
-            var started = Stopwatch.StartNew();
-            var config = server.Balance.Get<ConfigCustomers>(ConfigDataID.Customers).Customers.Single(c => c.Id == level.Customers[0].CustomerId);
-            var ordered = level.Customers[0].TimeSpawn + config.SeatArriveTime + config.ThinkTime;
-            Customer customer = null;
-            Run(() => (customer = Game.Room.Level.CustomerController.AllCustomers.FirstOrDefault()) != null && customer.Seat != null && started.Elapsed.TotalSeconds > ordered);
-            var seat = Game.Room.LevelView.GridView.GetCell(customer.Seat.Cell.coord);
-
-            // The character's input on the seat serves the order once it can be there: the
-            // customer pays and leaves; the next input takes its money.
-            seat.Click(null);
-            Run(() => customer.RecipeStates.All(r => r.isDone));
-            seat.Click(null);
+            ServeFirstCustomer(level);
             Run(() => Game.Windows.IsOpenedPopUp<FinishGameWindow>(), LevelTimer + 30);
-            Assert.True(Game.Room.Bank.Cheque + Game.Room.Bank.Tips >= level.Goal);
+            var money = (uint)(Game.Room.Bank.Cheque + Game.Room.Bank.Tips);
+            Assert.True(money >= level.Goal);
             Assert.Equal(GameResultState.Win, Game.Windows.GetPopUp<FinishGameWindow>().GetComponentsInChildren<FinishGameNormalState>().Single().Result);
-            Assert.Equal(level.Reward, Assert.Single(Game.Profile.Session.LastArenaData.Rewards));
+            Assert.Equal(level.Reward, Game.Profile.Session.LastArenaData.Rewards.First());
+            Assert.Equal(money, Game.Profile.Session.LastArenaData.RewardGoldCount);
 
-            // The level passed, its reward in, a trophy for its one happy customer.
+            // The level passed, its reward and the money made in, a trophy for its one happy
+            // customer.
             Run(() => Progress.LastLevelIndex == 1);
-            Assert.Equal(gold + level.Reward.Tokens.Single(t => t.TokenTypeID == TokenTypeID.Gold).Count, Gold);
+            Assert.Equal(gold + level.Reward.Tokens.Single(t => t.TokenTypeID == TokenTypeID.Gold).Count + money, Gold);
             Assert.Equal(1u, Progress.Trophies);
         }
 
