@@ -18,8 +18,8 @@ public class Bootstrap : MonoBehaviour
     private static readonly TutorialStepType[] TutorialEntrySteps =
     {
         TutorialStepType.GreetingStep, TutorialStepType.CharacterSelectionStep, TutorialStepType.CustomerServedStep,
-        TutorialStepType.PreparedMeatStep, TutorialStepType.MoveDeviceStep, TutorialStepType.StartLevelStep, TutorialStepType.MakeColaStep,
-        TutorialStepType.BuyTableStep, TutorialStepType.CuttingSaladStep
+        TutorialStepType.PreparedMeatStep, TutorialStepType.NewColaDeviceStep, TutorialStepType.MoveDeviceStep, TutorialStepType.StartLevelStep,
+        TutorialStepType.MakeColaStep, TutorialStepType.BuyTableStep, TutorialStepType.CuttingSaladStep, TutorialStepType.GetBurgerKitchenBookStep
     };
 
     private void Start()

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using BelvaTro;
 using CookingFriends.UI;
 using CookingFriends.UI.Arena;
@@ -35,7 +36,7 @@ namespace CookingFriends.Tests.Start
         }
 
         [Fact]
-        public void BootstrapReachesTheLobbyAndTakesANewPlayerIntoTheGreetingArena()
+        public void BootstrapTakesANewPlayerIntoTheGreetingArenaAndResumesTheStepOfALevelsResults()
         {
             Harness.UseServerPort(port);
 
@@ -59,6 +60,40 @@ namespace CookingFriends.Tests.Start
             choose.OnChooseGirl();
             choose.OnChooseCharacter();
             Run(() => user.Base.Stats.CharacterID == (uint)CharacterViewTypeID.Girl);
+
+            // Quit at the first level's results: the level and the arena's last step are the
+            // server's; a start shows the new cola machine, which the kitchen editor's step waits on.
+            var levels = server.Balance.Levels.LevelData.Single(k => k.KitchenID == KitchenTypeID.BurgerKitchen).Levels;
+            Game.Gizmo.CfglService.CompleteTutorialLevel(KitchenTypeID.BurgerKitchen, levels[0].Id, (code, response) => { });
+            Game.Profile.Tutorial.AddStepToCompleted(TutorialStepType.PreparedMeatStep);
+            Run(() => user.Base.Stats.TutorialProgress.Contains(TutorialStepType.PreparedMeatStep) && Game.Profile.Stats.GetLevelIndex(KitchenTypeID.BurgerKitchen) == 1);
+            Restart(TutorialStepType.NewColaDeviceStep);
+            Assert.True(Game.Windows.IsOpenedPopUp<NewItemsWindow>());
+
+            // Quit at the third level's results, the salad's step done: a start shows the book.
+            Game.Profile.Tutorial.AddStepToCompleted(TutorialStepType.CuttingSaladStep);
+            Run(() => Game.Profile.Stats.Value.TutorialProgress.Contains(TutorialStepType.CuttingSaladStep));
+            for (var index = 2; index <= 3; index++)
+            {
+                Game.Gizmo.CfglService.LevelPromotionCheat((uint)KitchenTypeID.BurgerKitchen, (code, response) => { });
+                Run(() => Game.Profile.Stats.GetLevelIndex(KitchenTypeID.BurgerKitchen) == index);
+            }
+            Restart(TutorialStepType.GetBurgerKitchenBookStep);
+            Assert.True(Game.Windows.IsOpenedPopUp<OpenBookWindow>());
+        }
+
+        /// <summary>
+        /// The game quit and started again on the same data: the same player, in the lobby, where the
+        /// start runs the step.
+        /// </summary>
+        private void Restart(TutorialStepType step)
+        {
+            EngineLoop.SendApplicationQuit();
+            EngineLoop.Reset();
+            Game.Reset();
+            Harness.UseServerPort(port);
+            Object.Instantiate(Resources.Load<GameObject>("Bootstrap"));
+            Run(() => Game.Profile?.Tutorial?.CurrentTutorialStep.Type == step);
         }
 
         private static void Run(Func<bool> done)
