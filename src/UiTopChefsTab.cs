@@ -63,13 +63,13 @@ public class UiTopChefsTab : UiBaseTab
 
         // Dense ranking over the ladder in the order given: equal ratings share a place, and the
         // next distinct rating takes the next place. For example, 900, 900, 750 give places 1, 1,
-        // 2. Because previousRating starts at 0, a first entry with rating 0 gets place 0.
+        // 2. The first entry takes place 1 whatever its rating, 0 included.
         var place = 0;
         var previousRating = 0L;
         foreach (var entry in ladder)
         {
             var item = UiItemsFactory.CreateItem<TopChefsItem, GetRecordsResponse.Types.Entry, UiTopChefsTab>(Container, entry, this, "TopChefItem");
-            if (previousRating != entry.Rating)
+            if (place == 0 || previousRating != entry.Rating)
             {
                 previousRating = entry.Rating;
                 place++;

@@ -324,6 +324,13 @@ namespace CookingFriends.Tests.Lobby
             var pinned = tab.GetComponentsInChildren<TopChefsItem>().Single(i => string.IsNullOrEmpty(i.UserId));
             Assert.Equal(Game.Profile.SharedSettings.UserId, pinned.Data.UserID);
             Assert.Equal(2, pinned.ChefPlace);
+
+            // A division of players without trophies: places start at 1 all the same.
+            server.State.Find(players[3].SessionService.UserID).Base.Stats.Kitchens.Levels[0].Trophies = 0;
+            Player.Base.Stats.Kitchens.Levels[0].Trophies = 0;
+            tab.OnPointerClick(null);
+            Run(() => rows().Select(i => i.ChefPlace).SequenceEqual(new[] { 1, 1 }));
+            Assert.Equal(1, pinned.ChefPlace);
         }
 
         [Fact]
