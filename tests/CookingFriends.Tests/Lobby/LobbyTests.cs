@@ -216,12 +216,13 @@ namespace CookingFriends.Tests.Lobby
             var reloaded = false;
             Game.Gizmo.CfglService.ReloadProfile((code, response) => reloaded = true);
             Run(() => reloaded);
-            var gold = Tokens(TokenTypeID.Gold);
+            var opened = Player.Base.Stats.OpenChest;
 
             Game.Windows.GetPanel<FooterPanel>().OpenTasks();
             var item = Game.Windows.GetWindow<QuestsWindow>().GetComponentsInChildren<QuestItem>().Single(i => i.Data.SlotID == 1);
             item.GetReward();
-            Run(() => Tokens(TokenTypeID.Gold) == gold + reward.Tokens.Single().Count);
+            // The reward's chest comes and opens as the lobby's chests do.
+            Run(() => Player.Base.Stats.OpenChest == opened + reward.Chests.Single().Count);
             Assert.True(quest.IsRewardReceived);
         }
 
