@@ -216,12 +216,13 @@ namespace CookingFriends.Tests.Lobby
             var reloaded = false;
             Game.Gizmo.CfglService.ReloadProfile((code, response) => reloaded = true);
             Run(() => reloaded);
-            var gold = Tokens(TokenTypeID.Gold);
+            var opened = Player.Base.Stats.OpenChest;
 
             Game.Windows.GetPanel<FooterPanel>().OpenTasks();
             var item = Game.Windows.GetWindow<QuestsWindow>().GetComponentsInChildren<QuestItem>().Single(i => i.Data.SlotID == 1);
             item.GetReward();
-            Run(() => Tokens(TokenTypeID.Gold) == gold + reward.Tokens.Single().Count);
+            // The reward's chest comes and opens as the lobby's chests do.
+            Run(() => Player.Base.Stats.OpenChest == opened + reward.Chests.Single().Count);
             Assert.True(quest.IsRewardReceived);
         }
 
@@ -324,6 +325,13 @@ namespace CookingFriends.Tests.Lobby
             var pinned = tab.GetComponentsInChildren<TopChefsItem>().Single(i => string.IsNullOrEmpty(i.UserId));
             Assert.Equal(Game.Profile.SharedSettings.UserId, pinned.Data.UserID);
             Assert.Equal(2, pinned.ChefPlace);
+
+            // A division of players without trophies: places start at 1 all the same.
+            server.State.Find(players[3].SessionService.UserID).Base.Stats.Kitchens.Levels[0].Trophies = 0;
+            Player.Base.Stats.Kitchens.Levels[0].Trophies = 0;
+            tab.OnPointerClick(null);
+            Run(() => rows().Select(i => i.ChefPlace).SequenceEqual(new[] { 1, 1 }));
+            Assert.Equal(1, pinned.ChefPlace);
         }
 
         [Fact]
