@@ -807,7 +807,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The progress of every achievement type, read off the profile: levels passed, trophies,
+        /// The progress of every achievement type, read off the profile: levels passed (in the
+        /// kitchen its SubTypeID names, as its text says), trophies,
         /// recipe upgrades and interior purchases. Returns whether anything moved.
         /// </summary>
         public static bool UpdateAchievements(Balance balance, PDataGameBase pdata)
@@ -823,7 +824,7 @@ namespace GameServer
                     changed = true;
                 }
                 var rank = (int)(progress.AchievementTypeID % 10000);
-                var value = AchievementValue(type.TypeID, pdata);
+                var value = AchievementValue(type.TypeID, (BelvaTro.KitchenTypeID)type.SubTypeID, pdata);
                 var completed = rank < type.Ranks.Count && value >= type.Ranks[rank].Threshold;
                 if (progress.ProgressValue != value || (!progress.IsRewardReceived && progress.IsCompleted != completed))
                 {
@@ -835,12 +836,12 @@ namespace GameServer
             return changed;
         }
 
-        private static uint AchievementValue(BelvaTro.AchievementType type, PDataGameBase pdata)
+        private static uint AchievementValue(BelvaTro.AchievementType type, BelvaTro.KitchenTypeID kitchen, PDataGameBase pdata)
         {
             switch (type)
             {
                 case BelvaTro.AchievementType.PassKitchenLevels:
-                    return (uint)pdata.Stats.Kitchens.Levels.Sum(l => l.LastLevelIndex);
+                    return (uint)pdata.Stats.Kitchens.Levels.Where(l => l.KitchenTypeID == kitchen).Sum(l => l.LastLevelIndex);
                 case BelvaTro.AchievementType.CollectRestaurantStars:
                     return (uint)pdata.Stats.Kitchens.Levels.Sum(l => l.Trophies);
                 case BelvaTro.AchievementType.UpgradeRecipes:
