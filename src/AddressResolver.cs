@@ -54,10 +54,10 @@ public class AddressResolver
     {
         get
         {
-            // Host names keep the scheme but drop the port.
+            // Host names keep the scheme and the port.
             if (_isHostName)
             {
-                return protocol + "://" + host;
+                return protocol + "://" + host + ":" + port;
             }
             
             // IPv6 is bracketed so the port's colon stays separate from the address.
