@@ -186,8 +186,6 @@ public class AppearanceAnimator : MonoBehaviour
 				}
 				else {
 
-					timer += Time.deltaTime;
-					
 					transform.localScale = Vector2.Lerp(startLerpValue, endLerpValue, timer / lerpTime);
 				}
 			}
