@@ -679,196 +679,214 @@ namespace BelteDex
                     OnPDataLoaded(!request.IsError);
                     break;
                 case MakeInGamePurchaseMethod:
+                    var onMakeInGamePurchaseResult = _onMakeInGamePurchaseResult;
+                    _onMakeInGamePurchaseResult = null;
                     var resp = request.IsError ? null : MakeInGamePurchaseResponse.Parser.ParseFrom(request.RawResponse);
                     if (resp != null && resp.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(resp.PDataDiff));
                     }
-                    _onMakeInGamePurchaseResult(request.Code, resp);
-                    // The stored callback is cleared only after it returns. Until then a new call
-                    // of the same kind is rejected as already running, and if the callback throws,
-                    // that kind stays blocked.
-                    _onMakeInGamePurchaseResult = null;
+                    onMakeInGamePurchaseResult(request.Code, resp);
                     break;
                 case OpenChestMethod:
+                    var onOpenChestResult = _onOpenChestResult;
+                    _onOpenChestResult = null;
                     var chest = request.IsError ? null : OpenChestResponse.Parser.ParseFrom(request.RawResponse);
                     if (chest != null && chest.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(chest.PDataDiff));
                     }
-                    _onOpenChestResult(request.Code, chest);
-                    _onOpenChestResult = null;
+                    onOpenChestResult(request.Code, chest);
                     break;
                 case GetQuestRewardMethod:
+                    var onGetQuestRewardResult = _onGetQuestRewardResult;
+                    _onGetQuestRewardResult = null;
                     var questReward = request.IsError ? null : GetQuestRewardResponse.Parser.ParseFrom(request.RawResponse);
                     if (questReward != null && questReward.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(questReward.PDataDiff));
                     }
-                    _onGetQuestRewardResult(request.Code, questReward);
-                    _onGetQuestRewardResult = null;
+                    onGetQuestRewardResult(request.Code, questReward);
                     break;
                 case GetAchievementRewardMethod:
+                    var onGetAchievementRewardResult = _onGetAchievementRewardResult;
+                    _onGetAchievementRewardResult = null;
                     var achievementReward = request.IsError ? null : GetAchievementRewardResponse.Parser.ParseFrom(request.RawResponse);
                     if (achievementReward != null && achievementReward.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(achievementReward.PDataDiff));
                     }
-                    _onGetAchievementRewardResult(request.Code, achievementReward);
-                    _onGetAchievementRewardResult = null;
+                    onGetAchievementRewardResult(request.Code, achievementReward);
                     break;
                 case PromoteKitchenLevelMethod:
+                    var onLevelPromotionResult = _onLevelPromotionResult;
+                    _onLevelPromotionResult = null;
                     var lvlPromotion = request.IsError ? null : PromoteKitchenLevelResponse.Parser.ParseFrom(request.RawResponse);
                     if (lvlPromotion != null && lvlPromotion.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(lvlPromotion.PDataDiff));
                     }
-                    _onLevelPromotionResult(request.Code, lvlPromotion);
-                    _onLevelPromotionResult = null;
+                    onLevelPromotionResult(request.Code, lvlPromotion);
                     break;
                 case PromoteDailyKitchenLevelMethod:
+                    var onDailyLevelPromotionResult = _onDailyLevelPromotionResult;
+                    _onDailyLevelPromotionResult = null;
                     var dailyPromotion = request.IsError ? null : PromoteKitchenLevelResponse.Parser.ParseFrom(request.RawResponse);
                     if (dailyPromotion != null && dailyPromotion.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(dailyPromotion.PDataDiff));
                     }
-                    _onDailyLevelPromotionResult(request.Code, dailyPromotion);
-                    _onDailyLevelPromotionResult = null;
+                    onDailyLevelPromotionResult(request.Code, dailyPromotion);
                     break;
                 case AddChestsCheatMethod:
+                    var onAddChestsCheatResult = _onAddChestsCheatResult;
+                    _onAddChestsCheatResult = null;
                     var addChestsResponse = request.IsError ? null : AddChestsResponse.Parser.ParseFrom(request.RawResponse);
                     if (addChestsResponse != null && addChestsResponse.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(addChestsResponse.PDataDiff));
                     }
-                    _onAddChestsCheatResult(request.Code, addChestsResponse);
-                    _onAddChestsCheatResult = null;
+                    onAddChestsCheatResult(request.Code, addChestsResponse);
                     break;
                 case ActivateDailySlotsMethod:
+                    var onActivateDailySlotsResult = _onActivateDailySlotsResult;
+                    _onActivateDailySlotsResult = null;
                     var activateSlots = request.IsError ? null : PromoteKitchenLevelResponse.Parser.ParseFrom(request.RawResponse);
                     if (activateSlots != null && activateSlots.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(activateSlots.PDataDiff));
                     }
-                    _onActivateDailySlotsResult(request.Code, activateSlots);
-                    _onActivateDailySlotsResult = null;
+                    onActivateDailySlotsResult(request.Code, activateSlots);
                     break;
                 case CompleteTutorialLevelsMethod:
+                    var onCompleteTutorialLevelResult = _onCompleteTutorialLevelResult;
+                    _onCompleteTutorialLevelResult = null;
                     var completeTutorialLevelResp = request.IsError ? null : CompleteTutorialLevelsResponse.Parser.ParseFrom(request.RawResponse);
                     if (completeTutorialLevelResp != null && completeTutorialLevelResp.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(completeTutorialLevelResp.PDataDiff));
                     }
-                    _onCompleteTutorialLevelResult(request.Code, completeTutorialLevelResp);
-                    _onCompleteTutorialLevelResult = null;
+                    onCompleteTutorialLevelResult(request.Code, completeTutorialLevelResp);
                     break;
                 case CompleteTutorialStepsMethod:
+                    var onCompleteTutorialStepResult = _onCompleteTutorialStepResult;
+                    _onCompleteTutorialStepResult = null;
                     var completeTutorialStepResp = request.IsError ? null : CompleteTutorialStepsResponse.Parser.ParseFrom(request.RawResponse);
                     if (completeTutorialStepResp != null && completeTutorialStepResp.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(completeTutorialStepResp.PDataDiff));
                     }
-                    _onCompleteTutorialStepResult(request.Code, completeTutorialStepResp);
-                    _onCompleteTutorialStepResult = null;
+                    onCompleteTutorialStepResult(request.Code, completeTutorialStepResp);
                     break;
                 case ChangeUnitsPositionMethod:
+                    var onChangeUnitsPositionsResult = _onChangeUnitsPositionsResult;
+                    _onChangeUnitsPositionsResult = null;
                     var positionResp = request.IsError ? null : ChangeUnitsPositionsResponse.Parser.ParseFrom(request.RawResponse);
                     if (positionResp != null && positionResp.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(positionResp.PDataDiff));
                     }
-                    _onChangeUnitsPositionsResult(request.Code, positionResp);
-                    _onChangeUnitsPositionsResult = null;
+                    onChangeUnitsPositionsResult(request.Code, positionResp);
                     break;
                 case ChangeEnergyValueMethod:
+                    var onChangeResourceValueResult = _onChangeResourceValueResult;
+                    _onChangeResourceValueResult = null;
                     var changeResourceResp = request.IsError ? null : ChangeResourceValueResponse.Parser.ParseFrom(request.RawResponse);
                     if (changeResourceResp != null && changeResourceResp.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(changeResourceResp.PDataDiff));
                     }
-                    _onChangeResourceValueResult(request.Code, changeResourceResp);
-                    _onChangeResourceValueResult = null;
+                    onChangeResourceValueResult(request.Code, changeResourceResp);
                     break;
                 case PlaceUnitToKitchenMethod:
+                    var onPlaceUnitToKitchenResult = _onPlaceUnitToKitchenResult;
+                    _onPlaceUnitToKitchenResult = null;
                     var placeUnitResp = request.IsError ? null : PlaceUnitsToKitchenResponse.Parser.ParseFrom(request.RawResponse);
                     if (placeUnitResp != null && placeUnitResp.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(placeUnitResp.PDataDiff));
                     }
-                    _onPlaceUnitToKitchenResult(request.Code, placeUnitResp);
-                    _onPlaceUnitToKitchenResult = null;
+                    onPlaceUnitToKitchenResult(request.Code, placeUnitResp);
                     break;
                 case UpgradeRecipeMethod:
+                    var onRecipeUpgradeResult = _onRecipeUpgradeResult;
+                    _onRecipeUpgradeResult = null;
                     var upgradeResp = request.IsError ? null : UpgradeRecipeResponse.Parser.ParseFrom(request.RawResponse);
                     if (upgradeResp != null && upgradeResp.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(upgradeResp.PDataDiff));
                     }
-                    _onRecipeUpgradeResult(request.Code, upgradeResp);
-                    _onRecipeUpgradeResult = null;
+                    onRecipeUpgradeResult(request.Code, upgradeResp);
                     break;
                 case UnlockKitchenMethod:
+                    var onUnlockKitchenResult = _onUnlockKitchenResult;
+                    _onUnlockKitchenResult = null;
                     var unlockResp = request.IsError ? null : UnlockKitchenResponse.Parser.ParseFrom(request.RawResponse);
                     if (unlockResp != null && unlockResp.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(unlockResp.PDataDiff));
                     }
-                    _onUnlockKitchenResult(request.Code, unlockResp);
-                    _onUnlockKitchenResult = null;
+                    onUnlockKitchenResult(request.Code, unlockResp);
                     break;
                 case AddAllKitchenRecipesMethod:
+                    var onCheatKitchenResult = _onCheatKitchenResult;
+                    _onCheatKitchenResult = null;
                     var cheatRecipesResponse = request.IsError ? null : AddAllKitchenRecipesResponse.Parser.ParseFrom(request.RawResponse);
                     if (cheatRecipesResponse != null && cheatRecipesResponse.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(cheatRecipesResponse.PDataDiff));
                     }
-                    _onCheatKitchenResult(request.Code, cheatRecipesResponse);
-                    _onCheatKitchenResult = null;
+                    onCheatKitchenResult(request.Code, cheatRecipesResponse);
                     break;
                 case ReloadProfileMethod:
+                    var onReloadProfileResult = _onReloadProfileResult;
+                    _onReloadProfileResult = null;
                     var reloadProfileResponse = request.IsError ? null : ReloadProfileResponse.Parser.ParseFrom(request.RawResponse);
                     if (reloadProfileResponse != null && reloadProfileResponse.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(reloadProfileResponse.PDataDiff));
                     }
-                    _onReloadProfileResult(request.Code, reloadProfileResponse);
-                    _onReloadProfileResult = null;
+                    onReloadProfileResult(request.Code, reloadProfileResponse);
                     break;
                 case ResetSlotMethod:
+                    var onResetSlotsResult = _onResetSlotsResult;
+                    _onResetSlotsResult = null;
                     var resetSlotResponse = request.IsError ? null : ResetSlotTimersResponse.Parser.ParseFrom(request.RawResponse);
                     if (resetSlotResponse != null && resetSlotResponse.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(resetSlotResponse.PDataDiff));
                     }
-                    _onResetSlotsResult(request.Code, resetSlotResponse);
-                    _onResetSlotsResult = null;
+                    onResetSlotsResult(request.Code, resetSlotResponse);
                     break;
                 case MakeExchangeMethod:
+                    var onMakeExchangeResult = _onMakeExchangeResult;
+                    _onMakeExchangeResult = null;
                     var makeExchangeResponse = request.IsError ? null : MakeExchangeResponse.Parser.ParseFrom(request.RawResponse);
                     if (makeExchangeResponse != null && makeExchangeResponse.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(makeExchangeResponse.PDataDiff));
                     }
-                    _onMakeExchangeResult(request.Code, makeExchangeResponse);
-                    _onMakeExchangeResult = null;
+                    onMakeExchangeResult(request.Code, makeExchangeResponse);
                     break;
                 case SetActiveKitchenMethod:
+                    var onSetActiveKitchenResult = _onSetActiveKitchenResult;
+                    _onSetActiveKitchenResult = null;
                     var setKitchenResponse = request.IsError ? null : SetActiveKitchenResponse.Parser.ParseFrom(request.RawResponse);
                     if (setKitchenResponse != null && setKitchenResponse.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(setKitchenResponse.PDataDiff));
                     }
-                    _onSetActiveKitchenResult(request.Code, setKitchenResponse);
-                    _onSetActiveKitchenResult = null;
+                    onSetActiveKitchenResult(request.Code, setKitchenResponse);
                     break;
                 case SetCharacterMethod:
+                    var onSetCharacterResult = _onSetCharacterResult;
+                    _onSetCharacterResult = null;
                     var setCharacterResponse = request.IsError ? null : SetCharacterResponse.Parser.ParseFrom(request.RawResponse);
                     if (setCharacterResponse != null && setCharacterResponse.PDataDiff != null)
                     {
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(setCharacterResponse.PDataDiff));
                     }
-                    _onSetCharacterResult(request.Code, setCharacterResponse);
-                    _onSetCharacterResult = null;
+                    onSetCharacterResult(request.Code, setCharacterResponse);
                     break;
                 default:
                     _log.WarnFormat("unknown profile method {0}", request.Method);
@@ -962,6 +980,10 @@ namespace BelteDex
             foreach (var fieldNum in pdataDiff.ChangedFields.ChangedFields_)
             {
                 var field = PDataGameBase.Descriptor.FindFieldByNumber((int)fieldNum);
+                if (field == null)
+                {
+                    continue;
+                }
                 field.Accessor.SetValue(pdata, field.Accessor.GetValue(pdataDiff));
             }
         }
