@@ -30,6 +30,7 @@ namespace BelteDex.Impl {
         /// connection are dropped.
         /// </summary>
         public void Connect(string token, Action<bool> callback) {
+            Close();
             Token = token;
             udpSocketConnectedCallback = callback;
             isConnected = false;
