@@ -58,9 +58,10 @@ namespace BelteDex.Impl
             {
                 case GetFullConfigMethod:
                     // The response is parsed only when the request is not an error. The field is
-                    // cleared afterwards so that a new call is accepted.
-                    _onGetFullConfigResult(request.Code, request.IsError ? null : MimeVo.GetFullConfigResponse.Parser.ParseFrom(request.RawResponse));
+                    // cleared beforehand so that a new call is accepted.
+                    var onResult = _onGetFullConfigResult;
                     _onGetFullConfigResult = null;
+                    onResult(request.Code, request.IsError ? null : MimeVo.GetFullConfigResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 default:
                     _log.WarnFormat("unknown config method {0}", request.Method);
