@@ -11,12 +11,12 @@ namespace BelteDex.Impl
 
         public override AnalyticTrackerAbstract Initialize(object facebook)
         {
-			// When the SDK is already initialized, isInitialized is never set here, so events stay
-			// queued.
+			// When the SDK is already initialized, the init callback is run directly so queued
+			// events are sent.
 			if (!FB.IsInitialized) {
 				FB.Init(InitFacebookCallback, OnHideUnity);
 			}else{
-				FB.ActivateApp();
+				InitFacebookCallback();
 			}
 
             return this;
