@@ -130,25 +130,29 @@ namespace BelteDex.Impl
             _log.InfoFormat("notify request ID {0}, Code {1}, Method {2}.", request.ID, request.Code, request.Method);
 
             // The method path decides which pending callback gets the result. Each callback is
-            // cleared after it is invoked so the operation can be called again.
+            // cleared when its result arrives so the operation can be called again.
             switch (request.Method)
             {
                 case FriendsAddMethod:
                     // An error result passes null instead of trying to parse the raw response.
-                    _onFriendsAddResult(request.Code, request.IsError ? null: MSFriends.FriendsAddResponse.Parser.ParseFrom(request.RawResponse));
+                    var onFriendsAddResult = _onFriendsAddResult;
                     _onFriendsAddResult = null;
+                    onFriendsAddResult(request.Code, request.IsError ? null: MSFriends.FriendsAddResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case FriendsRemoveMethod:
-                    _onFriendsRemoveResult(request.Code, request.IsError ? null : MSFriends.FriendsRemoveResponse.Parser.ParseFrom(request.RawResponse));
+                    var onFriendsRemoveResult = _onFriendsRemoveResult;
                     _onFriendsRemoveResult = null;
+                    onFriendsRemoveResult(request.Code, request.IsError ? null : MSFriends.FriendsRemoveResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case FriendsBlockMethod:
-                    _onFriendsBlockResult(request.Code, request.IsError ? null : MSFriends.FriendsBlockResponse.Parser.ParseFrom(request.RawResponse));
+                    var onFriendsBlockResult = _onFriendsBlockResult;
                     _onFriendsBlockResult = null;
+                    onFriendsBlockResult(request.Code, request.IsError ? null : MSFriends.FriendsBlockResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case FriendsListMethod:
-                    _onFriendsListResult(request.Code, request.IsError ? null : MSFriends.FriendsListResponse.Parser.ParseFrom(request.RawResponse));
+                    var onFriendsListResult = _onFriendsListResult;
                     _onFriendsListResult = null;
+                    onFriendsListResult(request.Code, request.IsError ? null : MSFriends.FriendsListResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 default:
                     _log.WarnFormat("unknown friends method {0}", request.Method);
