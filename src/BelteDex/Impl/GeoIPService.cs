@@ -51,10 +51,11 @@ namespace BelteDex.Impl
             switch (request.Method)
             {
                 case GetGeoIpMethod:
-                    // The response is parsed only on success. The pending slot is then cleared so
+                    // The response is parsed only on success. The pending slot is cleared first so
                     // another lookup can be made.
-                    _onGeoIpResult(request.Code, request.IsError ? null : MSGeoip.GetGeoDataByIPResponse.Parser.ParseFrom(request.RawResponse));
+                    var onGeoIpResult = _onGeoIpResult;
                     _onGeoIpResult = null;
+                    onGeoIpResult(request.Code, request.IsError ? null : MSGeoip.GetGeoDataByIPResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 default:
                     _log.WarnFormat("unknown geoip method {0}", request.Method);
