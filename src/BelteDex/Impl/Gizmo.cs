@@ -238,7 +238,8 @@ namespace BelteDex.Impl
                         .Subscribe(x =>
                         {
                             _sessionService.RefreshSession();
-                        });
+                        })
+                        .AddTo(_compositeDisposable);
                 }
             }
         }
