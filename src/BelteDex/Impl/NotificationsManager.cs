@@ -122,9 +122,16 @@ namespace BelteDex.Impl
         {
             if (this.notificationListeners.ContainsKey(code))
             {
-                // Removing the last action leaves a null entry under the code, which
-                // OnNewNotifications would then invoke.
-                this.notificationListeners[code] = (Action<Notification>)Delegate.Remove(this.notificationListeners[code], notifyAction);
+                // Removing the last action drops the entry for the code.
+                Action<Notification> remaining = (Action<Notification>)Delegate.Remove(this.notificationListeners[code], notifyAction);
+                if (remaining == null)
+                {
+                    this.notificationListeners.Remove(code);
+                }
+                else
+                {
+                    this.notificationListeners[code] = remaining;
+                }
             }
         }        
         public void Dispose()
