@@ -353,16 +353,20 @@ namespace BelteDex.Impl
             foreach (var fieldIndex in changedFields)
             {
                 // Each entry is a protobuf field number of PDataShared. FindFieldByNumber returns
-                // null for a number the client does not know, so the next line would then fail.
+                // null for a number the client does not know, and such a field is skipped.
                 var field = PDataShared.Descriptor.FindFieldByNumber((int) fieldIndex);
+                if (field == null)
+                {
+                    continue;
+                }
                 var value = field.Accessor.GetValue(pdataDiff);
                 field.Accessor.SetValue(pdata, value);
             }
         }
 
         /// <summary>
-        /// Called when a queued request completes. It dispatches on the method path, parses the
-        /// response unless IsError is set, and then frees that method's slot.
+        /// Called when a queued request completes. It dispatches on the method path, frees that
+        /// method's slot, and then parses the response unless IsError is set.
         /// </summary>
         public override void Notify(IRequest request)
         {
@@ -376,6 +380,8 @@ namespace BelteDex.Impl
                     OnPDataLoaded(!request.IsError);
                     break;
                 case ChangeNameMethod:
+                    var onChangeNameResult = _onChangeNameResult;
+                    _onChangeNameResult = null;
                     var changeNameResponse = request.IsError ? null : ChangeNameResponse.Parser.ParseFrom(request.RawResponse);
 
                     // A profile change in the response is merged before the caller's callback
@@ -385,13 +391,11 @@ namespace BelteDex.Impl
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(changeNameResponse.PDataDiff));
                     }
 
-                    // The callback runs before the slot is cleared. A new ChangeName started from
-                    // inside the callback gets RUNNING, and if the callback throws, the slot stays
-                    // taken.
-                    _onChangeNameResult(request.Code, changeNameResponse);
-                    _onChangeNameResult = null;
+                    onChangeNameResult(request.Code, changeNameResponse);
                     break;
                 case ChangeRegionMethod:
+                    var onChangeRegionResult = _onChangeRegionResult;
+                    _onChangeRegionResult = null;
                     var changeRegionResponse = request.IsError ? null : ChangeRegionResponse.Parser.ParseFrom(request.RawResponse);
 
                     if (changeRegionResponse != null && changeRegionResponse.PDataDiff != null)
@@ -399,10 +403,11 @@ namespace BelteDex.Impl
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(changeRegionResponse.PDataDiff));
                     }
                 
-                    _onChangeRegionResult(request.Code, changeRegionResponse);
-                    _onChangeRegionResult = null;
+                    onChangeRegionResult(request.Code, changeRegionResponse);
                     break;
                 case ChangeLanguageMethod:
+                    var onChangeLanguageResult = _onChangeLanguageResult;
+                    _onChangeLanguageResult = null;
                     var changeLanguageResponse = request.IsError ? null : ChangeLanguageResponse.Parser.ParseFrom(request.RawResponse);
 
                     if (changeLanguageResponse != null && changeLanguageResponse.PDataDiff != null)
@@ -410,10 +415,11 @@ namespace BelteDex.Impl
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(changeLanguageResponse.PDataDiff));
                     }
 
-                    _onChangeLanguageResult(request.Code, changeLanguageResponse);
-                    _onChangeLanguageResult = null;
+                    onChangeLanguageResult(request.Code, changeLanguageResponse);
                     break;
                 case SetRatingMethod:
+                    var onSetRatingResult = _onSetRatingResult;
+                    _onSetRatingResult = null;
                     var setRatingResponse = request.IsError ? null : SetRatingResponse.Parser.ParseFrom(request.RawResponse);
 
                     if (setRatingResponse != null && setRatingResponse.PDataDiff != null)
@@ -421,28 +427,31 @@ namespace BelteDex.Impl
                         ApplyPDataDiff(PDataDiff.Parser.ParseFrom(setRatingResponse.PDataDiff));
                     }
 
-                    _onSetRatingResult(request.Code, setRatingResponse);
-                    _onSetRatingResult = null;
+                    onSetRatingResult(request.Code, setRatingResponse);
                     break;
                 case GetUsersSettingsMethod:
-                    var getUsersSettingsResponse = request.IsError ? null : GetUsersSettingsResponse.Parser.ParseFrom(request.RawResponse);
-                    _onGetUsersSettingsResult(request.Code, getUsersSettingsResponse);
+                    var onGetUsersSettingsResult = _onGetUsersSettingsResult;
                     _onGetUsersSettingsResult = null;
+                    var getUsersSettingsResponse = request.IsError ? null : GetUsersSettingsResponse.Parser.ParseFrom(request.RawResponse);
+                    onGetUsersSettingsResult(request.Code, getUsersSettingsResponse);
                     break;
                 case OnWatchingStartedMethod:
-                    _onAdsWatchingStartedResult(request.Code, 
-                        request.IsError ? null : OnWatchingStartedResponse.Parser.ParseFrom(request.RawResponse));
+                    var onAdsWatchingStartedResult = _onAdsWatchingStartedResult;
                     _onAdsWatchingStartedResult = null;
+                    onAdsWatchingStartedResult(request.Code, 
+                        request.IsError ? null : OnWatchingStartedResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case OnWatchingEndedMethod:
-                    _onAdsWatchingEndedResult(request.Code,
-                        request.IsError ? null : OnWatchingEndedResponse.Parser.ParseFrom(request.RawResponse));
+                    var onAdsWatchingEndedResult = _onAdsWatchingEndedResult;
                     _onAdsWatchingEndedResult = null;
+                    onAdsWatchingEndedResult(request.Code,
+                        request.IsError ? null : OnWatchingEndedResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case WipeProfileMethod:
-                    var wipeProfileResponse = request.IsError? null : WipeProfileResponse.Parser.ParseFrom(request.RawResponse);
-                    _onWipeProfileResult(request.Code, wipeProfileResponse);
+                    var onWipeProfileResult = _onWipeProfileResult;
                     _onWipeProfileResult = null;
+                    var wipeProfileResponse = request.IsError? null : WipeProfileResponse.Parser.ParseFrom(request.RawResponse);
+                    onWipeProfileResult(request.Code, wipeProfileResponse);
                     break;
                 default:
                     _log.WarnFormat("unknown profile method {0}", request.Method);
