@@ -120,27 +120,32 @@ namespace BelteDex.Impl
             switch (request.Method)
             {
                 case GetRatingDistributionMethod:
-                    _onGetRatingDistributionResult(request.Code, request.IsError ? null : GetRatingDistributionResponse.Parser.ParseFrom(request.RawResponse));
+                    var distributionCallback = _onGetRatingDistributionResult;
                     _onGetRatingDistributionResult = null;
+                    distributionCallback(request.Code, request.IsError ? null : GetRatingDistributionResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case GetRatingRecordsMethod:
-                    _onGetRecordsResult(request.Code, request.IsError ? null : GetRecordsResponse.Parser.ParseFrom(request.RawResponse));
+                    var recordsCallback = _onGetRecordsResult;
                     _onGetRecordsResult = null;
+                    recordsCallback(request.Code, request.IsError ? null : GetRecordsResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case GetRatingRecordsForDivisionMethod:
-                    _onGetRecordsForDivisionResult(request.Code, request.IsError ? null : GetRecordsResponse.Parser.ParseFrom(request.RawResponse));
+                    var divisionCallback = _onGetRecordsForDivisionResult;
                     _onGetRecordsForDivisionResult = null;
+                    divisionCallback(request.Code, request.IsError ? null : GetRecordsResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case GetRatingRecordsHaystackMethod:
-                    _onGetRecordsHaystackResult(request.Code, request.IsError ? null : GetRecordsResponse.Parser.ParseFrom(request.RawResponse));
+                    var haystackCallback = _onGetRecordsHaystackResult;
                     _onGetRecordsHaystackResult = null;
+                    haystackCallback(request.Code, request.IsError ? null : GetRecordsResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 // This method has no request method in this class, so its slot is only ever filled
                 // by code outside it. If a response for it arrives while the slot is empty,
                 // invoking the null delegate throws.
                 case GetFriendsRatingRecordsMethod:
-                    _onGetFriendsRatingRecordsResult(request.Code, request.IsError ? null : GetRecordsResponse.Parser.ParseFrom(request.RawResponse));
+                    var friendsCallback = _onGetFriendsRatingRecordsResult;
                     _onGetFriendsRatingRecordsResult = null;
+                    friendsCallback(request.Code, request.IsError ? null : GetRecordsResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 default:
                     _log.WarnFormat("unknown ratings method {0}", request.Method);
