@@ -149,7 +149,10 @@ namespace BelteDex.Impl
 				_authService.UnlinkSocial(_socialData.SocialType);
 			}
 			else
+			{
 				_log.Error("on auth other account and free link result");
+				FinalizeLinking(false);
+			}
 			
 			// Storage updates resume whatever the authentication result was.
 			_sessionService.StopUpdateStorage = false;
@@ -171,7 +174,10 @@ namespace BelteDex.Impl
 				_authService.Authenticate(_currentDeviceToken, string.Empty, null);
 			}
 			else
+			{
 				_log.Error("on unlink other account on force link");
+				FinalizeLinking(false);
+			}
 		}
 		
 		private void AuthService_OnAuthenticateToSelfAfterUnlinkg(int code, AuthResponse resp)
@@ -188,7 +194,10 @@ namespace BelteDex.Impl
 				_authService.LinkSocial(_socialData);
 			}
 			else
+			{
 				_log.Error("on auth to self after unlinking");
+				FinalizeLinking(false);
+			}
 		}
 
 		/// <summary>
