@@ -42,6 +42,7 @@ public class ConsoleWindow : BaseWindow
     public override void OnOpen()
     {
         base.OnOpen();
+        this.Clear();
 
         var logs = SingletonMonoBehaviour<Logger>.Instance.GetLogs(currentType);
         if (logs == null) return;
