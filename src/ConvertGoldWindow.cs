@@ -117,6 +117,13 @@ public class ConvertGoldWindow : BaseWindow
 
         Game.Gizmo.CfglService.MakeExchange(ExchangeType.GemToGold, price, reward, (code, response) =>
         {
+            // A second press while the exchange runs is refused at once; the popup and finishAction
+            // wait for the first press's answer.
+            if (code == Core.Context.Error.AlreadyRunning)
+            {
+                return;
+            }
+
             Game.Windows.CloseTopPop();
 
             // finishAction runs only when a response arrives; the popup closes either way and the
