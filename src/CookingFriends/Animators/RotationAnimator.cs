@@ -19,6 +19,8 @@ namespace CookingFriends.Animators
 
         private int derection = 1;
 
+        private float rotatedAngle = 360f;
+
         [UsedImplicitly]
         private void Awake()
         {
@@ -41,6 +43,8 @@ namespace CookingFriends.Animators
 
         public void Run()
         {
+            rotatedAngle = 0f;
+
             // Clears Z while keeping the X and Y angles, so the spin starts from zero.
             rectTransform.rotation = Quaternion.Euler(rectTransform.localRotation.eulerAngles.x, rectTransform.localRotation.eulerAngles.y, 0);
         }
@@ -48,11 +52,12 @@ namespace CookingFriends.Animators
         [UsedImplicitly]
         private void Update()
         {
-            if (rectTransform.localRotation.eulerAngles.z < 360f)
+            if (rotatedAngle < 360f)
             {
                 // The per-frame step in degrees is speed times frame time, passed through the
                 // easing function.
                 var z = LerpFunction.Get(0, 1, speed * Time.deltaTime, functionType);
+                rotatedAngle += z;
 
                 // Rebuilds the rotation about Z alone from the previous Z angle plus the step.
                 rectTransform.localRotation = Quaternion.AngleAxis(rectTransform.localRotation.eulerAngles.z + z, Vector3.forward);
