@@ -119,7 +119,7 @@ namespace CookingFriends
                     return 0;
                 }
                 
-                return Game.Configs.Get<LevelConfigEntity>().GetLevels(kitchenTypeId).Count;
+                return Game.Configs.Get<LevelConfigEntity>().GetLevelsCount(kitchenTypeId);
             }
         }
 
