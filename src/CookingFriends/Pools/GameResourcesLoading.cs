@@ -147,11 +147,10 @@ namespace CookingFriends.Pools {
 				if (productContainers.Contains (productType)) {
 					foreach (var productBundlePrefab in Game.Configs.ProductDB.productMixPrefabs) {
 						if (productBundlePrefab.types.Contains (productType)) {
-							var prefabName = productBundlePrefab.GetPrefabName ();
 							var path = Game.Configs.ProductDB.GetFullPath (productBundlePrefab);
-							if (!poolElements.ContainsKey (prefabName)) {
-								// The existence check uses the prefab name but the entry is stored
-								// under the full path, so the two keys differ.
+							if (!poolElements.ContainsKey (path)) {
+								// The existence check and the stored entry both use the full path
+								// as key.
 								poolElements.Add (path, CreateProductElement(path, productsPoolSize));
 							}
 						}
