@@ -127,6 +127,11 @@ namespace CookingFriends.Tutorial.Steps
         private void OnRestaurantViewReloaded()
         {
             var restaurantView = Game.Metagame.Restaurant.RestaurantView;
+            if (fakeDevice == null)
+            {
+                restaurantView.CurrentKitchen.CurrentForm.GridDrawer.DrawGrid(true);
+                return;
+            }
             var devices = restaurantView.GetDevices(DeviceTypeID.ColaMachine);
             targetDevice = devices[0];
             targetDevice.DeviceCellChangedEvent += OnDeviceCellChanged;
@@ -168,6 +173,7 @@ namespace CookingFriends.Tutorial.Steps
             Game.Windows.GetWindow<EditKitchenWindow>().EndTutorialColaMove();
             
             Game.Metagame.Restaurant.RestaurantView.DestoroyPreview(fakeDevice);
+            fakeDevice = null;
             effect.OnHandTap -= OnHandTap;
             effect.OnHandDownEnd -= OnHandDownEnd;
             effect.OnHandMoveEnd -= OnHandMoveEnd;
