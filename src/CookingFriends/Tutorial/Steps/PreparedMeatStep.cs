@@ -89,6 +89,7 @@ namespace CookingFriends.Tutorial.Steps
 			if (_fryMeetProcess != null)
 			{
 				_fryMeetProcess.Timer = _prevFryMeatProcessTime;
+				_fryMeetProcess.TimerOver = _prevFryMeatOverProcessTime;
 				_fryMeetProcess = null;
 			}
 			
@@ -242,6 +243,7 @@ namespace CookingFriends.Tutorial.Steps
 			if (_fryMeetProcess != null)
 			{
 				_fryMeetProcess.Timer = _prevFryMeatProcessTime;
+				_fryMeetProcess.TimerOver = _prevFryMeatOverProcessTime;
 				_fryMeetProcess = null;
 			}
 			
