@@ -124,9 +124,10 @@ namespace CookingFriends.UI.Arena
                 // timer.
                 startPauseTime = DateTime.Now;
             }
-            else
+            else if (startPauseTime != default(DateTime))
             {
-                // Runs on every resume, before any of the checks below that return early.
+                // Runs on every resume after a recorded pause, before any of the checks below that
+                // return early.
                 var pauseAddingSeconds = (float)(DateTime.Now - startPauseTime).TotalSeconds;
                 Game.Windows.GetPopUp<ExitLevelWindow>().UpdatePauseTimer(pauseAddingSeconds);
             }
