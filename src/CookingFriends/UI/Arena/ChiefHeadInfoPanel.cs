@@ -90,7 +90,7 @@ namespace CookingFriends.UI.Arena
 
             // Every character is wrapped in this tag so all are hidden at first; removing a
             // character's tags shows it.
-            string leftColor = "<color=#ffffffxx>";
+            string leftColor = "<color=#ffffff00>";
             string rightColor = "</color>";
 
             for (int i = 0; i < showedMessage.Length; i++)
