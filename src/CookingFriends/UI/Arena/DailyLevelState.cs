@@ -170,9 +170,6 @@ public class DailyLevelState: ArenaSpecialUiStateLogic {
             }
         }
 
-        foreach (var customer in Game.Room.Level.CustomerController.AllCustomers) {
-            customer.GotRecipeEvent += OnGotRecipeEvent;
-        }
         levelText.text = "Daily level " + currentLevel + "/" + dailyLevelCount;
         goalImage.sprite = Game.Configs.LevelConfigDB.GetDailyLevelGoalSprite(GetGoalTypeId());
     }
