@@ -56,8 +56,8 @@ namespace CookingFriends.UI {
 
             var customerStatus = Game.UIPool.GetElement<CustomerStatus>(nameof(CustomerStatus), OrderContainer);
             customerStatus.Init(customerView.Customer);
-            // The input handler is unsubscribed in RemoveCustomerOrder; the bulk release in
-            // ReleaseElements does not unsubscribe.
+            // The input handler is unsubscribed in RemoveCustomerOrder and in the bulk release in
+            // ReleaseElements.
             customerStatus.CustomerInputEvent += Game.Room.Level.GameInput.OnPlayerInput;
 
             Vector2 localPoint;
@@ -395,6 +395,7 @@ namespace CookingFriends.UI {
 
         private void ReleaseElements() {
             foreach (var orderPair in CustomerOrders) {
+                orderPair.Value.CustomerInputEvent -= Game.Room.Level.GameInput.OnPlayerInput;
                 Game.UIPool.ReleaseElement(orderPair.Value);
             }
 
