@@ -47,9 +47,12 @@ namespace CookingFriends.UI
 		
 			foreach (var result in results)
 			{
-				// Assumes every hit object has a parent and a grandparent; the DevicePreview is
+				// Hit objects without a parent or grandparent are skipped; the DevicePreview is
 				// expected two levels up.
-				DevicePreview _devicePreview = result.gameObject.transform.parent.parent.GetComponent<DevicePreview>();
+				Transform hitParent = result.gameObject.transform.parent;
+				if (hitParent == null || hitParent.parent == null)
+					continue;
+				DevicePreview _devicePreview = hitParent.parent.GetComponent<DevicePreview>();
 				if (_devicePreview != null && _devicePreview.KitchenTypeId == Game.Profile.KitchenSpace.ActiveKitchenId)
 				{
 					// Releases any indicator left over from an earlier press before taking a new
