@@ -99,7 +99,8 @@ namespace CookingFriends.UI
 			};
 			BelvaTro.KitchenTypeID kitchenType = (BelvaTro.KitchenTypeID)kitchenId;
 			// The kitchen space is locked and the kitchen activated locally before the server
-			// answers. A successful response releases the lock on the next server sync.
+			// answers. A successful response releases the lock on the next server sync; a failed one
+			// releases it at once and takes the server's kitchens back.
 			Game.Profile.KitchenSpace.Lock();
 			Game.Profile.KitchenSpace.SetActiveKitchen(kitchenType, BelvaTro.KitchenFormID.Small);
 			Game.Gizmo.CfglService.MakeInGamePurchase(string.Empty, extraParams, 0u, delegate(int i, DradeRix.MakeInGamePurchaseResponse response)
@@ -120,6 +121,10 @@ namespace CookingFriends.UI
                     var kitchenBalance = Game.Profile.Gold.Value;
 					CFAnalytic.SpendVirtualCurrency("coins", "buy_kitchen", kitchenPrice, kitchenBalance, param);
 					CFAnalytic.BuyKitchen(kitchenId);
+				}
+				else
+				{
+					Game.Profile.KitchenSpace.Unlock();
 				}
 			});
 		}
