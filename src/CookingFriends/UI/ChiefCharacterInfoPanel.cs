@@ -19,6 +19,7 @@ namespace CookingFriends.UI
         [SerializeField] private Text chiefMessageText;
 
         private Action showEndAction;
+        private Coroutine hideTimer;
 
         private void StartAnimation()
         {
@@ -45,13 +46,19 @@ namespace CookingFriends.UI
 
             gameObject.SetActive(true);
 
+            if (hideTimer != null)
+            {
+                StopCoroutine(hideTimer);
+                hideTimer = null;
+            }
+
             // A zero or negative time keeps the panel shown until Hide is called.
             if (showTime <= 0)
             {
                 return;
             }
 
-            StartCoroutine(HideTimer(showTime));
+            hideTimer = StartCoroutine(HideTimer(showTime));
         }
 
         private System.Collections.IEnumerator HideTimer(float time)
