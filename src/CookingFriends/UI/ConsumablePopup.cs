@@ -97,6 +97,11 @@ namespace CookingFriends.UI
 				return;
 			}
 
+			if (unfocusedTime == default(DateTime))
+			{
+				return;
+			}
+
 			prevUpdateTime = DateTime.Now;
 
 			var timeSpan = DateTime.Now - unfocusedTime;
@@ -165,7 +170,7 @@ namespace CookingFriends.UI
 
 			timer = -1;
 			
-			timerText.text = ((uint) timer).ToString(CultureInfo.InvariantCulture);
+			timerText.text = ((uint) Mathf.Max(timer, 0f)).ToString(CultureInfo.InvariantCulture);
 		}
 
 		[UsedImplicitly]
