@@ -330,9 +330,12 @@ namespace CookingFriends.UI
                 cooker.UnlockProductAndWare();
                 cooker.UnlockSwap();
 
-                // Subscribes on the ware that is on each cooker now, which is the pan placed in
-                // the previous step.
-                cooker.Ware.SetProductEvent += OnCollectBurgerEvent;
+                // Subscribes on the ware that is on each cooker holding one now, which is the pan
+                // placed in the previous step.
+                if (cooker.Ware != null)
+                {
+                    cooker.Ware.SetProductEvent += OnCollectBurgerEvent;
+                }
             }
         }
 
@@ -360,7 +363,10 @@ namespace CookingFriends.UI
                 cooker.UnlockProductAndWare();
                 cooker.UnlockSwap();
 
-                cooker.Ware.SetProductEvent -= OnCollectBurgerEvent;
+                if (cooker.Ware != null)
+                {
+                    cooker.Ware.SetProductEvent -= OnCollectBurgerEvent;
+                }
             }
 
             var devices = Game.Room.Level.DeviceController.Devices;
