@@ -54,12 +54,13 @@ namespace CookingFriends.UI
         }
 
         /// <summary>
-        /// Runs at the start of each loop; OnHandTapDown is added again every cycle and is never
-        /// removed, unlike the other handlers.
+        /// Runs at the start of each loop; OnHandTapDown is removed and added again every cycle so
+        /// it stays subscribed once.
         /// </summary>
         private void StartAnimation()
         {
             this.transform.position = startPosition;
+            animationEvents.OnHandTapDown -= HandTapDownEvent;
             animationEvents.OnHandTapDown += HandTapDownEvent;
             moveAnimationModule.Initialize(gameObject, startPosition, endPosition);
             animator.SetBool("Up", false);
