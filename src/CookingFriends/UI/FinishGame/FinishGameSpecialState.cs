@@ -457,6 +457,17 @@ namespace CookingFriends.UI.FinishGame
 
             public void Start(FinishGameReward reward, FinishGameReward flyingCopy, Vector3 startPosition, Vector3 endPosition, uint count)
             {
+                // A flight still in the air on this module is completed at once before reuse.
+                if (this.flyingCopy != null)
+                {
+                    flyAnimation.OnMoveEnd -= OnMoveEndHandler;
+                    flyAnimation.End(false);
+                    this.reward.Count += this.count;
+                    this.reward.IsVisible = true;
+                    ReleaseFinishGameReward(this.flyingCopy);
+                    this.flyingCopy = null;
+                }
+
                 this.reward = reward;
                 this.flyingCopy = flyingCopy;
                 this.count = count;
