@@ -159,8 +159,8 @@ namespace CookingFriends.UI.FinishGame
     private bool IsDailyLevels()
     {
       List<DailyLevelSlotEntity> activeDailyLevels = Game.Profile.DailyLevels.GetActiveDailyLevels(Game.Profile.KitchenSpace.ActiveKitchenId);
-      // Any non-null list counts as daily levels, even an empty one.
-      return activeDailyLevels != null;
+      // Only a non-empty list counts as daily levels.
+      return activeDailyLevels != null && activeDailyLevels.Count > 0;
     }
 
     /// <summary>
