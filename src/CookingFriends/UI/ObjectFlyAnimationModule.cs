@@ -264,6 +264,8 @@ namespace CookingFriends.UI
          {
             OnScaleEnd.Invoke();
          }
+
+         OnScaleEnd = null;
       }
 
       private IEnumerator Move(float time)
@@ -287,6 +289,8 @@ namespace CookingFriends.UI
          {
             OnMoveEnd.Invoke();
          }
+
+         OnMoveEnd = null;
       }
 
       private IEnumerator Rotation(float time)
