@@ -138,7 +138,8 @@ namespace CookingFriends.UI
                     if (t >= now) continue;
                     startTime = slotConfig.StartTimes[(i + 1) % slotConfig.StartTimes.Count];
                 }
-                var duration = (int)(startTime - now) > 0 ? startTime - now + 1 : 0;
+                var duration = (int)(startTime - now) > 0 ? startTime - now + 1
+                    : startTime < now ? startTime + 86400 - now + 1 : 0;
                 
                 var state = SpecialCoopItemState.Waiting;
                 currentState = StateStorage<SpecialCoopItemState, DataContainer>
