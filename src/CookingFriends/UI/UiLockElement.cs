@@ -44,6 +44,8 @@ namespace CookingFriends.UI
 
             if (finishHideAction != null)
             {
+                endAnimationModule.OnScaleEnd -= finishAction;
+                endAnimationModule.OnScaleEnd -= OnScaleEnd;
                 finishAction = finishHideAction;
                 endAnimationModule.OnScaleEnd += finishHideAction;
                 endAnimationModule.OnScaleEnd += OnScaleEnd;
