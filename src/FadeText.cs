@@ -96,7 +96,7 @@ public class FadeText : MonoBehaviour, IPoolableElement
                 color.a = Mathf.Lerp(startLerpValue, endLerpValue, t);
                 label.color = color;
 
-                if (finishAction != null)
+                if (timer >= lerpTime && finishAction != null)
                 {
                     finishAction();
                     // Cleared after the call, so the callback runs at most once per Run.
