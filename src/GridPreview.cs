@@ -133,15 +133,15 @@ public class GridPreview : MonoBehaviour {
 		return 
 			!cell.HasDevice 
 			&& ((deviceType == DeviceTypeID.CustomerSeat && cell.coord.y == 0) 
-			|| deviceType != DeviceTypeID.CustomerSeat && cell.coord.y != 0);
+			|| deviceType != DeviceTypeID.CustomerSeat && cell.coord.y > 1);
 	}
 	
 	private bool IsFit(CellPreview cell, List<Coord> positions) {
 		return positions.All(i =>
 		{
 			var neaboor = GetCell(cell.coord + i);
-			// Multi-cell placements reject row 0 and any occupied cell.
-			return neaboor != null && !neaboor.HasDevice && neaboor.coord.y != 0;
+			// Multi-cell placements reject rows 0 and 1 and any occupied cell.
+			return neaboor != null && !neaboor.HasDevice && neaboor.coord.y > 1;
 		});
 	}
 
