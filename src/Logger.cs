@@ -21,11 +21,7 @@ public class Logger : SingletonMonoBehaviour<Logger>
     private Dictionary<LogType, List<LogData>> logsData = new Dictionary<LogType, List<LogData>>();
     private List<LogData> logsLinear = new List<LogData>();
 
-    private GUILayoutOption[] optionsLog = new GUILayoutOption[]
-    {
-        GUILayout.Width(Screen.width),
-        GUILayout.Height(Screen.height * 0.03f),
-    };
+    private GUILayoutOption[] optionsLog;
 
     private string version;
     private float accum;
@@ -183,6 +179,12 @@ public class Logger : SingletonMonoBehaviour<Logger>
     protected override void _Awake()
     {
         base._Awake();
+
+        optionsLog = new GUILayoutOption[]
+        {
+            GUILayout.Width(Screen.width),
+            GUILayout.Height(Screen.height * 0.03f),
+        };
 
         // Subscribed once in _Awake. A second subscription would add every message twice.
         Application.logMessageReceived += AddLog;
