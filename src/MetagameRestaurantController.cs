@@ -19,7 +19,7 @@ public class MetagameRestaurantController
     {
         if (RestaurantView != null)
         {
-            GameObject.Destroy(RestaurantView);
+            GameObject.Destroy(RestaurantView.gameObject);
         }
      
         GameObject instance = GameObject.Instantiate(Resources.Load<GameObject>("Restaurant/Meta/RestaurantView"));
