@@ -104,7 +104,7 @@ namespace MimeVo {
       }
       // Copies every entry of other into this map. This is the only path here that takes a whole
       // map at once rather than one wire entry.
-      configs_.Add(other.configs_);
+      configs_.MergeFrom(other.configs_);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
