@@ -326,7 +326,15 @@ public class OpenBookWindow : BaseWindow
             yield return null;
         }
 
-        // If the first request fails, allChests is empty at this point and taking index 0 throws.
+        // If the first request fails, allChests is empty at this point, so the window closes.
+        if (allChests.Count == 0)
+        {
+            currentState.Data.SpecialStateLogic.OnCloseEvent -= OnShowBookClose;
+            Game.Windows.CloseBlocker<WaitNetworkResponseWindow>();
+            OnShowRecipesResultClose();
+            yield break;
+        }
+
         currentChest = allChests[0];
         allChests.RemoveAt(0);
         recipesGetted = true;

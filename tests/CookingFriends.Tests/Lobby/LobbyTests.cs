@@ -184,6 +184,23 @@ namespace CookingFriends.Tests.Lobby
         }
 
         [Fact]
+        public void BookOfAChestTheServerDoesNotOpenClosesAndLeavesNoNetworkBlocker()
+        {
+            Boot();
+            var book = Game.Windows.GetPopUp<OpenBookWindow>();
+            var exited = false;
+            book.OnExitEvent += () => exited = true;
+            Game.Windows.ShowPopUp<OpenBookWindow>();
+            // A chest the profile doesn't hold: the server refuses to open it.
+            book.InitWithChests(new Google.Protobuf.Collections.RepeatedField<Chest> { new Chest { ChestID = 1, Count = 1 } }, Vector3.zero, Vector3.one);
+            Run(() => exited);
+            Assert.False(Game.Windows.IsOpenedPopUp<OpenBookWindow>());
+            var frames = 0;
+            Run(() => ++frames > 150);
+            Assert.Null(Object.FindObjectOfType<WaitNetworkResponseWindow>());
+        }
+
+        [Fact]
         public void RecipeInfoWindowUpgradesARecipeWithEnoughCardsAndGold()
         {
             Boot();
