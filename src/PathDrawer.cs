@@ -19,8 +19,8 @@ public class PathDrawer : MonoBehaviour, IPoolableObject
     
 
     /// <summary>
-    /// BuildPath takes one marker per point by index, so a path is limited to 100 markers, about 30
-    /// units at the default step of 0.3.
+    /// BuildPath takes one marker per point by index; 100 markers, about 30 units at the default
+    /// step of 0.3, are made up front and more are added when a longer path needs them.
     /// </summary>
     void Awake()
     {
@@ -94,6 +94,13 @@ public class PathDrawer : MonoBehaviour, IPoolableObject
                 }
             }
             var current = start + direction;
+            if (index >= points.Count)
+            {
+                var extra = GameObject.Instantiate(pathPoint);
+                extra.transform.SetParent(transform);
+                extra.transform.localScale = Vector3.one;
+                points.Add(extra);
+            }
             activePoints.Add(points[index]);
             points[index].SetActive(true);
             points[index].transform.position = current + (Vector3.up * 0.1f);
