@@ -30,6 +30,11 @@ public class PingPongColorAnimator : MonoBehaviour
 
     private void Awake()
     {
+        if (isInitialized)
+        {
+            return;
+        }
+
         // Stop and Run may be called before Awake, so both call it when it has not run yet.
         graphic = GetComponent<MaskableGraphic>();
         initialColor = graphic.color;
