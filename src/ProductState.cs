@@ -53,9 +53,12 @@ public class ProductState
     {
         unchecked
         {
-            // Uses the list reference's hash, so equal states with different list instances can
-            // hash differently.
-            return ((int) productType*397) ^ (processStages != null ? processStages.GetHashCode() : 0);
+            // Combines the stages in order, so states equal under operator== hash alike.
+            int hash = (int) productType*397;
+            if (processStages != null)
+                foreach (var stage in processStages)
+                    hash = (hash*31) ^ stage.GetHashCode();
+            return hash;
         }
     }
 }
