@@ -203,7 +203,7 @@ public class QuestItem : BaseQuestsItem<TelteVio.SlotEntity, CookingFriends.UI.U
             // minutes elapsed leaves 40 in the cycle, so 320 minutes (5h 20m) remain.
             double minuteRemains = elapsedFromLastQuest.TotalMinutes % questDuration.TotalMinutes;
 
-            int minuteUntilTomorow = (int)questDuration.TotalMinutes - (int)minuteRemains;
+            int minuteUntilTomorow = (int)(questDuration.TotalMinutes - minuteRemains);
 
             TimeSpan timeLeftToNextQuest = new TimeSpan(minuteUntilTomorow / 60, minuteUntilTomorow % 60, 0);
 
