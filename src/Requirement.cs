@@ -90,13 +90,19 @@ public class Requirement : MonoBehaviour, CookingFriends.UI.IPoolableElement
 	}
 
 	/// <summary>
-	/// Resets visuals so a pooled instance starts clean; both scalerAnimator and failedImage are
-	/// dereferenced here without checks.
+	/// Resets visuals so a pooled instance starts clean; scalerAnimator and failedImage are
+	/// skipped when not set.
 	/// </summary>
 	public void OnReturnToPull()
 	{
-		scalerAnimator.Stop();
-		failedImage.gameObject.SetActive(false);
+		if (scalerAnimator != null)
+		{
+			scalerAnimator.Stop();
+		}
+		if (failedImage != null)
+		{
+			failedImage.gameObject.SetActive(false);
+		}
 	}
 	#endregion
 }
