@@ -68,7 +68,7 @@ public class RotationWaveAnimator : MonoBehaviour
         {
             timer += Time.deltaTime;
             var t = LerpFunction.Get(0, 1, timer / lerpTime, functionType);
-            var amplitude = Mathf.Lerp(amptitude, 0f, timer);
+            var amplitude = Mathf.Lerp(amptitude, 0f, timer / lerpTime);
             // Sets an absolute angle about Z from zero rather than offsetting the initial
             // rotation. With amplitude 40, the swing is up to plus or minus 40 degrees.
             rectTransform.localRotation =
