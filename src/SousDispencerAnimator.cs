@@ -63,6 +63,7 @@ public class SousDispencerAnimator : DispencerAnimator
 
 	private void PlayFillEnd()
 	{
+		EnableEffects(false);
 		animator.ResetTrigger(State.FillPrepare.ToString());
 		PlayState(State.FillEnd.ToString());
 		curentState = State.FillEnd;
