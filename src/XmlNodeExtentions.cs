@@ -55,9 +55,9 @@ public static class XmlNodeExtentions
 
     public static DateTime GetTime(this XmlNode xmlNode, string attrName)
     {
-        // DateTime.Parse follows the current culture, so the same date text can read differently
-        // or fail depending on the device locale.
-        DateTime ret = DateTime.Parse(((XmlNode)xmlNode.Attributes[attrName]).Value);
+        // DateTime.Parse uses the invariant culture, so the same date text reads the same
+        // regardless of the device locale.
+        DateTime ret = DateTime.Parse(((XmlNode)xmlNode.Attributes[attrName]).Value, CultureInfo.InvariantCulture);
         return ret;
     }
 
