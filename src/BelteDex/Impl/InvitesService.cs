@@ -77,23 +77,26 @@ namespace BelteDex.Impl {
             _log.InfoFormat("notify request ID {0}, Code {1}, Method {2}.", request.ID, request.Code, request.Method);
             switch (request.Method) {
                 case InvitesService.ActivateInviteCodeMethod:
-                    // The callback is cleared after it runs, so a new call from inside the
-                    // callback gets -3.
-                    _onActivateInviteCodeResult(request.Code, request.IsError ? null : MSInvites.ActivateInviteCodeResponse.Parser.ParseFrom(request.RawResponse));
+                    // The callback is cleared before it runs, so a new call from inside the
+                    // callback is accepted.
+                    var onActivateInviteCodeResult = _onActivateInviteCodeResult;
                     _onActivateInviteCodeResult = null;
+                    onActivateInviteCodeResult(request.Code, request.IsError ? null : MSInvites.ActivateInviteCodeResponse.Parser.ParseFrom(request.RawResponse));
                     break;
 
                 case InvitesService.GetReferralRewardMethod:
-                    _onGetReferralRewardResult(request.Code, request.IsError ? null : MSInvites.GetReferralRewardResponse.Parser.ParseFrom(request.RawResponse));
+                    var onGetReferralRewardResult = _onGetReferralRewardResult;
                     _onGetReferralRewardResult = null;
+                    onGetReferralRewardResult(request.Code, request.IsError ? null : MSInvites.GetReferralRewardResponse.Parser.ParseFrom(request.RawResponse));
                     break;
 
                 case InvitesService.GetProfileMethod:
                     // A successful request with an empty body parses to a default message rather
                     // than null.
-                    MSInvites.GetProfileResponse resp = request.IsError ? null : MSInvites.GetProfileResponse.Parser.ParseFrom(request.RawResponse);
-                    _onGetProfileResult(request.Code, resp);
+                    var onGetProfileResult = _onGetProfileResult;
                     _onGetProfileResult = null;
+                    MSInvites.GetProfileResponse resp = request.IsError ? null : MSInvites.GetProfileResponse.Parser.ParseFrom(request.RawResponse);
+                    onGetProfileResult(request.Code, resp);
                     break;
 
                 default:
