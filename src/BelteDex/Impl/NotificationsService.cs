@@ -104,18 +104,21 @@ namespace BelteDex.Impl {
                 case NotificationsService.SetPushTokenMethod:
                     // A null stored callback would throw here; it is only set while a call is
                     // pending.
-                    _onSetPushTokenResult(request.Code, request.IsError ? null : PelvoLix.SetPushTokenResponse.Parser.ParseFrom(request.RawResponse));                    
+                    var onSetPushTokenResult = _onSetPushTokenResult;
                     _onSetPushTokenResult = null;
+                    onSetPushTokenResult(request.Code, request.IsError ? null : PelvoLix.SetPushTokenResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                                     
                 case NotificationsService.NotificationsListMethod: 
-                    _onNotificationsListResult(request.Code, request.IsError ? null : PelvoLix.NotificationsListResponse.Parser.ParseFrom(request.RawResponse));                    
+                    var onNotificationsListResult = _onNotificationsListResult;
                     _onNotificationsListResult = null;
+                    onNotificationsListResult(request.Code, request.IsError ? null : PelvoLix.NotificationsListResponse.Parser.ParseFrom(request.RawResponse));
                     break;
 
                 case NotificationsService.NotificationsConfirmMethod:
-                    _onNotificationsConfirmResult(request.Code, request.IsError ? null : PelvoLix.NotificationsConfirmResponse.Parser.ParseFrom(request.RawResponse));
+                    var onNotificationsConfirmResult = _onNotificationsConfirmResult;
                     _onNotificationsConfirmResult = null;
+                    onNotificationsConfirmResult(request.Code, request.IsError ? null : PelvoLix.NotificationsConfirmResponse.Parser.ParseFrom(request.RawResponse));
                     break;
 
                 default:
