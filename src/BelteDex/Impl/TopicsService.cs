@@ -6,7 +6,7 @@ namespace BelteDex.Impl
 {
     /// <summary>
     /// Keeps at most one pending call per operation. A stored callback marks that operation as in
-    /// flight until Notify(IRequest) runs it and clears it.
+    /// flight until Notify(IRequest) clears it and runs it.
     /// </summary>
     internal class TopicsService : ServiceAbstract, ITopicsService
     {
@@ -236,9 +236,9 @@ namespace BelteDex.Impl
         }
 
         /// <summary>
-        /// Runs the stored callback for the finished method, then clears the slot so the operation
-        /// can be called again. On error the response passed is null and only the code tells what
-        /// happened.
+        /// Clears the slot of the finished method, then runs its stored callback, so the operation
+        /// can be called again, also from the callback. On error the response passed is null and
+        /// only the code tells what happened.
         /// </summary>
         public override void Notify(IRequest request)
         {
@@ -247,30 +247,34 @@ namespace BelteDex.Impl
             switch (request.Method)
             {
                 case TopicsJoinMethod:
-                    // The callback runs before the slot is cleared. A new join started from inside
-                    // the callback is therefore refused with -3.
-                    _onTopicsJoinResult(request.Code, request.IsError ? null : TopicsJoinResponse.Parser.ParseFrom(request.RawResponse));
+                    var onTopicsJoinResult = _onTopicsJoinResult;
                     _onTopicsJoinResult = null;
+                    onTopicsJoinResult(request.Code, request.IsError ? null : TopicsJoinResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case TopicsListMethod:
-                    _onTopicsListResult(request.Code, request.IsError ? null : TopicsListResponse.Parser.ParseFrom(request.RawResponse));
+                    var onTopicsListResult = _onTopicsListResult;
                     _onTopicsListResult = null;
+                    onTopicsListResult(request.Code, request.IsError ? null : TopicsListResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case TopicsLeaveMethod:
-                    _onTopicsLeaveResult(request.Code, request.IsError ? null : TopicsLeaveResponse.Parser.ParseFrom(request.RawResponse));
+                    var onTopicsLeaveResult = _onTopicsLeaveResult;
                     _onTopicsLeaveResult = null;
+                    onTopicsLeaveResult(request.Code, request.IsError ? null : TopicsLeaveResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case TopicsMessageSendMethod:
-                    _onTopicMessageSendResult(request.Code, request.IsError ? null : TopicMessageSendResponse.Parser.ParseFrom(request.RawResponse));
+                    var onTopicMessageSendResult = _onTopicMessageSendResult;
                     _onTopicMessageSendResult = null;
+                    onTopicMessageSendResult(request.Code, request.IsError ? null : TopicMessageSendResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case TopicsMessagesListMethod:
-                    _onTopicMessagesListResult(request.Code, request.IsError ? null : TopicMessagesListResponse.Parser.ParseFrom(request.RawResponse));
+                    var onTopicMessagesListResult = _onTopicMessagesListResult;
                     _onTopicMessagesListResult = null;
+                    onTopicMessagesListResult(request.Code, request.IsError ? null : TopicMessagesListResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 case TopicsGetPresencesMethod:
-                    _onTopicGetPresencesResult(request.Code, request.IsError ? null : GetPresencesResponse.Parser.ParseFrom(request.RawResponse));
+                    var onTopicGetPresencesResult = _onTopicGetPresencesResult;
                     _onTopicGetPresencesResult = null;
+                    onTopicGetPresencesResult(request.Code, request.IsError ? null : GetPresencesResponse.Parser.ParseFrom(request.RawResponse));
                     break;
                 default:
                     _log.WarnFormat("unknown topics method {0}", request.Method);
