@@ -135,15 +135,17 @@ namespace BelteDex.Impl
                 // Both entry paths share onEnterMatchmakeResult, so starting one blocks the other
                 // until it finishes.
                 case MatchmakeService.enterMatchmakeWithUsersMethod:
-                    EnterMatchmakeResponse enterResponse = request.IsError ? null : EnterMatchmakeResponse.Parser.ParseFrom(request.RawResponse);
-                    this.onEnterMatchmakeResult(enterResponse, request.Code);
+                    var enterCallback = this.onEnterMatchmakeResult;
                     this.onEnterMatchmakeResult = null;
+                    EnterMatchmakeResponse enterResponse = request.IsError ? null : EnterMatchmakeResponse.Parser.ParseFrom(request.RawResponse);
+                    enterCallback(enterResponse, request.Code);
                     break;
 
                 case MatchmakeService.leaveMatchmakeMethod:
                     // Leave reports no code; callers see only null on error or on a busy call.
-                    this.onLeaveMatchmakeResult(request.IsError ? null : LeaveMatchmakeResponse.Parser.ParseFrom(request.RawResponse));
+                    var leaveCallback = this.onLeaveMatchmakeResult;
                     this.onLeaveMatchmakeResult = null;
+                    leaveCallback(request.IsError ? null : LeaveMatchmakeResponse.Parser.ParseFrom(request.RawResponse));
                     break;
 
                 default:
