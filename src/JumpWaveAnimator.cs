@@ -67,7 +67,7 @@ public class JumpWaveAnimator : MonoBehaviour
             // The sine argument t * frequency spans about 0..20 radians with the default 20. That
             // is roughly 3.2 full swings over the run.
             var t = acceleration ? LerpFunction.Get(0, 1, timer / lerpTime, functionType) : timer;
-            var amplitude = fade ? Mathf.Lerp(jumpAmptitude, 0f, timer) : jumpAmptitude;
+            var amplitude = fade ? Mathf.Lerp(jumpAmptitude, 0f, timer / lerpTime) : jumpAmptitude;
 
             // Axes that are not enabled keep their current values.
             var position = rectTransform.anchoredPosition;
@@ -89,7 +89,7 @@ public class JumpWaveAnimator : MonoBehaviour
             {
                 // Scale uses its own amplitude. The default of 1 adds up to plus or minus 1 to the
                 // initial scale.
-                amplitude = fade ? Mathf.Lerp(scaleAmptitude, 0f, timer) : scaleAmptitude;
+                amplitude = fade ? Mathf.Lerp(scaleAmptitude, 0f, timer / lerpTime) : scaleAmptitude;
                 var scale = rectTransform.localScale;
                 if (x)
                 {
