@@ -29,7 +29,7 @@ namespace BelteDex.Impl
             // first callback stays in place.
             if (_onGetFullConfigResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("get configs is already running");
                 return;
             }

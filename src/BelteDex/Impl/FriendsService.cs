@@ -38,7 +38,7 @@ namespace BelteDex.Impl
             // away. The pending callback is not replaced.
             if (_onFriendsAddResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("friends add is already running");
                 return;
             }
@@ -63,7 +63,7 @@ namespace BelteDex.Impl
         {
             if (_onFriendsRemoveResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("friends remove is already running");
                 return;
             }
@@ -85,7 +85,7 @@ namespace BelteDex.Impl
         {
             if (_onFriendsBlockResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("friends block is already running");
                 return;
             }
@@ -107,7 +107,7 @@ namespace BelteDex.Impl
             // Same guard as the other operations. A pending list request rejects new ones with -3.
             if (_onFriendsListResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("friends list is already running");
                 return;
             }

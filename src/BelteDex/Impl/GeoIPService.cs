@@ -24,7 +24,7 @@ namespace BelteDex.Impl
             // A concurrent call is answered with -3 and null, and the earlier callback is kept.
             if (_onGeoIpResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("get geo data by ip is already running");
                 return;
             }

@@ -27,7 +27,7 @@ namespace BelteDex.Impl {
             // A second call while one is pending gets -3 and a null response at once; the pending
             // callback is kept.
             if (_onActivateInviteCodeResult != null) {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("activate invite code is already running");
                 return;
             }
@@ -43,7 +43,7 @@ namespace BelteDex.Impl {
         }
         public void GetReferralReward(Action<int, MSInvites.GetReferralRewardResponse> callback) {
             if (_onGetReferralRewardResult != null) {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("get referral reward is already running");
                 return;
             }
@@ -57,7 +57,7 @@ namespace BelteDex.Impl {
         }
         public void GetProfile(Action<int, MSInvites.GetProfileResponse> callback) {
             if (_onGetProfileResult != null) {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("get profile is already running");
                 return;
             }

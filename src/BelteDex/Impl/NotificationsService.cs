@@ -30,7 +30,7 @@ namespace BelteDex.Impl {
         public void SetPushToken(string deviceToken, PelvoLix.NotificationsType pushType, Action<int, PelvoLix.SetPushTokenResponse> callback) {
             // A second call while one is pending gets -3 and a null response at once.
             if (_onSetPushTokenResult != null) {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("set push token is already running");
                 return;
             }
@@ -46,7 +46,7 @@ namespace BelteDex.Impl {
 
         public void NotificationsList(long limit, string cursor, Action<int, PelvoLix.NotificationsListResponse> callback) {
             if (_onNotificationsListResult != null) {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("notifications list is already running");
                 return;
             }
@@ -64,7 +64,7 @@ namespace BelteDex.Impl {
         {
             if (_onNotificationsConfirmResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("notifications confirm is already running");
                 return;
             }

@@ -52,7 +52,7 @@ namespace BelteDex.Impl
             // callback stays stored.
             if (_onTopicsJoinResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("topics join is already running");
                 return;
             }
@@ -68,7 +68,7 @@ namespace BelteDex.Impl
                 // The slot was claimed just above, so it is freed before rejecting. Otherwise
                 // every later join would be refused as already running.
                 _onTopicsJoinResult = null;
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Error("invalid topics join parameters");
                 return;
             }
@@ -96,7 +96,7 @@ namespace BelteDex.Impl
         {
             if (_onTopicsLeaveResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("topics leave is already running");
                 return;
             }
@@ -122,7 +122,7 @@ namespace BelteDex.Impl
         {
             if (_onTopicsListResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("topics list is already running");
                 return;
             }
@@ -145,7 +145,7 @@ namespace BelteDex.Impl
         {
             if (_onTopicMessageSendResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("topic message send is already running");
                 return;
             }
@@ -173,7 +173,7 @@ namespace BelteDex.Impl
         {
             if (_onTopicMessagesListResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("topic messages list is already running");
                 return;
             }
@@ -199,7 +199,7 @@ namespace BelteDex.Impl
         {
             if (_onTopicGetPresencesResult != null)
             {
-                callback(-3, null);
+                callback(ResponseCode.RUNNING, null);
                 _log.Warn("topic get presence is already running");
                 return;
             }
