@@ -224,7 +224,7 @@ public class GameApplication : SingletonMonoBehaviour<GameApplication>
     {
         // Code 412 from either authentication or registration opens the new-version window, once,
         // while it is not already showing.
-        if (code == 412)
+        if (code == ResponseCode.NEED_UPDATE)
         {
             if (!newVersionWindow.IsActive)
             {

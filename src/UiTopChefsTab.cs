@@ -96,13 +96,13 @@ public class UiTopChefsTab : UiBaseTab
     {
         // -5 and -3 are only logged, as REQUEST_TIMEOUT and REQUEST_RUNNING. Any other code shows
         // the message to the player.
-        if (code == -5)
+        if (code == BelteDex.ResponseCode.TIMEOUT)
         {
             Debug.LogWarning("REQUEST_TIMEOUT");
             return;
         }
 
-        if (code == -3)
+        if (code == BelteDex.ResponseCode.RUNNING)
         {
             Debug.LogWarning("REQUEST_RUNNING");
             return;

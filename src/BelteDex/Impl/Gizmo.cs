@@ -231,7 +231,7 @@ namespace BelteDex.Impl
             {
                 // Code 412 stops the retries. Any other failure refreshes the session again after
                 // 2 seconds.
-                if (tuple.Item2 != 412)
+                if (tuple.Item2 != ResponseCode.NEED_UPDATE)
                 {
                     Observable
                         .Timer(TimeSpan.FromSeconds(2))

@@ -119,7 +119,7 @@ namespace BelteDex.Impl {
         }
 
         private void RecalculateMetadata() {
-            if (_webRequest.Code != -1L) {
+            if (_webRequest.Code != ResponseCode.CANNOT_CONNECT_TO_DESTINATION_HOST_DATA) {
                 _metadata.DecRepeatAttempts();
             }
         }
@@ -130,7 +130,7 @@ namespace BelteDex.Impl {
         public void Abort() {
             IsDone  = true;
             IsError = true;
-            Code = -4;
+            Code = ResponseCode.FORCE_ABORTED;
 
             _parentService.Notify(this);
             Dispose();
@@ -153,20 +153,20 @@ namespace BelteDex.Impl {
         /// </summary>
         private bool IsRepeatRequired(long code) {
             switch (code) { 
-                case -5L:
+                case ResponseCode.TIMEOUT:
                     _log.DebugFormat("request got TIMEOUT {0}", ID);
                     return false;
 
-                case -1L:
+                case ResponseCode.CANNOT_CONNECT_TO_DESTINATION_HOST_DATA:
                     _log.DebugFormat("request got CANNOT_CONNECT_TO_DESTINATION_HOST_DATA {0}", ID);
                     return true;
 
-                case 403L:
+                case ResponseCode.FORBIDEN:
                     _log.DebugFormat("request got FORBIDEN, {0}", ID);
                     _sessionService.RefreshSession();
                     return true;
 
-                case 409L:
+                case ResponseCode.CONFLICT:
                     _log.DebugFormat("request got CONFLICT {0}", ID);
                     return true;
             }
@@ -175,11 +175,11 @@ namespace BelteDex.Impl {
                 return false;
             }
             switch (code) { 
-                case 404L:
+                case ResponseCode.NOT_FOUND:
                     _log.DebugFormat("request got NOT_FOUND {0}", ID);
                     return true;
 
-                case 500L:
+                case ResponseCode.INTERNAL_SERVER_ERROR:
                     _log.DebugFormat("request got INTERNAL_SERVER_ERROR {0}", ID);
                     return true;
             }

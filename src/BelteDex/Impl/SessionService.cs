@@ -81,7 +81,7 @@ namespace BelteDex.Impl
                 UserID = resp.UserID;
                 UpdateTokensInAppStorage();
             }
-            else if (code == 601)
+            else if (code == ResponseCode.CUSTOM_USER_NOT_FOUND)
             {
                 DeviceToken = string.Empty;
                 LinkToken = string.Empty;

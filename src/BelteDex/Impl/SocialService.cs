@@ -61,13 +61,13 @@ namespace BelteDex.Impl
 
 			// Code 601 means no user is linked to this social account yet, so it is linked
 			// straight to the current user.
-			if (code == 601)
+			if (code == ResponseCode.CUSTOM_USER_NOT_FOUND)
 			{
 				_log.Debug("linked user not found, linking...");
 				_authService.OnLinkSocialResult += AuthService_OnLinkSocialNoPrevLinkResult;
 				_authService.LinkSocial(_socialData);
 			}
-			else if (code == 200)
+			else if (code == ResponseCode.OK)
 			{
 				_log.WarnFormat("current user id {0} another userid {1}", _sessionService.UserID, resp.UserID);
 				if (_sessionService.UserID != resp.UserID)

@@ -55,7 +55,7 @@ namespace CookingFriends.UI
         /// </summary>
         private void OnErrorReceived(ServiceType service, int code, string message)
         {
-            if (code == -4)
+            if (code == ResponseCode.FORCE_ABORTED)
             {
                 Debug.LogWarning("FORCE_ABORTED");
                 return;
@@ -63,13 +63,13 @@ namespace CookingFriends.UI
 
             if (service == ServiceType.Invites)
             {
-                if (code == 620)
+                if (code == ResponseCode.CUSTOM_INVITES_CODE_NOT_FOUND)
                 {
                     //There are no players with this code.
                     SingletonMonoBehaviour<MessageManager>.Instance.ShowMessage("There are no players with this code.", "FlyingTextShop");
                     return;
                 }
-                if (code == 400)
+                if (code == ResponseCode.BAD_REQUEST)
                 {
                     //"You entered your own code.\nEnter a code of your friend instead."
                     SingletonMonoBehaviour<MessageManager>.Instance.ShowMessage("You entered your own code.\nEnter a code of your friend instead.", "FlyingTextShop");
