@@ -42,7 +42,7 @@ public class ArenaSpecialCoopState : ArenaSpecialUiStateLogic
         levelText.text = "Special";
         moneyGameWallet.Init(levelConfig.StarGoals);
         // The last star goal is the full goal; with an empty list it becomes 0.
-        moneyGameWallet.GoalMoney = (float) levelConfig.StarGoals.LastOrDefault();
+        moneyGameWallet.GoalMoney = levelConfig.StarGoals.LastOrDefault();
         moneyGameWallet.Reset();
         
         // Shows the configured start time before the first timer event arrives.

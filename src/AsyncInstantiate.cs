@@ -42,7 +42,7 @@ public class AsyncInstantiate : IGameAsyncOperation
         get
         {
             // E.g. own 1 of 1 plus one child at 2 of 4 gives 3 / 5 = 0.6.
-            return (float)Loaded / (float)Total;
+            return (float)Loaded / Total;
         }
     }
 }

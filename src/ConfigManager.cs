@@ -138,7 +138,7 @@ public class ConfigManager : ScriptableObject
             configContainer.UpdateConfig((ConfigDataID)data.Key, data.Value);
             configContainer.SaveConfig((ConfigDataID)data.Key, BalanceDirectoryPath);
             // Checksum of the bytes exactly as received.
-            crcMap[data.Key] = (uint)CrcGenerateUtils.Compute(data.Value.ToByteArray());
+            crcMap[data.Key] = CrcGenerateUtils.Compute(data.Value.ToByteArray());
         }
 
         foreach (var data in crcMap)

@@ -73,7 +73,7 @@ public class CounterAnimator : MonoBehaviour
 			timer += Time.deltaTime;
 
 			float lerpFactor = LerpFunction.Get(0, 1, timer / lerpTime, functionType);
-			var value = (int)Mathf.RoundToInt(Mathf.Lerp(currentValue, newValue, lerpFactor));
+			var value = Mathf.RoundToInt(Mathf.Lerp(currentValue, newValue, lerpFactor));
 			var text = showTotalCount ? value + "/" + totalCount : value.ToString();
 			label.text = text;
 			// The last frame writes the exact target and makes it the start of the next Run.

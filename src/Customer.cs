@@ -217,7 +217,7 @@ public class Customer : IUNetEntity
     {
         // Each served dish that is not the last gives back Rollback percent of Wait2Time as
         // elapsed wait, floored at 0. For example, Wait2Time 60 and Rollback 25 remove 15 seconds.
-        currWaitTime -= config.Wait2Time * ((float)config.Rollback / 100f);
+        currWaitTime -= config.Wait2Time * (config.Rollback / 100f);
         if (currWaitTime < 0f)
             currWaitTime = 0f;
     }

@@ -90,7 +90,7 @@ public class GameLevelNet : GameLevel
                 bool isLocalPlayer = characterId == GameInput.PlayerId;
 
                 // userSetting stays null when no entry matches the character id.
-                UserSettings userSetting = userSettings.FirstOrDefault(s => (int) s.CharacterID == characterId);
+                UserSettings userSetting = userSettings.FirstOrDefault(s => s.CharacterID == characterId);
 
                 BaseCharacter character = CharacterController.CreateCharacter(characterId, isLocalPlayer, cell, deviceEnv[i].Content.Id, userSetting);
 
@@ -218,7 +218,7 @@ public class GameLevelNet : GameLevel
             {
                 foreach (var typeId in e.LiveQueue)
                 {
-                    Net.NetSync.AddCustomerToQueue((CustomerTypeID) typeId, true);
+                    Net.NetSync.AddCustomerToQueue(typeId, true);
                 }
 
                 break;

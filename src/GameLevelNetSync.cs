@@ -215,7 +215,7 @@ public class GameLevelNetSync : GameLevelNet
         {
             // Each product overwrites ware.Product, so only the last one stays; AddWare writes at
             // most one.
-            ware.Product = CreateProduct((IProductKeeper) ware, cProduct);
+            ware.Product = CreateProduct(ware, cProduct);
         }
 
         keeper.Ware = ware;

@@ -67,7 +67,7 @@ public class GameWallet : MonoBehaviour
 	public void RecalculateData(int currentCount, float totalCount)
 	{
 		// The count 0 over 0 gives NaN progress; a goal of 0 with coins gives infinity.
-		float progress = ((float)currentCount / totalCount);
+		float progress = currentCount / totalCount;
 		progressAnimator.UpdateValue(progress);
 		counterAnimator.SetCount(currentCount, totalCount);
 	}
@@ -209,7 +209,7 @@ public class GameWallet : MonoBehaviour
 		if (progressAnimator != null)
 		{
 			// Progress is clamped so overshooting the goal shows a full bar.
-			progressAnimator.Run(Mathf.Clamp01((((float)money) / goalMoney)));
+			progressAnimator.Run(Mathf.Clamp01(money / goalMoney));
 		}
 
 		if (moneyFillImage)

@@ -136,7 +136,7 @@ public class Mailer : MonoBehaviour
 
         // Replaces the process-wide certificate callback, so it affects every connection. Only
         // certificates without policy errors are accepted.
-        ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback) ((o, c, ch, ssl) => ssl == SslPolicyErrors.None);
+        ServicePointManager.ServerCertificateValidationCallback = (o, c, ch, ssl) => ssl == SslPolicyErrors.None;
         client.SendCompleted += SendCompletedEditorCallback;
         // The completion event can arrive off the main thread, so the handler only sets flags for
         // Update to read.

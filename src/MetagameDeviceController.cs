@@ -109,7 +109,7 @@ public class MetagameDeviceController
         if (allUnitLocation != null)
         {
             return allUnitLocation.UnitLocations.ToList()
-                .Find(i => i.DeviceTypeID == deviceType && (long) i.OrderNumber == orderNumber);
+                .Find(i => i.DeviceTypeID == deviceType && i.OrderNumber == orderNumber);
         }
 
         return null;

@@ -450,7 +450,7 @@ public class MetagameRestaurantController
                     }
 
                     CFAnalytic.BuyInterior((uint)itemConfig.InteriorTypeID,
-                        (uint)1);
+                        1);
                 }
                 else
                 {

@@ -13,11 +13,11 @@ public static class XmlNodeExtentions
         // Int32.TryParse here uses the current culture; on failure ret is reset to 0, so the float
         // fallback decides the result. A missing attribute throws NullReferenceException rather
         // than returning 0.
-        bool hasResult = Int32.TryParse(((XmlNode)xmlNode.Attributes[attrName]).Value, out ret);
+        bool hasResult = Int32.TryParse(xmlNode.Attributes[attrName].Value, out ret);
         if (!hasResult)
         {
             float floatValue = 0.0f;
-            hasResult = float.TryParse(((XmlNode)xmlNode.Attributes[attrName]).Value, NumberStyles.Float, CultureInfo.InvariantCulture, out floatValue);
+            hasResult = float.TryParse(xmlNode.Attributes[attrName].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out floatValue);
             if (hasResult)
             {
                 // The cast truncates toward zero, so "2.9" gives 2 and "-2.9" gives -2. Text that
@@ -30,7 +30,7 @@ public static class XmlNodeExtentions
 
     public static float GetFloat(this XmlNode xmlNode, string attrName)
     {
-        float ret = float.Parse(((XmlNode)xmlNode.Attributes[attrName]).Value, CultureInfo.InvariantCulture);
+        float ret = float.Parse(xmlNode.Attributes[attrName].Value, CultureInfo.InvariantCulture);
         return ret;
     }
 
@@ -39,7 +39,7 @@ public static class XmlNodeExtentions
         var ret = new List<int>();
         // Split keeps empty entries, so "1,,2" or a trailing comma makes Int32.Parse throw. Spaces
         // such as "1, 2" still parse.
-        var strValues = ((XmlNode)xmlNode.Attributes[attrName]).Value.Split(',');
+        var strValues = xmlNode.Attributes[attrName].Value.Split(',');
         foreach (var strVal in strValues)
         {
             ret.Add(Int32.Parse(strVal));
@@ -49,7 +49,7 @@ public static class XmlNodeExtentions
 
     public static string GetStr(this XmlNode xmlNode, string attrName)
     {
-        string ret = ((XmlNode)xmlNode.Attributes[attrName]).Value;
+        string ret = xmlNode.Attributes[attrName].Value;
         return ret;
     }
 
@@ -57,13 +57,13 @@ public static class XmlNodeExtentions
     {
         // DateTime.Parse uses the invariant culture, so the same date text reads the same
         // regardless of the device locale.
-        DateTime ret = DateTime.Parse(((XmlNode)xmlNode.Attributes[attrName]).Value, CultureInfo.InvariantCulture);
+        DateTime ret = DateTime.Parse(xmlNode.Attributes[attrName].Value, CultureInfo.InvariantCulture);
         return ret;
     }
 
     public static bool GetBool(this XmlNode xmlNode, string attrName)
     {
-        var ret = Boolean.Parse(((XmlNode)xmlNode.Attributes[attrName]).Value);
+        var ret = Boolean.Parse(xmlNode.Attributes[attrName].Value);
         return ret;
     }
 

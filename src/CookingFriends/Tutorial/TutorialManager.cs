@@ -94,7 +94,7 @@ namespace CookingFriends.Tutorial
             var step = new T();
             step.Initialze(this);
             // Adding the same step type twice throws, so each type must be registered only once.
-            allSteps.Add(stepType, (ITutorialStep<TutorialManager, TutorialStepType>)step);
+            allSteps.Add(stepType, step);
         }
 
         /// <summary>

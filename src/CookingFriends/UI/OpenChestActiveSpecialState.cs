@@ -71,7 +71,7 @@ namespace CookingFriends.UI
             progress.Value = (recipe.Count - rewards.Count) / (float)currentLevel.Price.Recipes[0].Count;
             // Runs through CoroutinesController rather than this component, so a tap has to stop
             // it by its handle and not only with StopAllCoroutines.
-            countCoroutine = CoroutinesController.StartNewCoroutine(ShowCountAnimation(rewards.Count, (uint)(recipe.Count - rewards.Count),
+            countCoroutine = CoroutinesController.StartNewCoroutine(ShowCountAnimation(rewards.Count, recipe.Count - rewards.Count,
                 currentLevel.Price.Recipes[0].Count));
         }
 

@@ -46,7 +46,7 @@ namespace CookingFriends.UI
 
             finalText = recipe.Count.ToString();
             countText.text = (recipe.Count - rewards.Count).ToString();
-            StartCoroutine(ShowCountAnimation(rewards.Count, (uint)(recipe.Count - rewards.Count)));
+            StartCoroutine(ShowCountAnimation(rewards.Count, recipe.Count - rewards.Count));
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace CookingFriends.UI
             levelText.text = recipe.Level.ToString();
             countText.text = (recipe.Count - rewards.Count) + " / " + currentLevel.Price.Recipes[0].Count;
             progress.Value = (recipe.Count - rewards.Count) / (float)currentLevel.Price.Recipes[0].Count;
-            StartCoroutine(ShowCountAnimation(rewards.Count, (uint)(recipe.Count - rewards.Count), currentLevel.Price.Recipes[0].Count));
+            StartCoroutine(ShowCountAnimation(rewards.Count, recipe.Count - rewards.Count, currentLevel.Price.Recipes[0].Count));
         }
 
         private void OnClickDown(PointerEventData pointerEventData)

@@ -114,7 +114,7 @@ namespace CookingFriends.UI
 
             var gemsCount = (int) Game.Profile.Session.LastArenaData.RewardGemsCount;
             var goldCount = (int) Game.Profile.Session.LastArenaData.RewardGoldCount;
-            var liveCount = (int) Game.Profile.Session.LastArenaData.RewardLivesCount;
+            var liveCount = Game.Profile.Session.LastArenaData.RewardLivesCount;
             var tickets = (int) Game.Profile.Session.LastArenaData.RewardTicketsCount;
 
             var headerPanel = Game.Windows.GetPanel<HeaderPanel>();

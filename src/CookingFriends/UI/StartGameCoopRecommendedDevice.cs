@@ -234,7 +234,7 @@ namespace CookingFriends.UI
                 // Only the first recipe entry of the upgrade price is read, so the price config is
                 // expected to hold at least one.
                 availableRecipe.RecipesUpgradeNeed = upgradeLevel.Price.Recipes[0].Count;
-                availableRecipe.Price = (float) upgradeLevel.Price.Gold();
+                availableRecipe.Price = upgradeLevel.Price.Gold();
             }
 
             // This uses LevelRecipeContainer.CompareTo, which orders by descending weight.

@@ -41,7 +41,7 @@ namespace CookingFriends.Tutorial.Steps
             {
                 var kitchenType = BelvaTro.KitchenTypeID.BurgerKitchen;
                 var levelIndex = Game.Profile.Stats.GetLevelIndex(kitchenType);
-                var levelId = Game.Configs.Get<LevelConfigEntity>().GetLevelId(kitchenType, (int)levelIndex);
+                var levelId = Game.Configs.Get<LevelConfigEntity>().GetLevelId(kitchenType, levelIndex);
 
                 GameApplication.RoomRunner.RunTutorialArena(levelId, showGoal: this.ShowGoal, createCustomers: this.CreateCustomers, createCharacter: this.CreateCharacter, subscribeInput: SubscribeInput, onFinishLoading: () =>
                 {

@@ -64,7 +64,7 @@ namespace CookingFriends.Tutorial.Steps
 			room.Level.InitializeCharacters();
 			
 			var levelIndex = Game.Profile.Stats.GetLevelIndex(KitchenTypeID.BurgerKitchen);
-			var levelId = Game.Configs.Get<LevelConfigEntity>().GetLevelId(KitchenTypeID.BurgerKitchen, (int) levelIndex);
+			var levelId = Game.Configs.Get<LevelConfigEntity>().GetLevelId(KitchenTypeID.BurgerKitchen, levelIndex);
 			var activeKitchen = Game.Profile.KitchenSpace.GetKitchen(Game.Profile.KitchenSpace.ActiveKitchenId);
 			room.Level.InitializeCustomers(levelId, activeKitchen);
 

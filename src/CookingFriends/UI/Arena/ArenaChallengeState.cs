@@ -54,7 +54,7 @@ namespace CookingFriends.UI.Arena
             // Index is zero-based; level index 0 shows as "Level 1".
             levelText.text = "Level " + (index + 1);
 
-            moneyGameWallet.GoalMoney = (float) Game.Configs.Get<LevelConfigEntity>().GetLevelConfig(kitchenId, levelId).Goal;
+            moneyGameWallet.GoalMoney = Game.Configs.Get<LevelConfigEntity>().GetLevelConfig(kitchenId, levelId).Goal;
             moneyGameWallet.Reset();
 
             // A copy is built so adding conditions does not change the level config's own list.

@@ -49,7 +49,7 @@ namespace CookingFriends.UI.Arena
 
             levelText.text = "Level " + (index + 1);
 
-            moneyGameWallet.GoalMoney = (float) Game.Configs.Get<LevelConfigEntity>().GetLevelConfig(kitchenId, levelId).Goal;
+            moneyGameWallet.GoalMoney = Game.Configs.Get<LevelConfigEntity>().GetLevelConfig(kitchenId, levelId).Goal;
             moneyGameWallet.Reset();
 
             specialRequirements.Initialize(levelConfig.AdditionalDefeatConditions);

@@ -251,7 +251,7 @@ namespace CookingFriends.UI.Arena
 
             levelText.text = "Level " + (index + 1);
 
-            moneyGameWallet.GoalMoney = (float) Game.Configs.Get<LevelConfigEntity>().GetLevelConfig(kitchenId, levelId)
+            moneyGameWallet.GoalMoney = Game.Configs.Get<LevelConfigEntity>().GetLevelConfig(kitchenId, levelId)
                 .Goal;
             moneyGameWallet.Reset();
         }

@@ -77,7 +77,7 @@ namespace CookingFriends.UI.FinishGame
             // value.
             float count = GetGoalCount(config.GoalTypeID);
             moneyText.text = count + " / " + config.Goal;
-            moneyProgress.Value = count / (float) config.Goal;
+            moneyProgress.Value = count / config.Goal;
 
             loseRecommended.TryShow();
 

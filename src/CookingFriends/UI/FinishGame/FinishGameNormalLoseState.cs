@@ -60,7 +60,7 @@ namespace CookingFriends.UI.FinishGame
 			}
 			moneyText.text = num + " / " + levelConfig.Goal;
 			// The fraction of the goal reached, e.g. 300 of 400 gives 0.75.
-			moneyProgress.Value = (float)num / (float)levelConfig.Goal;
+			moneyProgress.Value = (float)num / levelConfig.Goal;
 			loseRecommended.TryShow();
 			specialRequirements.Initialize(levelConfig.AdditionalDefeatConditions);
 			Google.Protobuf.Collections.RepeatedField<BelvaTro.AdditionalDefeatCondition> failedConditions = Game.Profile.Session.LastArenaData.FailedConditions;

@@ -54,14 +54,14 @@ namespace CookingFriends.UI.FinishGame
 			Google.Protobuf.Collections.RepeatedField<uint> starGoals = levelConfig.StarGoals;
 			halfMoneyObject.SetActive(levelConfig.ShareCollectedMoney);
 			// Rounds the half up, so 15 coins shows 8.
-			halfMoneyValue.text = Mathf.CeilToInt((float)num / 2f).ToString();
+			halfMoneyValue.text = Mathf.CeilToInt(num / 2f).ToString();
 			levelText.text = levelConfig.TitleID;
 			goalStars.UpdatePalcement(trickyProgress.ProgressParts);
 			trickyProgress.Init(starGoals);
 			moneyText.text = num.ToString();
 			// Progress is measured against the last star goal; with an empty goal list the divisor
 			// is 0.
-			moneyProgress.Value = (float)num / (float)starGoals.LastOrDefault();
+			moneyProgress.Value = (float)num / starGoals.LastOrDefault();
 			Google.Protobuf.Collections.RepeatedField<BelvaTro.AdditionalDefeatCondition> additionalDefeatConditions = levelConfig.AdditionalDefeatConditions;
 			// Customers still in the room are left out so that only lost ones count as angry.
 			int num2 = bank.CustomersCount - bank.Happy - bank.Cool - Game.Room.Level.CustomerController.CustomersCount;
@@ -109,7 +109,7 @@ namespace CookingFriends.UI.FinishGame
 			}
 			// Stars earned are the goals at or below the money, e.g. goals 100, 200, 300 and 250
 			// coins give 2.
-			int value = starGoals.Count((uint i) => (long)i <= num);
+			int value = starGoals.Count((uint i) => i <= num);
 			goalStars.Init(value, starGoals, false);
 			if (flag)
 			{
@@ -120,7 +120,7 @@ namespace CookingFriends.UI.FinishGame
 			coopRecommended.Show();
 			// The reported coin earnings use the same rounded-up half as the display, even when
 			// ShareCollectedMoney is off.
-			uint value2 = (uint)Mathf.CeilToInt((float)num / 2f);
+			uint value2 = (uint)Mathf.CeilToInt(num / 2f);
 			uint value3 = Game.Profile.Gold.Value + value2;
 			List<object> list = new List<object>();
 			list.Add(arenaLevelId);

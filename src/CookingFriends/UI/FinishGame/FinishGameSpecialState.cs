@@ -37,7 +37,7 @@ namespace CookingFriends.UI.FinishGame
             ZalvoNix.SpecialCoopLevelConfig levelConfig = Game.Configs.Get<SpecialCoopLevelConfigEntity>().GetLevelConfig(arenaLevelId);
             // Victory needs earnings at or above the first star goal. With no star goals,
             // FirstOrDefault gives 0, so any non-negative total passes this step.
-            bool victory = totalMoney >= (long)levelConfig.StarGoals.FirstOrDefault<uint>();
+            bool victory = totalMoney >= levelConfig.StarGoals.FirstOrDefault<uint>();
             
             // Any failed extra defeat condition turns a money win into a loss.
             victory &= CheckAdditionalConditions(Game.Profile.Session.LastArenaData.FailedConditions, levelConfig.AdditionalDefeatConditions);
@@ -47,7 +47,7 @@ namespace CookingFriends.UI.FinishGame
             string event_status = gameResultState.ToString().ToLower();
             // A loss caused by money is reported as goal_failed even if conditions also failed.
             // constraint_failed is reported only when the money goal was met.
-            string reasonDefeat = !victory ? totalMoney < (long)levelConfig.StarGoals.FirstOrDefault<uint>() ? "goal_failed" : "constraint_failed" : string.Empty;
+            string reasonDefeat = !victory ? totalMoney < levelConfig.StarGoals.FirstOrDefault<uint>() ? "goal_failed" : "constraint_failed" : string.Empty;
             string reasonDetail = string.Empty;
 
 			CFAnalytic.FinishLevel("event", event_status, reasonDefeat, reasonDetail, (uint)totalMoney);
@@ -122,7 +122,7 @@ namespace CookingFriends.UI.FinishGame
 
             // A star counts as earned when its goal is at or below the total. For goals 100, 200
             // and 300 and a total of 250, two stars are earned.
-            int achievedStarsCount = Enumerable.Count<uint>(levelConfig.StarGoals, (uint i) => (long)i <= totalMoney);
+            int achievedStarsCount = Enumerable.Count<uint>(levelConfig.StarGoals, (uint i) => i <= totalMoney);
             // The stars are first reset to zero and then set to the earned count with animation.
             // This lets OnStarChangedEvent fire for each star that turns on.
             specialStars.Init(0, levelConfig.StarGoals, false);
