@@ -78,7 +78,7 @@ public class ConvertGoldWindow : BaseWindow
             return;
         }
 
-        var togolggold = new Token
+        var goldToken = new Token
         {
             Count = (uint)gold,
             TokenTypeID = TokenTypeID.Gold
@@ -86,9 +86,9 @@ public class ConvertGoldWindow : BaseWindow
 
         var reward = new Reward();
 
-        reward.Tokens.Add(togolggold);
+        reward.Tokens.Add(goldToken);
 
-        var togolgems = new Token
+        var gemsToken = new Token
         {
             Count = (uint)gems,
             TokenTypeID = TokenTypeID.Gem
@@ -96,7 +96,7 @@ public class ConvertGoldWindow : BaseWindow
 
         var price = new Price();
 
-        price.Tokens.Add(togolgems);
+        price.Tokens.Add(gemsToken);
 
         uint prevValue = (uint)gold;
         var after = Game.Profile.Gold.Value + prevValue;

@@ -284,8 +284,8 @@ namespace CookingFriends.UI {
             var mainCamera = SingletonMonoBehaviour<GameCameraManager>.Instance.mainCamera;
             var uiCamera   = SingletonMonoBehaviour<GameCameraManager>.Instance.uiCamera;
             var screenPoint    = RectTransformUtility.WorldToScreenPoint(mainCamera, worldPosition);
-            var viewgortPoint  = mainCamera.ScreenToViewportPoint(screenPoint);
-            var screenUiPoint  = uiCamera.ViewportToScreenPoint(viewgortPoint);
+            var viewportPoint  = mainCamera.ScreenToViewportPoint(screenPoint);
+            var screenUiPoint  = uiCamera.ViewportToScreenPoint(viewportPoint);
             if (RectTransformUtility.ScreenPointToLocalPointInRectangle(ParentRect, screenUiPoint, uiCamera, out localPoint)) {
                 return true;
             }
