@@ -229,7 +229,6 @@ public class Logger : SingletonMonoBehaviour<Logger>
         // 7 gives Log5.txt.
         int sessionNumber = SingletonMonoBehaviour<ProfileManager>.Instance.LocalProfile.SessionNumber - 2;
         string sessionStartTime = string.Format("Log{0}.txt", sessionNumber).Replace("/", ".").Replace(":", ".");
-        string path = Path.Combine(Application.persistentDataPath, sessionStartTime);
-        return path;
+        return Path.Combine(Application.persistentDataPath, sessionStartTime);
     }
 }

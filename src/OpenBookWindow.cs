@@ -112,8 +112,7 @@ public class OpenBookWindow : BaseWindow
         }
 
         var id = rewards.First().ChestID;
-        var sprite = Game.Configs.BookDB.GetSprite((int) id);
-        return sprite;
+        return Game.Configs.BookDB.GetSprite((int) id);
     }
 
     /// <summary>

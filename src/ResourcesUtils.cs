@@ -53,9 +53,7 @@ public static class ResourcesUtils
             stream.Dispose();
         }
 
-        var message = parser.ParseFrom(data);
-
-        return message;
+        return parser.ParseFrom(data);
     }
 
     /// <summary>

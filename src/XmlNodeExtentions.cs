@@ -30,8 +30,7 @@ public static class XmlNodeExtentions
 
     public static float GetFloat(this XmlNode xmlNode, string attrName)
     {
-        float ret = float.Parse(xmlNode.Attributes[attrName].Value, CultureInfo.InvariantCulture);
-        return ret;
+        return float.Parse(xmlNode.Attributes[attrName].Value, CultureInfo.InvariantCulture);
     }
 
     public static List<int> GetIntList(this XmlNode xmlNode, string attrName)
@@ -49,22 +48,19 @@ public static class XmlNodeExtentions
 
     public static string GetStr(this XmlNode xmlNode, string attrName)
     {
-        string ret = xmlNode.Attributes[attrName].Value;
-        return ret;
+        return xmlNode.Attributes[attrName].Value;
     }
 
     public static DateTime GetTime(this XmlNode xmlNode, string attrName)
     {
         // DateTime.Parse uses the invariant culture, so the same date text reads the same
         // regardless of the device locale.
-        DateTime ret = DateTime.Parse(xmlNode.Attributes[attrName].Value, CultureInfo.InvariantCulture);
-        return ret;
+        return DateTime.Parse(xmlNode.Attributes[attrName].Value, CultureInfo.InvariantCulture);
     }
 
     public static bool GetBool(this XmlNode xmlNode, string attrName)
     {
-        var ret = Boolean.Parse(xmlNode.Attributes[attrName].Value);
-        return ret;
+        return Boolean.Parse(xmlNode.Attributes[attrName].Value);
     }
 
     public static String GetString(this XmlNode node, int indentation)

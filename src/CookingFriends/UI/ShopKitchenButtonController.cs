@@ -138,9 +138,7 @@ namespace CookingFriends.UI
                 List<Recipe> collectedRecipes = Game.Profile.Recipes.GetCollectedRecipes(recipeTypes);
                 // Uses >= rather than == so that a collected list longer than the recipe list
                 // still counts as complete.
-                var isFullCollect = collectedRecipes.Count >= recipeTypes.Count;
-
-                return isFullCollect;
+                return collectedRecipes.Count >= recipeTypes.Count;
             }
 
             return false;

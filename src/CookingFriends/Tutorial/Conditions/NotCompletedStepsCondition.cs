@@ -36,8 +36,7 @@ namespace CookingFriends.Tutorial.Conditions
 
         public bool IsTrue()
         {
-            var isTrue = Game.Profile.Tutorial.IsAllStepsCompleted(this.notCompletedTypes) == false;
-            return isTrue;
+            return Game.Profile.Tutorial.IsAllStepsCompleted(this.notCompletedTypes) == false;
         }
     }
 }

@@ -18,9 +18,7 @@ namespace CookingFriends.UI.Core
 
         public static Coroutine StartDelayedCoroutine(Action coroutineMethod, float delayTime)
         {
-            var currentCoroutine = Instance.StartCoroutine(Instance.DelayedCoroutine(coroutineMethod, delayTime));
-
-            return currentCoroutine;
+            return Instance.StartCoroutine(Instance.DelayedCoroutine(coroutineMethod, delayTime));
         }
         public static Coroutine StartNewCoroutine(IEnumerator routine)
         {
