@@ -49,7 +49,7 @@ public class EnterNamePopup : BaseWindow
         inputField.ActivateInputField();
         // The 15-character limit only restricts typing; EnterName still checks the minimum length
         // itself.
-        inputField.characterLimit = 15;
+        inputField.characterLimit = LocalProfile.playerNameLength;
         inputField.selectionAnchorPosition = 0;
         // Selects the whole current name, so the first keystroke replaces it.
         inputField.selectionFocusPosition = inputField.text.Length;

@@ -14,8 +14,8 @@ namespace CookingFriends.Tutorial.Steps
     {
         #region Fields
 
-        private static readonly Vector3 CellIndent = Vector3.right * 0.4f + Vector3.up * 0.4f;
-        private static readonly Vector3 DeviceIndent = Vector3.right * 0.4f;
+        private static readonly Vector3 CellIndent = Vector3.right * IndentCoeff + Vector3.up * IndentCoeff;
+        private static readonly Vector3 DeviceIndent = Vector3.right * IndentCoeff;
         /// <summary>
         /// Grid coordinate of the cell the hand animation points at as the drag destination.
         /// </summary>

@@ -115,7 +115,7 @@ namespace CookingFriends.UI.FinishGame
 			{
 				// When a condition failed, the earned stars are shown first and then dropped to
 				// zero after one second.
-				CoroutinesController.Instance.StartCoroutine(DropProgressWithDelay(1f, starGoals));
+				CoroutinesController.Instance.StartCoroutine(DropProgressWithDelay(dropProgressDelay, starGoals));
 			}
 			coopRecommended.Show();
 			// The reported coin earnings use the same rounded-up half as the display, even when
