@@ -24,6 +24,7 @@ public class SpecialCoopItemLockedState : SpecialUiStateLogic
         CleatItems();
         eventConfig = (Event) args[0];
         nameText.text = eventConfig.Title;
+        eventImage.sprite = Game.Configs.EventConfigDB.GetInactiveImageSprite(eventConfig.ImageName);
 
         var trophyRequirement = eventConfig.TrophyRequirement;
         if (trophyRequirement.RestaurantTypeID != 0)
@@ -32,7 +33,6 @@ public class SpecialCoopItemLockedState : SpecialUiStateLogic
             // each clone is switched on.
             var go = Instantiate(lockerPrefab, lockerPrefab.transform.parent);
             go.gameObject.SetActive(true);
-            eventImage.sprite = Game.Configs.EventConfigDB.GetInactiveImageSprite(eventConfig.ImageName);
             var locker = go.GetComponent<SpecialLocker>();
             locker.Init("Total \ntrophies", trophyRequirement.RequiredTrophyCount);
             items.Add(locker);
